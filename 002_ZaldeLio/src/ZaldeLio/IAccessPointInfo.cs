@@ -1,0 +1,96 @@
+namespace ZaldeLio
+{
+/// <summary>
+/// Read-only view of one scanned access point.
+/// </summary>
+public interface IAccessPointInfo
+{
+	string SSID
+	{
+		get;
+	}
+
+	string BSSID
+	{
+		get;
+	}
+
+	int Channel
+	{
+		get;
+	}
+
+	int SignalStrength
+	{
+		get;
+	}
+
+	MibeNo.APBand Band
+	{
+		get;
+	}
+
+	MibeNo.Dot11PhysicalType PhysicalType
+	{
+		get;
+	}
+
+	int BSSChannelUtilization
+	{
+		get;
+	}
+
+	string DataRates
+	{
+		get;
+	}
+
+	/// <summary>
+	/// HT, VHT and HE fields each describe capabilities of the matching 802.11 generation.
+	/// </summary>
+	int HT_ChannelWidth
+	{
+		get;
+	}
+
+	int HT_ShortGuardInterval
+	{
+		get;
+	}
+
+	int HT_MCS
+	{
+		get;
+	}
+
+	int HT_SpatialStreams
+	{
+		get;
+	}
+
+	int HT_MaxDataRate
+	{
+		get;
+	}
+
+	int VHT_ChannelWidth
+	{
+		get;
+	}
+
+	int VHT_ShortGuardInterval
+	{
+		get;
+	}
+
+	int VHT_SUMIMOBeamforming
+	{
+		get;
+	}
+
+	int HE_ChannelWidth
+	{
+		get;
+	}
+}
+}

@@ -1,0 +1,16 @@
+namespace MibeNo
+{
+    /// <summary>
+    /// Max values combine 0x100 with an auto mode, for example 0x100 | 0x20 gives 0x120 for
+    /// AUTO_EXTERNAL_MAX.
+    /// </summary>
+    public enum MultiInterfacePriorityMappingMode
+    {
+        MULTIINTERFACEPRIORITYMAPPINGMODE_MANUAL = 0,
+        MULTIINTERFACEPRIORITYMAPPINGMODE_AUTO_LEGACY = 0x10,
+        MULTIINTERFACEPRIORITYMAPPINGMODE_AUTO_EXTERNAL = 0x20,
+        MULTIINTERFACEPRIORITYMAPPINGMODE_MAX = 0x100,
+        MULTIINTERFACEPRIORITYMAPPINGMODE_AUTO_EXTERNAL_MAX = 0x120,
+        MULTIINTERFACEPRIORITYMAPPINGMODE_AUTO_LEGACY_MAX = 0x110,
+    }
+}

@@ -1,0 +1,13 @@
+namespace ObriVik
+{
+    public interface IKillerAPSelectorAccessPointQualityEventActivityLogEvent : IKillerAPSelectorAccessPointEventActivityLogEvent, IAccessPointEventActivityLogEvent, IActivityLogEvent
+    {
+        /// <summary>
+        /// How much better the access point rated, expressed as a percentage.
+        /// </summary>
+        long PercentageBetter
+        {
+            get;
+        }
+    }
+}
