@@ -20,6 +20,7 @@ namespace MibeNo
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1)]
 		void GetServerDetails(
+			[In()] int lServerIndex,
 			[MarshalAs(UnmanagedType.BStr)] out string pbstrTargetHostName,
 			[MarshalAs(UnmanagedType.BStr)] out string pbstrHostedBy,
 			[MarshalAs(UnmanagedType.BStr)] out string pbstrServerLocation,
@@ -27,19 +28,34 @@ namespace MibeNo
 			[MarshalAs(UnmanagedType.BStr)] out string pbstrLatency);
 
 		/// <summary>
-		/// The gateway ID should come from the GatewayID arrays the network manager returns. The
-		/// call returns only when the test finishes.
+		/// Runs on the network identified by lNetworkInfoID. The call returns only when the test
+		/// finishes.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(2)]
 		void RunUploadTest(
-			[In()] int lGatewayID,
+			[In()] int lNetworkInfoID,
 			out Int64 pi64BandwidthUp);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(3)]
 		void RunDownloadTest(
-			[In()] int lGatewayID,
+			[In()] int lNetworkInfoID,
 			out Int64 pi64BandwidthDown);
+
+		[DispId(4)]
+		bool IsRunning
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[DispId(4)]
+			get;
+		}
+
+		/// <summary>
+		/// Pairs with IsRunning to stop a test already in progress.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(5)]
+		void Cancel();
 	}
 }

@@ -146,9 +146,15 @@ namespace MibeNo {
 					[MarshalAsAttribute(UnmanagedType.BStr)] [InAttribute()] string bstrParameter3, 
 					[MarshalAsAttribute(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_BSTR)] out string[] ppArrayDiagnosticResults);
 		
+		[DispIdAttribute(2)]
+		int DriverState {
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispIdAttribute(2)]
+			get;
+		}
+		
 		/// <summary>
-		/// DispId 2 is not declared on this interface. The five out arrays are parallel, with one
-		/// entry per service at the same index.
+		/// The five out arrays are parallel, with one entry per service at the same index.
 		/// </summary>
 		[DispIdAttribute(3)]
 		[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -20,6 +20,9 @@ namespace MibeNo {
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         public virtual extern void Diagnostics([global::System.Runtime.InteropServices.InAttribute()] int lAction, [global::System.Runtime.InteropServices.InAttribute()] int lParameter1, [global::System.Runtime.InteropServices.InAttribute()] int lParameter2, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrParameter3, [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.SafeArray, SafeArraySubType=global::System.Runtime.InteropServices.VarEnum.VT_BSTR)] out string[] ppArrayDiagnosticResults);
         
+        [global::System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern int DriverState { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [global::System.Runtime.InteropServices.DispIdAttribute(2)] get; }
+        
         /// <summary>
         /// Each out SAFEARRAY is marshaled to a new managed array. VT_BSTR arrays become string[]
         /// and VT_I4 arrays become int[]. The service-type and state ints can be compared against

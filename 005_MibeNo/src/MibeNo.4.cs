@@ -237,13 +237,8 @@ namespace MibeNo
             m_wkConnectionPointContainer = new WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
         
-        /// <summary>
-        /// Finalize is called directly, and then SuppressFinalize keeps the garbage collector from
-        /// calling it a second time.
-        /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -400,6 +395,20 @@ namespace MibeNo
         DYNAMICBANDWIDTHSERVICEMODE_AUTO = 1,
         
         DYNAMICBANDWIDTHSERVICEMODE_EXTREME = 2,
+
+        DYNAMICBANDWIDTHSERVICEMODE_STANDARD = 1,
+
+        DBSM_DISABLED = 0,
+    }
+
+    public enum DynamicBandwidthSetting : int
+    {
+
+        DYNAMICBANDWIDTHSETTING_OFF = 0,
+
+        DYNAMICBANDWIDTHSETTING_AUTO = 1,
+
+        DYNAMICBANDWIDTHSETTING_EXTREME = 2,
     }
     
     [ComImport()]

@@ -176,6 +176,8 @@ namespace MibeNo
             }
         }
         
+        event _IBandwidthControlManagerEvents_NetworkInterfaceConnectedEventHandler _IBandwidthControlManagerEvents_Event.NetworkInterfaceConnected { add { add_NetworkInterfaceConnected(value); } remove { remove_NetworkInterfaceConnected(value); } }
+
         public _IBandwidthControlManagerEvents_EventProvider(object container)
         {
             // Holding the container weakly keeps this provider from extending the COM object's
@@ -185,22 +187,23 @@ namespace MibeNo
         
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }
     /// <summary>
-    /// Values start at 1, so 0 is not a named member.
+    /// Same numbering as __MIDL___MIDL_itf_PrivoTia_0001_0068_0013; 0 is BAND_UNKNOWN.
     /// </summary>
     public enum APBand
     {
+        BAND_UNKNOWN = 0,
         BAND_2_4GHZ = 1,
         BAND_3_6GHZ = 2,
         BAND_4_9GHZ = 3,
         BAND_5GHZ = 4,
         BAND_5_9GHZ = 5,
-        BAND_60GHZ = 6,
-        BAND_900GHZ = 7,
+        BAND_6GHZ = 6,
+        BAND_60GHZ = 7,
+        BAND_900GHZ = 8,
     }
     /// <summary>
     /// The source interface string lists event interface names and ends with a double null
@@ -268,6 +271,8 @@ namespace MibeNo
         [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispIdAttribute(10)]
         public virtual extern void SetCurrentProfile([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrCurrentProfile);
+
+        public virtual extern event _IBandwidthControlManagerEvents_NetworkInterfaceConnectedEventHandler NetworkInterfaceConnected;
     }
     
     /// <summary>

@@ -38,6 +38,10 @@ namespace MibeNo
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(7)]
         public virtual extern void GetAvailableWifiNetworkInterfaceList([In()] bool bOnlyRivet, [MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_BSTR)] out string[] ppArrayDescription, [MarshalAs(UnmanagedType.SafeArray, SafeArraySubType=VarEnum.VT_I4)] out int[] ppArrayWifiInterfaceState);
+
+        public virtual extern event _INetworkManagerEvents_NetworkInterfaceConnectedEventHandler NetworkInterfaceConnected;
+
+        public virtual extern event _INetworkManagerEvents_NetworkInfoChangedEventHandler NetworkInfoChanged;
     }
     
     /// <summary>
@@ -138,15 +142,22 @@ namespace MibeNo
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
-        public virtual extern void GetServerDetails([MarshalAs(UnmanagedType.BStr)] out string pbstrTargetHostName, [MarshalAs(UnmanagedType.BStr)] out string pbstrHostedBy, [MarshalAs(UnmanagedType.BStr)] out string pbstrServerLocation, [MarshalAs(UnmanagedType.BStr)] out string pbstrDistance, [MarshalAs(UnmanagedType.BStr)] out string pbstrLatency);
+        public virtual extern void GetServerDetails([In()] int lServerIndex, [MarshalAs(UnmanagedType.BStr)] out string pbstrTargetHostName, [MarshalAs(UnmanagedType.BStr)] out string pbstrHostedBy, [MarshalAs(UnmanagedType.BStr)] out string pbstrServerLocation, [MarshalAs(UnmanagedType.BStr)] out string pbstrDistance, [MarshalAs(UnmanagedType.BStr)] out string pbstrLatency);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
-        public virtual extern void RunUploadTest([In()] int lGatewayID, out long pi64BandwidthUp);
+        public virtual extern void RunUploadTest([In()] int lNetworkInfoID, out long pi64BandwidthUp);
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
-        public virtual extern void RunDownloadTest([In()] int lGatewayID, out long pi64BandwidthDown);
+        public virtual extern void RunDownloadTest([In()] int lNetworkInfoID, out long pi64BandwidthDown);
+
+        [DispId(4)]
+        public virtual extern bool IsRunning { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        public virtual extern void Cancel();
     }
     
     /// <summary>
