@@ -163,7 +163,7 @@ namespace ObriVik
             _IPrivoTia.ServiceConnectionChangedState += new EventHandler<ServiceConnectionStateEventArgs>(Service_ConnectionChangedState);
             _toggleSwitch_ShowAllApplications.Toggled += new EventHandler(toggleSwitch_ShowAllApplications_Toggled);
             _columnHeaders.SummaryView = _bSummaryView;
-            _columnHeaders.ColumnClicked += new EventHandler<KillerTypes.DataEventArgs<ColumnNumbers>>(columnHeaders1_ColumnClicked);
+            _columnHeaders.ColumnClicked += new EventHandler<MivaVio.DataEventArgs<ColumnNumbers>>(columnHeaders1_ColumnClicked);
             _comboBoxEdit_TimePeriod.SelectedIndexChanged += new EventHandler(_comboBoxEdit_TimePeriod_SelectedIndexChanged);
             _comboBoxEdit_View.SelectedIndexChanged += new EventHandler(_comboBoxEdit_View_SelectedIndexChanged);
             _comboBoxEdit_Direction.SelectedIndexChanged += new EventHandler(_comboBoxEdit_Direction_SelectedIndexChanged);
@@ -797,7 +797,7 @@ namespace ObriVik
             _xtraScrollableControl.Controls.Clear();
         }
 
-        void columnHeaders1_ColumnClicked(object sender, KillerTypes.DataEventArgs<ColumnNumbers> sortedColumnNumber)
+        void columnHeaders1_ColumnClicked(object sender, MivaVio.DataEventArgs<ColumnNumbers> sortedColumnNumber)
         {
             // Dont flip Name column. It has a different sorting algorithm then the rest of the columns.
             if (sortedColumnNumber.Value != ColumnNumbers.cNO_S__F)

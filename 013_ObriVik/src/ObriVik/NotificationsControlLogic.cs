@@ -622,14 +622,14 @@ namespace ObriVik
             InotificationActionInfo.Freeze(_iFreezeMilliseconds);
         }
 
-        private void ActionItemControl_CheckChanged(object sender, KillerTypes.DataEventArgs<object> e)
+        private void ActionItemControl_CheckChanged(object sender, MivaVio.DataEventArgs<object> e)
         {
             PriraRio.INotificationActionInfo notificationActionInfo = sender as PriraRio.INotificationActionInfo;
             // 12 is the telemetry source location passed for actions taken from this panel.
             ObriVik.NotificationsControlLogic.INotificationActionInfo_CheckChanged(_IPrivoTia, notificationActionInfo, 12, _formParent);
         }
 
-        private void ActionItemControl_ButtonClicked(object sender, KillerTypes.DataEventArgs<object> e)
+        private void ActionItemControl_ButtonClicked(object sender, MivaVio.DataEventArgs<object> e)
         {
             PriraRio.INotificationActionInfo notificationActionInfo = sender as PriraRio.INotificationActionInfo;
             ObriVik.NotificationsControlLogic.INotificationActionInfo_ButtonClicked(_IPrivoTia, notificationActionInfo, NotificationAction_Severity.eNotificationAction_Good, 12, _formParent);

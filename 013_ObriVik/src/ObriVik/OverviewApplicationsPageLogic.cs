@@ -147,7 +147,7 @@ namespace ObriVik
             _toggleSwitch_ShowAllApplications.Toggled += new EventHandler(toggleSwitch_ShowAllApplications_Toggled);
 
             _columnHeaders.SummaryView = _bSummaryView;
-            _columnHeaders.ColumnClicked += new EventHandler<KillerTypes.DataEventArgs<PriraRio.ColumnNumbers>>(columnHeaders1_ColumnClicked);
+            _columnHeaders.ColumnClicked += new EventHandler<MivaVio.DataEventArgs<PriraRio.ColumnNumbers>>(columnHeaders1_ColumnClicked);
 
             _UpdateLayout = updateLayout;
 

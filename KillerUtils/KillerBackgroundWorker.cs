@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace KillerUtils
+{
+    public class KillerBackgroundWorker : BackgroundWorker
+    {
+    }
+}

@@ -1,0 +1,23 @@
+// Namespaces that the program's files only import; each needs one type to exist in metadata.
+namespace KillerTypes { internal static class NamespaceMarker { } }
+namespace ValtavexTypes { internal static class NamespaceMarker { } }
+namespace ZalriRa { internal static class NamespaceMarker { } }
+namespace RNTypes { internal static class NamespaceMarker { } }
+namespace RNService { internal static class NamespaceMarker { } }
+namespace RNUtils { internal static class NamespaceMarker { } }
+namespace RNUserControls { internal static class NamespaceMarker { } }
+namespace RN.Enum { internal static class NamespaceMarker { } }
+namespace KillerCommon { internal static class NamespaceMarker { } }
+namespace KillerCommon.Forms { internal static class NamespaceMarker { } }
+namespace KillerAPSS { internal static class NamespaceMarker { } }
+namespace KillerList { internal static class NamespaceMarker { } }
+namespace KillerRunnable { internal static class NamespaceMarker { } }
+namespace KillerResources { internal static class NamespaceMarker { } }
+namespace KillerBusinessRules { internal static class NamespaceMarker { } }
+namespace KillerBase { internal static class NamespaceMarker { } }
+namespace KillerBaseTypes.Utils.Network { internal static class NamespaceMarker { } }
+namespace KillerApplicationPortal { internal static class NamespaceMarker { } }
+namespace KillerWebService { internal static class NamespaceMarker { } }
+namespace KillerUtils.Window { internal static class NamespaceMarker { } }
+namespace KillerUtils.Parsing { internal static class NamespaceMarker { } }
+namespace KillerUtils.Localization { internal static class NamespaceMarker { } }
