@@ -55,7 +55,10 @@ namespace MibeDor
 {
     public static class ControlUtils
     {
-        public static void EnrolControlsInAutoForegroundColorUpdate(System.Windows.Forms.Control control)
+        /// <summary>
+        /// KillerUtils.ControlUtils' enrolment, also callable as this.EnrolControlsInAutoForegroundColorUpdate().
+        /// </summary>
+        public static void EnrolControlsInAutoForegroundColorUpdate(this System.Windows.Forms.Control control)
         {
             KillerUtils.ControlUtils.EnrolControlsInAutoForegroundColorUpdate(control);
         }
