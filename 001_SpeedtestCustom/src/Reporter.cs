@@ -71,7 +71,7 @@ namespace SpeedtestCustom
                 postingDataCollection["gatewaymac"] = gatewaymac;
                 postingDataCollection["serverselected"] = context.ProviderStr;
                 postingDataCollection["uplink"] = context.lBandwidthUp.ToString();
-                postingDataCollection["downlink"] = context.lBandwidthUp.ToString();
+                postingDataCollection["downlink"] = context.lBandwidthDown.ToString();
                 postingDataCollection["serverlocation"] = context.ProviderLocStr;
 
                 // Upload failures are written to the console and swallowed, so closing the dialog
@@ -114,7 +114,7 @@ namespace SpeedtestCustom
                     postingDataCollection["gatewaymac"] = gatewaymac;
                     postingDataCollection["serverselected"] = context.ProviderStr;
                     postingDataCollection["uplink"] = context.lBandwidthUp.ToString();
-                    postingDataCollection["downlink"] = context.lBandwidthUp.ToString();
+                    postingDataCollection["downlink"] = context.lBandwidthDown.ToString();
                     postingDataCollection["serverlocation"] = context.ProviderLocStr;
 
                     try
