@@ -76,6 +76,17 @@ namespace ZaldeLio
         {
             return BWCServiceController.SetDynamicBandwidthServiceMode(eDynamicBandwidthServiceMode, true);
         }
+        public bool GetRunDynamicBandwidthService(out bool bRun)
+        {
+            DynamicBandwidthServiceMode eDynamicBandwidthServiceMode;
+            bool bResult = BWCServiceController.GetDynamicBandwidthServiceMode(out eDynamicBandwidthServiceMode, true);
+            bRun = (eDynamicBandwidthServiceMode != DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_OFF);
+            return bResult;
+        }
+        public bool SetRunDynamicBandwidthService(bool bRun)
+        {
+            return BWCServiceController.SetDynamicBandwidthServiceMode(bRun ? DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_STANDARD : DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_OFF, true);
+        }
         public bool GetRunAPSuggestionService(out bool bRun)
         {
             return BWCServiceController.GetRunAPSuggestionService(out bRun, true);

@@ -45,6 +45,13 @@ public interface IConfigurationManager
 
 	bool SetDynamicBandwidthServiceMode(MibeNo.DynamicBandwidthServiceMode eDynamicBandwidthServiceMode);
 
+	/// <summary>
+	/// On when the dynamic bandwidth service mode is not OFF; on sets STANDARD.
+	/// </summary>
+	bool GetRunDynamicBandwidthService(out bool bRun);
+
+	bool SetRunDynamicBandwidthService(bool bRun);
+
 	bool GetRunAPSuggestionService(out bool bRun);
 
 	bool SetRunAPSuggestionService(bool bRun);

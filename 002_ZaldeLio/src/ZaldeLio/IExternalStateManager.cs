@@ -5,6 +5,6 @@ namespace ZaldeLio
 /// </summary>
 public interface IExternalStateManager
 {
-	bool SetState(int iState, int iQualifier, int iInformation1, int iInformatinon2, string strInformation1, string strInformation2);
+	bool SetState(int iState, int iQualifier, int iInformation1, int iInformatinon2, string strInformation1 = null, string strInformation2 = null);
 }
 }

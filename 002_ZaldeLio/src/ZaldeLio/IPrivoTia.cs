@@ -75,6 +75,11 @@ public interface IPrivoTia
 		get;
 	}
 
+	ISpeedTestManager SpeedTestManager
+	{
+		get;
+	}
+
 	/// <summary>
 	/// Returns false when initialisation fails.
 	/// </summary>

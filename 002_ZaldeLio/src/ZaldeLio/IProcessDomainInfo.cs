@@ -17,7 +17,11 @@ namespace ZaldeLio
         /// <summary>
         /// Type domain
         /// </summary>
-        eDomain
+        eDomain,
+
+        // Names the pages use for the same two types.
+        Process = eProcess, APPLICATION = eProcess, ePROCESS_STANDARD = eProcess,
+        Domain = eDomain, DOMAIN = eDomain, SHARED = eDomain, ePROCESS_BROWSER = eDomain
     }
 
     /// <summary>

@@ -210,6 +210,19 @@ namespace ZaldeLio
             }
         }
 
+        private ISpeedTestManager _ISpeedTestManager = null;
+        public ISpeedTestManager SpeedTestManager
+        {
+            get
+            {
+                if (_ISpeedTestManager == null)
+                {
+                    _ISpeedTestManager = new SpeedTestManager();
+                }
+                return _ISpeedTestManager;
+            }
+        }
+
         public bool GetVersion(out int iVersionMajor, out int iVersionMinor)
         {
             return BWCServiceController.GetVersion(out iVersionMajor, out iVersionMinor);

@@ -1,0 +1,72 @@
+using System;
+using MibeNo;
+
+namespace ZaldeLio
+{
+    /// <summary>
+    /// One access point of the service's scan; equal when SSID and BSSID are, so a scan's objects
+    /// find the same access point of another scan (for example in the score dictionary).
+    /// </summary>
+    internal class AccessPointInfo : IAccessPointInfo
+    {
+        public string SSID { get; private set; }
+        public string BSSID { get; private set; }
+        public int Channel { get; private set; }
+        public int SignalStrength { get; private set; }
+        public APBand Band { get; private set; }
+        public Dot11PhysicalType PhysicalType { get; private set; }
+        public int BSSChannelUtilization { get; private set; }
+        public string DataRates { get; private set; }
+        public int HT_ChannelWidth { get; private set; }
+        public int HT_ShortGuardInterval { get; private set; }
+        public int HT_MCS { get; private set; }
+        public int HT_SpatialStreams { get; private set; }
+        public int HT_MaxDataRate { get; private set; }
+        public int VHT_ChannelWidth { get; private set; }
+        public int VHT_ShortGuardInterval { get; private set; }
+        public int VHT_SUMIMOBeamforming { get; private set; }
+
+        /// <summary>
+        /// The service does not report it, so it is always -1.
+        /// </summary>
+        public int HE_ChannelWidth { get; private set; }
+
+        internal AccessPointInfo(string strSSID, string strBSSID, int iChannel, int iSignalStrength, APBand eBand, Dot11PhysicalType ePhysicalType, int iBSSChannelUtilization, string strDataRates,
+                                 int iHT_ChannelWidth, int iHT_ShortGuardInterval, int iHT_MCS, int iHT_SpatialStreams, int iHT_MaxDataRate, int iVHT_ChannelWidth, int iVHT_ShortGuardInterval, int iVHT_SUMIMOBeamforming)
+        {
+            SSID = strSSID;
+            BSSID = strBSSID;
+            Channel = iChannel;
+            SignalStrength = iSignalStrength;
+            Band = eBand;
+            PhysicalType = ePhysicalType;
+            BSSChannelUtilization = iBSSChannelUtilization;
+            DataRates = strDataRates;
+            HT_ChannelWidth = iHT_ChannelWidth;
+            HT_ShortGuardInterval = iHT_ShortGuardInterval;
+            HT_MCS = iHT_MCS;
+            HT_SpatialStreams = iHT_SpatialStreams;
+            HT_MaxDataRate = iHT_MaxDataRate;
+            VHT_ChannelWidth = iVHT_ChannelWidth;
+            VHT_ShortGuardInterval = iVHT_ShortGuardInterval;
+            VHT_SUMIMOBeamforming = iVHT_SUMIMOBeamforming;
+            HE_ChannelWidth = -1;
+        }
+
+        public override bool Equals(object obj)
+        {
+            AccessPointInfo other = obj as AccessPointInfo;
+            return other != null && other.SSID == SSID && other.BSSID == BSSID;
+        }
+
+        public override int GetHashCode()
+        {
+            return (BSSID ?? "").GetHashCode();
+        }
+
+        public virtual string Dump()
+        {
+            return String.Format("SSID:{0,32:S}\t\tBSSID:{1,20:S}\t\tChannel:{2,4:D}\t\tSignalStrength:{3,4:D}\t\tBand:{4,20:S}\t\tPhysicalType:{5,20:S}", SSID, BSSID, Channel, SignalStrength, Band.ToString(), PhysicalType.ToString());
+        }
+    }
+}
