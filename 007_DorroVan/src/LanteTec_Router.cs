@@ -100,7 +100,7 @@ namespace DorroVan
                 IprivoTia.NetworkManager.NetworkInterfaceConnected += IprivoTia_NetworkInterfaceConnected;
 
                 _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(_strCfgRouterSaveUserPassword,
-                                                                                      ref _bCfgRouterSaveUserPassword);
+                                                                                      out _bCfgRouterSaveUserPassword);
 
                 // Detection runs during initialization and again on every interface connect. The
                 // page button is shown or hidden according to the result.
