@@ -144,7 +144,7 @@ namespace ObriVik
             if (_IPrivoTia != null)
             {
                 bool bEnabled = false;
-                RetVal = _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(ref bEnabled);
+                RetVal = _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out bEnabled);
                 if (RetVal)
                 {
                     _this._bPrioritizationON = bEnabled;

@@ -436,7 +436,7 @@ namespace ObriVik
         {
             bool bMultiInterfaceEnabled = false;
             _dictPriorityToNetworkInterface.Clear();
-            _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(ref bMultiInterfaceEnabled);
+            _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(out bMultiInterfaceEnabled);
             if (bMultiInterfaceEnabled)
             {
                 List<INetworkInterfaceInfoDetailed> listNetworkInterfaceInfoDetailedConnected = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoDetailedList();
@@ -613,7 +613,7 @@ namespace ObriVik
             if (0 == (_iNumberIntervalsSinceReceivedInactiveApps % (_iPollInactiveAppsInterval / _iPollInterval)))
             {
                 List<IProcessDomainInfo> listProcessDomainInfoInactiveApps = new List<IProcessDomainInfo>();
-                bool bSuccessRetreivingList = _IPrivoTia.RulesManager.GetProcessDomainlist(false, ref listProcessDomainInfoInactiveApps);
+                bool bSuccessRetreivingList = _IPrivoTia.RulesManager.GetProcessDomainlist(false, out listProcessDomainInfoInactiveApps);
                 if (bSuccessRetreivingList)
                 {
                     // Set the _listProcessDomainInfo using much needed thread safe coding
@@ -717,7 +717,7 @@ namespace ObriVik
 
                         // A static field is written by reference from the worker thread. Every
                         // instance of this class shares the same mode.
-                        _IPrivoTia.ConfigurationManager.GetDynamicBandwidthServiceMode(ref _dynamicBandwidthServiceMode);
+                        _IPrivoTia.ConfigurationManager.GetDynamicBandwidthServiceMode(out _dynamicBandwidthServiceMode);
 
                         if (_ISummarySpeedControlLogic != null) // This will be null in child of this class that don't have a summary speed control
                         {
@@ -975,7 +975,7 @@ namespace ObriVik
             Color colorReturn = new Color();
             // If the lookup fails, the default Color value is returned.
             int iNetworkInfoID = -1;
-            bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(iNetworkInterfaceInfoID, ref iNetworkInfoID);
+            bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(iNetworkInterfaceInfoID, out iNetworkInfoID);
             if (bSuccess)
             {
                 colorReturn = GetColorForNetworkID(iNetworkInfoID);
@@ -1011,7 +1011,7 @@ namespace ObriVik
             // then the constant default is used.
             if (!_bPollIntervalRetrieved)
             {
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
                 if (!_bPollIntervalRetrieved)
                 {
                     _iPollInterval = Constants.DefatulPollInterval;
@@ -1053,7 +1053,7 @@ namespace ObriVik
             if (iNumberTimesDisplayedMultiInterfaceNotificationOnPriorityChange == 0) // Notify until user learns
             {
                 bool bMultiInterfaceEnabled = false;
-                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(ref bMultiInterfaceEnabled);
+                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(out bMultiInterfaceEnabled);
 
                 bool bBrowser = false;
                 if (bMultiInterfaceEnabled) // Time to notify the user

@@ -187,7 +187,7 @@ namespace ObriVik
                             string sTag = "KillerUI_BluetoothDeviceInfo_Name_" + btDeviceInfo.DeviceName;
 
                             // Lookup the Custom Names for the BT device based on BT device name from the Configuration Manager and store them
-                            if (_IPrivoTia.ServiceConnected() && _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(sTag, ref sValue))
+                            if (_IPrivoTia.ServiceConnected() && _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(sTag, out sValue))
                             {
                                 // An empty configured value keeps the reported name.
                                 if (sValue != "")
@@ -257,7 +257,7 @@ namespace ObriVik
                             string sTag = "KillerUI_BluetoothDeviceInfo_Name_" + btDeviceInfo.DeviceName;
 
                             // Lookup the Custom Names for the BT device based on BT device name from the Configuration Manager and store them
-                            if (_IPrivoTia.ServiceConnected() && _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(sTag, ref sValue))
+                            if (_IPrivoTia.ServiceConnected() && _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(sTag, out sValue))
                             {
                                 if (sValue != "")
                                 {

@@ -31,7 +31,7 @@ namespace ObriVik
 
     public void UpdateData() {
       GroupBoostState currentState = GroupBoostState.GROUPBOOSTSTATE_MANUAL_OFF;
-      _IPrivoTia.GroupBoostManager.GetGroupBoostEnabledState( ref currentState );
+      _IPrivoTia.GroupBoostManager.GetGroupBoostEnabledState( out currentState );
       // The lock keeps UpdateUI from reading a half-updated state and statistics pair.
       lock(_oLockUIDataSync) {
         // Statistics are fetched only when the state changes to an on state, so they are not
@@ -39,7 +39,7 @@ namespace ObriVik
         if( currentState != _groupBoostEnabledState ) {
           _groupBoostEnabledState = currentState;
           if( GroupBoostState.GROUPBOOSTSTATE_AUTO_ON == _groupBoostEnabledState || GroupBoostState.GROUPBOOSTSTATE_MANUAL_ON == _groupBoostEnabledState ) {
-            _IPrivoTia.GroupBoostManager.GetBoostedGroupActiveStastics(ref _iCPUStatistics, ref _lMemoryStatistics);
+            _IPrivoTia.GroupBoostManager.GetBoostedGroupActiveStastics(out _iCPUStatistics, out _lMemoryStatistics);
           }
         }
       }
@@ -70,9 +70,9 @@ namespace ObriVik
       if( null != _IPrivoTia ) {
         // The stop-action map is cleared first, so a failed service-list read leaves it empty
         // while the old service list is kept.
-        if( true == _IPrivoTia.ServiceManager.GetWin32ServiceList( false, ref _listWin32ServiceInfo ) ) {
+        if( true == _IPrivoTia.ServiceManager.GetWin32ServiceList( false, out _listWin32ServiceInfo ) ) {
           List<IGroupBoostActionInfo> List = null;
-          _IPrivoTia.GroupBoostManager.GetBoostedGroupCategoryActionList(GetCurrentCategoryName(), ref List);
+          _IPrivoTia.GroupBoostManager.GetBoostedGroupCategoryActionList(GetCurrentCategoryName(), out List);
           // Add throws on a duplicate lower-cased service name.
           foreach( IGroupBoostActionInfo groupBoostActionInfo in List ) {
             _dictionaryServiceNameToStopAction.Add(groupBoostActionInfo.ServiceName.ToLower(), true);

@@ -206,7 +206,7 @@ namespace ObriVik
                 UpdateNotificationsExist();
                 // The flag is written through ref, so it keeps its earlier value if the call
                 // throws first.
-                _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(ref _bBandwidthControlEnabled);
+                _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out _bBandwidthControlEnabled);
                 _bBandwidthNotSetForSomeGateway = BandwidthLimitNotSetForSomeGateway();
             }
             catch (Exception)

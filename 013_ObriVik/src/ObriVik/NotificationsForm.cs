@@ -59,7 +59,7 @@ namespace ObriVik
             {
                 // The value is kept only when the service reports success. Otherwise the default
                 // below is used.
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
                 if (!_bPollIntervalRetrieved)
                 {
                     _iPollInterval = Constants.DefatulPollInterval; // failed to get actual value.  use default
@@ -644,7 +644,7 @@ namespace ObriVik
             // Returns false when no service is given.
             if (IprivoTia != null)
             {
-                bResult = IprivoTia.NetworkManager.GetAvailableAccessPointList(ref aps);
+                bResult = IprivoTia.NetworkManager.GetAvailableAccessPointList(out aps);
                 // The first available access point whose SSID equals the given name is used.
                 ZaldeLio.IAccessPointInfo ap = aps.Find((ZaldeLio.IAccessPointInfo x) => { return x.SSID == strAccessPointName; });
                 if (ap != null)

@@ -220,12 +220,12 @@ namespace ObriVik
             {
                 if(networkInterfaceInfo.IsWired())
                 {
-                    _dictionaryDeviceIDToColor[networkInterfaceInfo.DeviceID] = GetColorForIndexFromListBox(_listBoxWiredDeviceColors, iWiredIndex);
+                    _dictionaryDeviceIDToColor[networkInterfaceInfo.ID] = GetColorForIndexFromListBox(_listBoxWiredDeviceColors, iWiredIndex);
                     iWiredIndex++;
                 }
                 else if(networkInterfaceInfo.IsWireless())
                 {
-                    _dictionaryDeviceIDToColor[networkInterfaceInfo.DeviceID] = GetColorForIndexFromListBox(_listBoxWirelessDeviceColors, iWirelessIndex);
+                    _dictionaryDeviceIDToColor[networkInterfaceInfo.ID] = GetColorForIndexFromListBox(_listBoxWirelessDeviceColors, iWirelessIndex);
                     iWirelessIndex++;
                 }
             }
@@ -250,7 +250,7 @@ namespace ObriVik
                 {
                     string strTypeName = networkInterfaceInfo.DisplayNetworkInterfaceType;
 
-                    if(_dictionaryDeviceIDToColor.TryGetValue(networkInterfaceInfo.DeviceID, out colorCurrent))
+                    if(_dictionaryDeviceIDToColor.TryGetValue(networkInterfaceInfo.ID, out colorCurrent))
                     {
                         listColorNames.Add(networkInterfaceInfo.Name);
                         listNetworkInterfaceTypeNames.Add(strTypeName);
@@ -294,20 +294,20 @@ namespace ObriVik
             List<INetworkInterfaceInfo> listNetworkInterfaceInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoList();
             if(listNetworkInterfaceInfo.Count > 0)
             {
-                iDeviceID = listNetworkInterfaceInfo[0].DeviceID;
+                iDeviceID = listNetworkInterfaceInfo[0].ID;
             }
             foreach (IProcessDomainInfo processDomainInfo in listProcessDomainInfo)
             {
-                if(processDomainInfo.Active && processDomainInfo.ID == -1)
+                if(processDomainInfo.Active && processDomainInfo.NetworkInterfaceInfoID == -1)
                 {
                     INetworkInterfaceInfo networkInterfaceInfo = null;
                     if (_dictPriorityToNetworkInterface.TryGetValue(processDomainInfo.Priority, out networkInterfaceInfo))
                     {
-                        processDomainInfo.ID = networkInterfaceInfo.DeviceID;
+                        processDomainInfo.NetworkInterfaceInfoID = networkInterfaceInfo.ID;
                     }
                     else 
                     {
-                        processDomainInfo.ID = iDeviceID;
+                        processDomainInfo.NetworkInterfaceInfoID = iDeviceID;
                     }
                 }
             }
@@ -596,10 +596,10 @@ namespace ObriVik
             {
                 if (item != null)
                 {
-                    if (item.ID != -1)
+                    if (item.NetworkInterfaceInfoID != -1)
                     {
                         int iNetworkID = -1;
-                        bool bSuccess = _IPrivoTia.NetworkManager.GetGatewayIDFromDeviceID(item.ID, out iNetworkID);
+                        bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(item.NetworkInterfaceInfoID, out iNetworkID);
                         if (bSuccess && iNetworkID != -1)
                         {
                             Tuple<long, long> currentUpDownTuple;
@@ -743,7 +743,7 @@ namespace ObriVik
             Color clrColor = new Color();
             int iNetworkID = -1;
 
-            bool bSuccess = _IPrivoTia.NetworkManager.GetGatewayIDFromDeviceID(iDeviceID, out iNetworkID);
+            bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(iDeviceID, out iNetworkID);
             if (bSuccess)
             {
                 clrColor = GetColorForNetworkID(iNetworkID);
@@ -765,7 +765,7 @@ namespace ObriVik
             lUploadLimit = -1;
             lDownloadLimit = -1;
 
-            ZaldeLio.INetworkInfo networkInfo = _IPrivoTia.NetworkManager.GetNetworkInfoForDeviceID(iID);
+            ZaldeLio.INetworkInfo networkInfo = _IPrivoTia.NetworkManager.GetNetworkInfoForNetworkInterfaceInfoID(iID);
             if (networkInfo != null)
             {
                 bRetValue = _IPrivoTia.NetworkManager.GetCurrentUploadDownloadLimits(networkInfo, out lUploadLimit, out lDownloadLimit);
@@ -843,8 +843,8 @@ namespace ObriVik
                             _IsummarySpeeds[iIndex].EnableButton(false);
                             _IsummarySpeeds[iIndex].EnableTabStop(false);
                         }
-                        _IsummarySpeeds[iIndex].ColorKey = GetColorForNetworkID(networkInfo.GatewayID);
-                        _IsummarySpeeds[iIndex].ID = networkInfo.GatewayID;
+                        _IsummarySpeeds[iIndex].ColorKey = GetColorForNetworkID(networkInfo.ID);
+                        _IsummarySpeeds[iIndex].ID = networkInfo.ID;
 
                         _IsummarySpeeds[iIndex].ResetButtonClickedSubscriptions();
                         _IsummarySpeeds[iIndex].ButtonClicked += new EventHandler<DataEventArgs<int>>(SummarySpeed_ButtonClicked);
@@ -899,7 +899,7 @@ namespace ObriVik
             {
                 for (int i = 0; i < listNetworkInfoList.Count; i++)
                 {
-                    if (listNetworkInfoList[i].GatewayID == iID.Value)
+                    if (listNetworkInfoList[i].ID == iID.Value)
                     {
                         networkInfo = listNetworkInfoList[i];
                     }

@@ -266,7 +266,7 @@ namespace ObriVik {
                         bool bUpdate = false;
 
                         MibeNo.GroupBoostState groupBoostEnabledState = MibeNo.GroupBoostState.GROUPBOOSTSTATE_MANUAL_OFF;
-                        _IPrivoTia.GroupBoostManager.GetGroupBoostEnabledState(ref groupBoostEnabledState);
+                        _IPrivoTia.GroupBoostManager.GetGroupBoostEnabledState(out groupBoostEnabledState);
                         // The freed-memory statistics are fetched only when the state changes into
                         // an ON state, not on every poll. Until the first such change,
                         // _lMemoryStatistics keeps its initial -1.
@@ -275,7 +275,7 @@ namespace ObriVik {
                             bUpdate = true;
 
                             if((_groupBoostEnabledState == MibeNo.GroupBoostState.GROUPBOOSTSTATE_AUTO_ON || _groupBoostEnabledState == MibeNo.GroupBoostState.GROUPBOOSTSTATE_MANUAL_ON)) {
-                                _IPrivoTia.GroupBoostManager.GetBoostedGroupActiveStastics(ref _iCPUStatistics, ref _lMemoryStatistics);
+                                _IPrivoTia.GroupBoostManager.GetBoostedGroupActiveStastics(out _iCPUStatistics, out _lMemoryStatistics);
                             }
                         }
 
@@ -402,7 +402,7 @@ namespace ObriVik {
         private void InitializeDataOnServiceConnection() {
             FillGridOfServices();
             if(_bPollIntervalRetrieved == false) {
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
                 if(_bPollIntervalRetrieved == false) {
                     _iPollInterval = Constants.DefatulPollInterval;
                 }
@@ -417,9 +417,9 @@ namespace ObriVik {
             _dictionaryServiceNameToStopAction.Clear();
 
             if(_IPrivoTia != null) {
-                if(_IPrivoTia.ServiceManager.GetWin32ServiceList(false, ref _listWin32ServiceInfo)) {
+                if(_IPrivoTia.ServiceManager.GetWin32ServiceList(false, out _listWin32ServiceInfo)) {
                     List<IGroupBoostActionInfo> listGroupBoostActionInfo = null;
-                    _IPrivoTia.GroupBoostManager.GetBoostedGroupCategoryActionList(GetCurrentCategoryName(), ref listGroupBoostActionInfo);
+                    _IPrivoTia.GroupBoostManager.GetBoostedGroupCategoryActionList(GetCurrentCategoryName(), out listGroupBoostActionInfo);
                     foreach(IGroupBoostActionInfo groupBoostActionInfo in listGroupBoostActionInfo) {
                         // Add throws on a repeated key. After lowercasing, the action list must
                         // not name the same service twice.

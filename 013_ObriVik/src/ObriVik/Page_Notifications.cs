@@ -193,7 +193,7 @@ namespace ObriVik
             if (!_bPollIntervalRetrieved)
             {
                 // Get poll interval time from the service
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
 
                 // If we couldn't get it from the service, use the default polling
                 if (!_bPollIntervalRetrieved)

@@ -161,7 +161,7 @@ namespace ObriVik
 		{
 			if (_IPrivoTia != null)
 			{
-				_IPrivoTia.RulesManager.ClearRules();
+				_IPrivoTia.RulesManager.ClearProcessDomainRules();
 				_IPrivoTia.CategoriesManager.ClearCategories();
 				_IPrivoTia.ConfigurationManager.ClearConfigurationData();
 				_IPrivoTia.SettingsManager.ClearCachedSettings();

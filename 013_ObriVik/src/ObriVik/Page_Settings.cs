@@ -293,7 +293,7 @@ namespace ObriVik
                 // the cached value stays as it was.
                 if (_bShowToastNotifications_UXElements)
                 {
-                    IprivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_SHOWTOASTNOTIFICATIONS, ref _bShowToastNotifications);
+                    IprivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_SHOWTOASTNOTIFICATIONS, out _bShowToastNotifications);
                 }
 
                 _bShowToastNotificationDataInitialized = true;
@@ -429,7 +429,7 @@ namespace ObriVik
                     INetworkInterfaceInfoDetailed networkInterfaceInfoDetailed = null;
 
                     // Get the device settings.
-                    bRetVal = _IPrivoTia.NetworkManager.GetNetworkInterfaceDetails(networkInterfaceInfo.MACAddress, ref networkInterfaceInfoDetailed);
+                    bRetVal = _IPrivoTia.NetworkManager.GetNetworkInterfaceDetails(networkInterfaceInfo.MACAddress, out networkInterfaceInfoDetailed);
                     if (bRetVal && networkInterfaceInfoDetailed != null)
                     {
                         string strModeText = "";
@@ -601,11 +601,11 @@ namespace ObriVik
                 UpdateNetworkAndInterfaceDisplayItems(listNetworkInfoConnected, listNetworkInterfaceInfo, _bUpdateNetworkinterface_info);
             }
 
-            _IPrivoTia.ConfigurationManager.GetDynamicBandwidthServiceMode(ref _dynamicBandwidthServiceMode);
+            _IPrivoTia.ConfigurationManager.GetDynamicBandwidthServiceMode(out _dynamicBandwidthServiceMode);
 
             if (_bShowToastNotifications_UXElements)
             {
-                _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_SHOWTOASTNOTIFICATIONS, ref _bShowToastNotifications);
+                _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_SHOWTOASTNOTIFICATIONS, out _bShowToastNotifications);
             }
 
             SetInformationDisplay();
@@ -848,9 +848,9 @@ namespace ObriVik
                 bool bFlag1 = false;
                 bool bFlag2 = false;
 
-                _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(ref bFlag0);
-                _IPrivoTia.ConfigurationManager.GetRunAPSuggestionService(ref bFlag1);
-                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(ref bFlag2);
+                _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out bFlag0);
+                _IPrivoTia.ConfigurationManager.GetRunAPSuggestionService(out bFlag1);
+                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(out bFlag2);
 
                 _bBandwidthControlEnabled = bFlag0;
                 _bRunAPSuggestionService = bFlag1;
@@ -864,7 +864,7 @@ namespace ObriVik
             // default is used and the read is tried again on the next call.
             if (!_bPollIntervalRetrieved)
             {
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
                 if (!_bPollIntervalRetrieved)
                 {
                     _iPollInterval = Constants.DefatulPollInterval;
@@ -875,9 +875,9 @@ namespace ObriVik
             // The hotspot logic polls at the same interval as this page.
             _vrModeMobileHotspotLogic.PollInterval = _iPollInterval;
 
-            _IPrivoTia.ConfigurationManager.GetDataCollection(ref _iCollectData);
+            _IPrivoTia.ConfigurationManager.GetDataCollection(out _iCollectData);
 
-            _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_COMMENT, ref _strCFG_Comment);
+            _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(CONFIG_ITEM_NAME_COMMENT, out _strCFG_Comment);
 
 
             _bShowToastNotifications = GetShowToastNotifications(_IPrivoTia);

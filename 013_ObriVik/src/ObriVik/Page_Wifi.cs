@@ -381,7 +381,7 @@ namespace ObriVik
             if (! _bPollIntervalRetrieved)
             {
                 // retrieve poll interval
-                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+                _bPollIntervalRetrieved = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
                 if (!_bPollIntervalRetrieved)
                 {
                     // Used when the service cannot supply an interval.
@@ -393,7 +393,7 @@ namespace ObriVik
             // retrieve cache time out
             //
             int iCacheSeconds = 0;
-            bRet = _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(Page_Wifi._strCACHE_TIME_IN_SECONDS_TO_KEEP_ACCESSPOINTS, ref iCacheSeconds);
+            bRet = _IPrivoTia.ConfigurationManager.GetConfigurationAttribute(Page_Wifi._strCACHE_TIME_IN_SECONDS_TO_KEEP_ACCESSPOINTS, out iCacheSeconds);
             if (bRet)
             {
                 _iCacheTimeInSecondsToKeepAP = iCacheSeconds;
@@ -677,7 +677,7 @@ namespace ObriVik
                 // The lock is held across the service call because the list reference itself can
                 // be replaced through ref. A null result is swapped for an empty list so that
                 // readers never see null.
-                bool bRet = _IPrivoTia.NetworkManager.GetConnectedAccessPointDetailsList(ref _listAccessPointsConnected);
+                bool bRet = _IPrivoTia.NetworkManager.GetConnectedAccessPointDetailsList(out _listAccessPointsConnected);
                 if (_listAccessPointsConnected == null)
                 {
                     _listAccessPointsConnected = new List<IAccessPointInfoConnected>();
@@ -685,7 +685,7 @@ namespace ObriVik
             }
 
             List<IAccessPointInfo> listAccessPointInfo = null;
-            bool bRetLAP = _IPrivoTia.NetworkManager.GetAvailableAccessPointList(ref listAccessPointInfo);
+            bool bRetLAP = _IPrivoTia.NetworkManager.GetAvailableAccessPointList(out listAccessPointInfo);
 
             // update things 
             if (listAccessPointInfo != null)
@@ -839,7 +839,7 @@ namespace ObriVik
                     // update interference list for selecteed wifi band
                     UpdateInterferenceLists(listAccessPointsAvaiable);
 
-                    _IPrivoTia.ScoringManager.GetAvailableAccessPointScores(ref dictAccessPointInfoToScore);
+                    _IPrivoTia.ScoringManager.GetAvailableAccessPointScores(out dictAccessPointInfoToScore);
 
                     // first copy over all the new date for the AP scores
                     for (int i = 0; i < listAccessPointsAvaiable.Count; i++)
@@ -928,7 +928,7 @@ namespace ObriVik
                                             if (!_dictBSSIDToHasProfile.ContainsKey(listAccessPointsAvaiable[i].AccessPointInfo.BSSID))
                                             {
                                                 // we hete most likely connected, so don't pass this as its connected
-                                                if (_IPrivoTia.NetworkManager.DoesAcessPointHaveAProfile(listAccessPointsAvaiable[i].AccessPointInfo, ref bHasProfile))
+                                                if (_IPrivoTia.NetworkManager.DoesAcessPointHaveAProfile(listAccessPointsAvaiable[i].AccessPointInfo, out bHasProfile))
                                                 {
                                                     _dictBSSIDToHasProfile[listAccessPointsAvaiable[i].AccessPointInfo.BSSID] = bHasProfile;
                                                     

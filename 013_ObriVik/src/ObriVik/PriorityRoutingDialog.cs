@@ -9,6 +9,8 @@ using ZaldeLio;
 using KillerTypes;
 using KillerUtils;
 using MibeNo;
+using IMultiInterfaceRoutingManagerType1 = ZaldeLio.IMultiInterfaceRoutingManagerType1;
+using IMultiInterfaceRoutingManagerType2 = ZaldeLio.IMultiInterfaceRoutingManagerType2;
 
 namespace ObriVik
 {
@@ -77,7 +79,7 @@ namespace ObriVik
 
             // The poll interval is read once here; later changes in the service are not picked up
             // while this object lives.
-            bool bSuccess = _IPrivoTia.ConfigurationManager.GetPollInterval(ref _iPollInterval);
+            bool bSuccess = _IPrivoTia.ConfigurationManager.GetPollInterval(out _iPollInterval);
             if (!bSuccess)
             {
                 _iPollInterval = Constants.DefatulPollInterval;
@@ -109,7 +111,7 @@ namespace ObriVik
                     _IPriorityRoutingDialog.Enabled = value;
                     if (value == true)
                     {
-                        _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(ref eManualMode);
+                        _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(out eManualMode);
                         // Selections are editable only in Manual mode; both automatic modes make
                         // them read-only.
                         _IPriorityRoutingDialog.SelectedItemsReadOnly = (eManualMode != MultiInterfacePriorityMappingMode.MULTIINTERFACEPRIORITYMAPPINGMODE_MANUAL);
@@ -223,12 +225,12 @@ namespace ObriVik
                 {
                     case MultiInterfaceRoutingManagerType.MULTIINTERFACEROUTINGMANAGERTYPE_TYPE1:
                         {
-                            IprivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType1>().GetMultiInterfacePriorityRouting(true, ref listIMultiInterfacePriority);
+                            IprivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType1>().GetMultiInterfacePriorityRouting(true, out listIMultiInterfacePriority);
                         }
                         break;
                     case MultiInterfaceRoutingManagerType.MULTIINTERFACEROUTINGMANAGERTYPE_TYPE2:
                         {
-                            IprivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetMultiInterfacePriorityRouting(true, ref listIMultiInterfacePriority);
+                            IprivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetMultiInterfacePriorityRouting(true, out listIMultiInterfacePriority);
                         }
                         break;
                 }
@@ -318,7 +320,7 @@ namespace ObriVik
         private List<NetworkInterfaceType_Type> GetSortingOrderOfAdaptersType2()
         {
             IList<NetworkInterfaceType_Type> typeOrder = new List<NetworkInterfaceType_Type>();
-            _IPrivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetTypeOrder(ref typeOrder);
+            _IPrivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetTypeOrder(out typeOrder);
             // Distinct keeps the first occurrence of each type, so a repeated entry in the
             // service's order does not create an empty second group.
             return typeOrder.Distinct().ToList();
@@ -359,7 +361,7 @@ namespace ObriVik
                 _dictIndexToInterface.Clear();
                 _dictPriorityToInterface = BuildPriotyToNetworkInterfaceMapping(_IPrivoTia, _listNetworkInterfaceInfoEnabled);
 
-                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(ref _bMultiInterfaceEnabled);
+                _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(out _bMultiInterfaceEnabled);
                 listTypeOrder = new List<NetworkInterfaceType_Type>();
                 switch (_multiInterfaecRoutingManagerType)
                 {
@@ -411,7 +413,7 @@ namespace ObriVik
                     }
 
                     MultiInterfacePriorityMappingMode priorityMappingMode = default(MultiInterfacePriorityMappingMode);
-                    _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(ref priorityMappingMode);
+                    _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(out priorityMappingMode);
                     _IPriorityRoutingDialog.SelectedItemsReadOnly = (priorityMappingMode != MultiInterfacePriorityMappingMode.MULTIINTERFACEPRIORITYMAPPINGMODE_MANUAL);
                     // Each property is assigned only when it differs, because setting it raises
                     // the check-box events that call back into AutomaticPriorityMappingChanged.
@@ -474,7 +476,7 @@ namespace ObriVik
 
             if (priorityRoutingTypeX != null && _IPrivoTia != null)
             {
-                _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(ref ePriorityMappingMode);
+                _IPrivoTia.MultiInterfaceManager.GetMultiInterfacePriorityMappingMode(out ePriorityMappingMode);
                 // The mode is written only when the dialog's two check states disagree with the
                 // service's current mode. Because Initialize below can set the same properties and
                 // raise this event again, the comparison stops the change from looping.
@@ -564,7 +566,7 @@ namespace ObriVik
 
             int signalStrengthMinimum = _IPrivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().SignalStrengthMinimum;
             IList<NetworkInterfaceType_Type> typeOrder = new List<NetworkInterfaceType_Type>();
-            _IPrivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetTypeOrder(ref typeOrder);
+            _IPrivoTia.MultiInterfaceManager.MultiInterfaceRoutingObject<IMultiInterfaceRoutingManagerType2>().GetTypeOrder(out typeOrder);
             List<string> listTypeoOrder = new List<string>();
             foreach (NetworkInterfaceType_Type type in typeOrder)
             {

@@ -108,7 +108,7 @@ namespace ObriVik
                         // Update the totals for this network interface (we know that we need it)
                         int iNetworkInfoID = -1;
                         {
-                            bool bOK = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(pdInfo.NetworkInterfaceInfoID, ref iNetworkInfoID);
+                            bool bOK = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(pdInfo.NetworkInterfaceInfoID, out iNetworkInfoID);
                             if (bOK && (iNetworkInfoID != -1))
                             {
                                 Tuple<long, long> tupleSpeed;

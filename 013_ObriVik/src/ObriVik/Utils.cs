@@ -467,7 +467,7 @@ namespace ObriVik
         private void Initialize()
         {
             _dictionaryPriorityToServiceToStopList.Clear();
-            if (_IPrivoTia != null && _IPrivoTia.ServiceManager.GetWin32ServiceList(false, ref _listWin32ServiceInfo))
+            if (_IPrivoTia != null && _IPrivoTia.ServiceManager.GetWin32ServiceList(false, out _listWin32ServiceInfo))
             {                
                 // Decompose Key: Priority Value1: CurrentPortCount, Value2: PreviousPortCount rules
                 _IPrivoTia.ActivityManager.GetPriorityConnectionCountTriggeredRules(out List<Tuple<IPriorityConnectionCountTriggeredInfo, List<IServiceActionInfo>>> listPriorityConnectionCountTriggeredRules);
@@ -741,7 +741,7 @@ namespace ObriVik
 
             if (IprivoTia != null)
             {
-                bool bRet = _IPrivoTia.RulesManager.GetRecentDomainList(ref _listDomains);
+                bool bRet = _IPrivoTia.RulesManager.GetRecentDomainList(out _listDomains);
                 _listDomains.Sort();
 
                 if (bRet)

@@ -198,7 +198,7 @@ namespace ObriVik
           }
         }
 
-        if (bNetworkValidForVrMode == false && _IPrivoTia.NetworkManager.GetAvailableAccessPointList(ref apList)) {
+        if (bNetworkValidForVrMode == false && _IPrivoTia.NetworkManager.GetAvailableAccessPointList(out apList)) {
 
           foreach (string strNetworkName in currentConnectedNetowrkNameList) {
             // Falls back to matching a connected network's name against a scanned 2.4 GHz access
