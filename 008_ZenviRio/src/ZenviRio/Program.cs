@@ -37,12 +37,12 @@ namespace ZenviRio
                 {
                     // Register all custom skins
                     typeof(SkinManager).GetMethod("RegisterBySkinInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(SkinManager.Default, new object[] { typeof(RNSkin).Assembly, "SkinInfo", false });
+                        .Invoke(SkinManager.Default, new object[] { typeof(PrivaNix).Assembly, "SkinInfo1", false });
 
                     System.Windows.Forms.Application.EnableVisualStyles();
                     BonusSkins.Register();
                     SkinManager.EnableFormSkins();
-                    UserLookAndFeel.Default.SetSkinStyle("RN_Skin");
+                    UserLookAndFeel.Default.SetSkinStyle("PrivaNix");
 
                     Boolean bSysTrayStart = false;
                     String [] args = Environment.GetCommandLineArgs();
