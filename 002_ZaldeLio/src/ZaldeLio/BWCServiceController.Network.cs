@@ -35,6 +35,25 @@ namespace ZaldeLio
             }
         }
 
+        private static void UnsubscribeNetworkEvents()
+        {
+            object oNetworkManager;
+            _dictionaryManagers.TryGetValue(typeof(MibeNo.INetworkManager), out oNetworkManager);
+            _INetworkManagerEvents_Event events = oNetworkManager as _INetworkManagerEvents_Event;
+            try
+            {
+                if (events != null)
+                {
+                    events.NetworkInterfaceConnected -= Service_NetworkInterfaceConnected;
+                    events.NetworkInfoChanged -= Service_NetworkInfoChanged;
+                }
+            }
+            catch (Exception)
+            {
+                // A service that is gone has no subscriptions left to end.
+            }
+        }
+
         private static void Service_NetworkInterfaceConnected(string strMACAddress, int iNetworkInterfaceType, bool bConnected)
         {
             ClearNetworkInfoAndInterfaceLists(false);

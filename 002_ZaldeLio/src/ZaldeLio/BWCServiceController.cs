@@ -106,6 +106,7 @@ namespace ZaldeLio
             bool bChanged = false;
             lock (_oLock)
             {
+                UnsubscribeNetworkEvents();
                 foreach (object oManager in _dictionaryManagers.Values)
                 {
                     Release(oManager);

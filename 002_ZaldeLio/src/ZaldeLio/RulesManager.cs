@@ -9,8 +9,8 @@ namespace ZaldeLio
     /// <summary>
     /// Process and domain rules of the service. The service has no place for a rule's category, so
     /// it is kept in the configuration attribute "RuleCategory_" + name. With rate tracking on,
-    /// each list carries the traffic snapshots of the list before, so their Rate is the traffic
-    /// since then.
+    /// each list carries the traffic snapshots (and first seen time) of the list before, so their
+    /// Rate is the traffic since then.
     /// </summary>
     internal class RulesManager : IRulesManager, IProcessDomainRateTracking
     {
@@ -127,6 +127,7 @@ namespace ZaldeLio
                             processDomainInfoPrevious.BandwidthDown.Bandwidth = processDomainInfo.BandwidthDown.Bandwidth;
                             processDomainInfo.BandwidthUp = processDomainInfoPrevious.BandwidthUp;
                             processDomainInfo.BandwidthDown = processDomainInfoPrevious.BandwidthDown;
+                            processDomainInfo.TimeFirstConnected = processDomainInfoPrevious.TimeFirstConnected;
                         }
                         _dictionaryPreviousProcessDomainInfo[strKey] = processDomainInfo;
                     }
