@@ -26,7 +26,7 @@ namespace ObriVik
         public ActivityLogEvents(Int32 iEventID, UInt64 ulTimeStamp, PropertyBag properties)
         {
             _iEventID = iEventID;//original manifest item (where clause)
-            _iEventType = ActivityLog.GetEventType(properties);//actual type will be in the properties
+            _iEventType = (Int32)ActivityLog.GetEventType(properties);//actual type will be in the properties
 
             // The enum cast does no checking; an unknown category number is kept as is.
             _eventCategory = (ActivityLogEvenCategory)(ActivityLog.GetEventCategory(properties));
@@ -34,7 +34,7 @@ namespace ObriVik
             // clear.
             if(_eventCategory == ActivityLogEvenCategory.eNOTIFICATION_USERACTIONNEEDED)
             {
-                _iEventToClear = ActivityLog.GetEventToClear(properties);
+                _iEventToClear = (Int32)ActivityLog.GetEventToClear(properties);
             }
             // ulTimeStamp is read as DateTime ticks (100 ns units). Values above
             // DateTime.MaxValue.Ticks, or above Int64.MaxValue (which go negative in the cast),

@@ -144,7 +144,7 @@ namespace ObriVik
 					}
 				}
 
-				dialogResult = DialogUtils.ShowDialog(_btDialog);
+				dialogResult = DialogUtils.ShowDialog(_btDialog, null);
 
 				// Cancel with a live thread means the test never reached its own restore step, so
 				// the saved modes are put back here before the service test is cancelled.

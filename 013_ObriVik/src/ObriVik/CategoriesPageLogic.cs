@@ -140,7 +140,7 @@ namespace ObriVik
 
         UpdateLayout _UpdateLayout = null;
         int _iTimePeriodInSeconds = 30;
-        PriraRio.StatisticsGraphingSamplesHelper _statisticsGraphingSamplesHelper = null;
+        StatisticsGraphingSamplesHelper _statisticsGraphingSamplesHelper = null;
         const string _strSingletonItem = "SingletonItem";
         /// <summary>
         /// The first poll after the page is shown rebuilds the graph data sources; later polls only
@@ -210,7 +210,7 @@ namespace ObriVik
             // The time period is read before the graphing helper is built, because the helper
             // takes Graph_TimePeriodInSeconds in its constructor.
             _iTimePeriodInSeconds = GetTimePeriodInSeconds();
-            _statisticsGraphingSamplesHelper = new PriraRio.StatisticsGraphingSamplesHelper(_iDesiredGraphPoints, Graph_TimePeriodInSeconds, TrafficStatistics.Default.PollInterval);
+            _statisticsGraphingSamplesHelper = new StatisticsGraphingSamplesHelper(_iDesiredGraphPoints, Graph_TimePeriodInSeconds, TrafficStatistics.Default.PollInterval);
             _statisticsGraphingSamplesHelper.Add(_strSingletonItem);
 
 

@@ -15,17 +15,6 @@ using PriraRio;
 
 namespace ObriVik
 {
-	internal interface ICategoryOrderLogic
-	{
-		void UpdateData();
-		void UpdateUI();
-		bool ShowUserDefined { get; set; }
-		List<ICategoryInfo> ListCategories { get; }
-		event EventHandler DownButtonClicked;
-		event EventHandler UpButtonClicked;
-	}
-
-
 	internal class CategoryOrderLogic : ICategoryOrderLogic
 	{
 		readonly object _oLockListCategory = new object();

@@ -167,6 +167,22 @@ namespace ObriVik
 
     public static class ServiceUtils
     {
+        /// <summary>
+        /// The interface kind a type flag set names, for the routing dialogs; a secondary adapter
+        /// reads as its base kind.
+        /// </summary>
+        internal static string GetNetworkInterfaceStringFromType(MibeNo.NetworkInterfaceType_Type type)
+        {
+            int iType = (int)type & ~(int)MibeNo.NetworkInterfaceType_Type.NETWORKINTERFACETYPE_TYPE_SECONDARY;
+            if ((iType & (int)MibeNo.NetworkInterfaceType_Type.NETWORKINTERFACETYPE_TYPE_WIRED) != 0)
+                return "Ethernet";
+            if ((iType & (int)MibeNo.NetworkInterfaceType_Type.NETWORKINTERFACETYPE_TYPE_WIRELESS_LTE) != 0)
+                return "LTE";
+            if ((iType & (int)MibeNo.NetworkInterfaceType_Type.NETWORKINTERFACETYPE_TYPE_WIRELESS_11AD) != 0)
+                return "WiGig";
+            return iType == 0 ? "Unknown" : "Wi-Fi";
+        }
+
         private static volatile bool _bResetThreadRunning = false;
 
         // We spawn threads that wait on the serive. Do this off the UI thread.
@@ -250,7 +266,7 @@ namespace ObriVik
         }
 
         public static void InitializeTileBarItemColors( DevExpress.LookAndFeel.Helpers.IFormLookAndFeel                     LookAndFeel,
-                                                        DevExpress.XtraBars.Navigation.TileBarGroup[]                      tilebarGroups)
+                                                        params DevExpress.XtraBars.Navigation.TileBarGroup[]               tilebarGroups)
         {
             System.Drawing.Color BGColorNormal = System.Drawing.Color.Black;
             System.Drawing.Color BGColorPressed = System.Drawing.Color.Black;

@@ -283,7 +283,7 @@ namespace ObriVik
             if (bMultiInterfaceEnabled)
             {
                 List<INetworkInterfaceInfo> listNetworkInterfaceInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoList();
-                _dictPriorityToNetworkInterface = PriorityRoutingDialog.BuildPriotyToNetworkInterfaceMapping(_IPrivoTia, listNetworkInterfaceInfo);
+                _dictPriorityToNetworkInterface = PriorityRoutingDialog.BuildPriotyToNetworkInterfaceMapping(_IPrivoTia, _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoDetailedList()).ToDictionary(x => x.Key, x => (INetworkInterfaceInfo)x.Value);
             }
         }
 
@@ -734,11 +734,11 @@ namespace ObriVik
         }
 
         /// <summary>
-        /// GetColorForNetworkIDByDeviceID
+        /// GetColorForNetworkIDByNetworkInterfaceInfoID
         /// </summary>
         /// <param name="iDeviceID"></param>
         /// <returns></returns>
-        public Color GetColorForNetworkIDByDeviceID(int iDeviceID)
+        public Color GetColorForNetworkIDByNetworkInterfaceInfoID(int iDeviceID)
         {
             Color clrColor = new Color();
             int iNetworkID = -1;
@@ -753,13 +753,34 @@ namespace ObriVik
         }
 
         /// <summary>
-        /// GetCurrentUploadDownloadLimitsForDeviceID
+        /// The overview's rows show the interface by colour, not by image.
+        /// </summary>
+        public DevExpress.Utils.Svg.SvgImage GetImageForNetworkInterfaceInfoID(int iID)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The overview has no usage and graph colour lists; its rows keep their own colours.
+        /// </summary>
+        public Color GetColorForUploadDownload(int iIndex)
+        {
+            return Color.Empty;
+        }
+
+        public Color GetColorForGraphItems(int iIndex)
+        {
+            return Color.Empty;
+        }
+
+        /// <summary>
+        /// GetCurrentUploadDownloadLimitsForNetworkInterfaceInfoID
         /// </summary>
         /// <param name="iID"></param>
         /// <param name="lUploadLimit"></param>
         /// <param name="lDownloadLimit"></param>
         /// <returns></returns>
-        public bool GetCurrentUploadDownloadLimitsForDeviceID(int iID, out long lUploadLimit, out long lDownloadLimit)
+        public bool GetCurrentUploadDownloadLimitsForNetworkInterfaceInfoID(int iID, out long lUploadLimit, out long lDownloadLimit)
         {
             bool bRetValue = false;
             lUploadLimit = -1;
@@ -907,7 +928,7 @@ namespace ObriVik
 
                 if (networkInfo != null)
                 {
-                    if (DialogUtils.SetNetworkSettings(_IPrivoTia, networkInfo))
+                    if (DialogUtils.SetNetworkSettings(_IPrivoTia, _controlHost.FindForm(), networkInfo))
                     {
                         ISpeedControlInfo speedControlInfo = GetISpeedControlInfoByID(iID.Value);
                         if (speedControlInfo != null)
@@ -925,7 +946,7 @@ namespace ObriVik
         /// <param name="coloredApplicationBWC"></param>
         /// <param name="iCurrentBandwidthLimitUp"></param>
         /// <param name="iCurrentBandwidthLimitDown"></param>
-        public void UpdateBlockedButton(ColoredApplicationBWC coloredApplicationBWC, int iCurrentBandwidthLimitUp, int iCurrentBandwidthLimitDown)
+        public void UpdateBlockedButton(IAppBandwidthSettings coloredApplicationBWC, int iCurrentBandwidthLimitUp, int iCurrentBandwidthLimitDown)
         {
             if (iCurrentBandwidthLimitDown == coloredApplicationBWC.Min_BandwidthLimitDown &&
                 iCurrentBandwidthLimitUp == coloredApplicationBWC.Min_BandwidthLimitUp)

@@ -13,7 +13,7 @@ using System.Threading;
 
 namespace ObriVik
 {
-    public partial class Page_Settings : DevExpress.XtraEditors.XtraUserControl, IKillerWindowedAddIn
+    public partial class Page_Settings : DevExpress.XtraEditors.XtraUserControl, IKillerWindowedAddIn, INavPage
     {
         #region Constancs
         private const string REGKEY_VALUE_DATACOLLECTION = "DataCollection";
@@ -955,6 +955,7 @@ namespace ObriVik
             }
         }
 
+        System.Drawing.Image INavPage.Image => null;
         public DevExpress.Utils.Svg.SvgImage Image
         {
             get

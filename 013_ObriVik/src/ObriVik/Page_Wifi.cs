@@ -25,7 +25,7 @@ using MibeNo;
 
 namespace ObriVik
 {
-    public partial class Page_Wifi : DevExpress.XtraEditors.XtraUserControl, IKillerWindowedAddIn
+    public partial class Page_Wifi : DevExpress.XtraEditors.XtraUserControl, IKillerWindowedAddIn, INavPage
     {
         private const int _iBAND_2_4GHZ_RangeMin = 0;
         private const int _iBAND_2_4GHZ_RangeMax = 15;
@@ -260,6 +260,7 @@ namespace ObriVik
                 return "";
             }
         }
+        System.Drawing.Image INavPage.Image => null;
         public DevExpress.Utils.Svg.SvgImage Image
         {
             get
@@ -975,7 +976,7 @@ namespace ObriVik
                                 case FilterBy.eChannel:
                                     {
                                         // for range control
-                                        listChartData.Add(new PriraRio.NumericItem(listAccessPointsAvaiable[i].AccessPointInfo.Channel,
+                                        listChartData.Add(new NumericItem(listAccessPointsAvaiable[i].AccessPointInfo.Channel,
                                                                                              listAccessPointsAvaiable[i].AccessPointInfo.SignalStrength,
                                                                                              strConnectedSeries));
  
@@ -988,7 +989,7 @@ namespace ObriVik
                                 case FilterBy.eScore:
                                     {
                                         // for range control
-                                        listChartData.Add(new PriraRio.NumericItem(iScore,
+                                        listChartData.Add(new NumericItem(iScore,
                                                                                              listAccessPointsAvaiable[i].AccessPointInfo.SignalStrength,
                                                                                              strConnectedSeries));
                                         iMinNumericalArugmentInRange = Math.Min(iMinNumericalArugmentInRange, iScore);
@@ -998,7 +999,7 @@ namespace ObriVik
                                 case FilterBy.eSignalStrength:
                                     {
                                         // for range control
-                                        listChartData.Add(new PriraRio.NumericItem(listAccessPointsAvaiable[i].AccessPointInfo.SignalStrength,
+                                        listChartData.Add(new NumericItem(listAccessPointsAvaiable[i].AccessPointInfo.SignalStrength,
                                                                                              listAccessPointsAvaiable[i].AccessPointInfo.Channel,
                                                                                              strConnectedSeries));
                                         iMinNumericalArugmentInRange = Math.Min(iMinNumericalArugmentInRange, listAccessPointsAvaiable[i].AccessPointInfo.SignalStrength);

@@ -6,15 +6,6 @@ using System.Collections.Generic;
 
 namespace ObriVik
 {
-    internal interface ISummarySpeedControlLogic
-    {
-        string NetworkToSummarize { get; set; }
-
-        void UpdateData();
-
-        void UpdateUI();
-    }
-
     /// <summary>
     /// Sums live per-process rates per connected network and holds the limits and totals that
     /// UpdateUI pushes to the display.

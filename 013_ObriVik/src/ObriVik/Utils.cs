@@ -255,7 +255,7 @@ namespace ObriVik
         /// there is no entry assembly or no product attribute. The first button in the array is the
         /// default, and HTML markup in the text is allowed.
         /// </summary>
-        public static DialogResult ShowMessageBox(Form formParent, string strMessage, DialogResult[] buttonArray)
+        public static DialogResult ShowMessageBox(Form formParent, string strMessage, params DialogResult[] buttonArray)
         {
             string strProduct = "";
             Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();

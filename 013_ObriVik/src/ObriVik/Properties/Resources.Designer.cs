@@ -1,0 +1,186 @@
+namespace ObriVik.Properties
+{
+    /// <summary>
+    ///   Strongly typed access to Properties/Resources.resx.
+    /// </summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get { return resourceMan ?? (resourceMan = new global::System.Resources.ResourceManager("ObriVik.Properties.Resources", typeof(Resources).Assembly)); }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture { get; set; }
+
+        internal static DevExpress.Utils.Svg.SvgImage Adapter_Unknown => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("Adapter_Unknown", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage bell_green => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("bell_green", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage bell_orange => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("bell_orange", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage bell_red => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("bell_red", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage Category_Unknown => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("Category_Unknown", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage CheckMark => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("CheckMark", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage CircleGreen => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("CircleGreen", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage CircleYellow => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("CircleYellow", Culture);
+        internal static System.Drawing.Bitmap Close => (System.Drawing.Bitmap)ResourceManager.GetObject("Close", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_audio => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_audio", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_audio_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_audio_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_connected => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_connected", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_connected_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_connected_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_display => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_display", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_display_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_display_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_empty => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_empty", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_empty_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_empty_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_headset => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_headset", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_headset_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_headset_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_keyboard => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_keyboard", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_keyboard_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_keyboard_LIGHT", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_question_mark => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_question_mark", Culture);
+        internal static System.Drawing.Bitmap icon_bluetooth_question_mark_LIGHT => (System.Drawing.Bitmap)ResourceManager.GetObject("icon_bluetooth_question_mark_LIGHT", Culture);
+        internal static System.Drawing.Bitmap imgCategory_Unknown => (System.Drawing.Bitmap)ResourceManager.GetObject("imgCategory_Unknown", Culture);
+        internal static System.Drawing.Bitmap LogoKillerCreator => (System.Drawing.Bitmap)ResourceManager.GetObject("LogoKillerCreator", Culture);
+        internal static System.Drawing.Bitmap LogoKillerGaming => (System.Drawing.Bitmap)ResourceManager.GetObject("LogoKillerGaming", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage Memory => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("Memory", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage ModeCreator => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("ModeCreator", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage ModeGaming => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("ModeGaming", Culture);
+        internal static DevExpress.Utils.Svg.SvgImage PanelPattern => (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("PanelPattern", Culture);
+        internal static string str1Minutes => ResourceManager.GetString("str1Minutes", Culture);
+        internal static string str30Seconds => ResourceManager.GetString("str30Seconds", Culture);
+        internal static string str5Minutes => ResourceManager.GetString("str5Minutes", Culture);
+        internal static string str60Minutes => ResourceManager.GetString("str60Minutes", Culture);
+        internal static string str_PinnedApps => ResourceManager.GetString("str_PinnedApps", Culture);
+        internal static string str_Top3Apps => ResourceManager.GetString("str_Top3Apps", Culture);
+        internal static string strActivity_Application_Router_Detected => ResourceManager.GetString("strActivity_Application_Router_Detected", Culture);
+        internal static string strActivity_Bandwidth_Control_Disabled => ResourceManager.GetString("strActivity_Bandwidth_Control_Disabled", Culture);
+        internal static string strActivity_Bandwidth_Control_DroppingPackets => ResourceManager.GetString("strActivity_Bandwidth_Control_DroppingPackets", Culture);
+        internal static string strActivity_Bandwidth_Control_Enabled => ResourceManager.GetString("strActivity_Bandwidth_Control_Enabled", Culture);
+        internal static string strActivity_DB_AutoBandwidthActive => ResourceManager.GetString("strActivity_DB_AutoBandwidthActive", Culture);
+        internal static string strActivity_DB_AutoBandwidthInactive => ResourceManager.GetString("strActivity_DB_AutoBandwidthInactive", Culture);
+        internal static string strActivity_DB_CBWMReservationClr => ResourceManager.GetString("strActivity_DB_CBWMReservationClr", Culture);
+        internal static string strActivity_DB_CBWMReservationSet => ResourceManager.GetString("strActivity_DB_CBWMReservationSet", Culture);
+        internal static string strActivity_DB_CBWMulticastMsg => ResourceManager.GetString("strActivity_DB_CBWMulticastMsg", Culture);
+        internal static string strActivity_DB_HeavyTraffic => ResourceManager.GetString("strActivity_DB_HeavyTraffic", Culture);
+        internal static string strActivity_DB_LatencyDec => ResourceManager.GetString("strActivity_DB_LatencyDec", Culture);
+        internal static string strActivity_DB_LatencyInc => ResourceManager.GetString("strActivity_DB_LatencyInc", Culture);
+        internal static string strActivity_ExistingNetwork => ResourceManager.GetString("strActivity_ExistingNetwork", Culture);
+        internal static string strActivity_LinkHasInternetCapabilities_False => ResourceManager.GetString("strActivity_LinkHasInternetCapabilities_False", Culture);
+        internal static string strActivity_LinkHasInternetCapabilities_True => ResourceManager.GetString("strActivity_LinkHasInternetCapabilities_True", Culture);
+        internal static string strActivity_MultiInterface_Enabled => ResourceManager.GetString("strActivity_MultiInterface_Enabled", Culture);
+        internal static string strActivity_Network_Bandwidth_Set => ResourceManager.GetString("strActivity_Network_Bandwidth_Set", Culture);
+        internal static string strActivity_Network_New_Bandwidth_Not_Set => ResourceManager.GetString("strActivity_Network_New_Bandwidth_Not_Set", Culture);
+        internal static string strActivity_NetworkInterface_LowLinkRate_False => ResourceManager.GetString("strActivity_NetworkInterface_LowLinkRate_False", Culture);
+        internal static string strActivity_NetworkInterface_LowLinkRate_True => ResourceManager.GetString("strActivity_NetworkInterface_LowLinkRate_True", Culture);
+        internal static string strActivity_NewNetwork => ResourceManager.GetString("strActivity_NewNetwork", Culture);
+        internal static string strActivity_P1_Starting => ResourceManager.GetString("strActivity_P1_Starting", Culture);
+        internal static string strActivity_P3_Starting => ResourceManager.GetString("strActivity_P3_Starting", Culture);
+        internal static string strActivity_P5_Starting => ResourceManager.GetString("strActivity_P5_Starting", Culture);
+        internal static string strActivity_Process_HighConnectionRate => ResourceManager.GetString("strActivity_Process_HighConnectionRate", Culture);
+        internal static string strActivity_Wireless_AdapterBetterThanAP_False => ResourceManager.GetString("strActivity_Wireless_AdapterBetterThanAP_False", Culture);
+        internal static string strActivity_Wireless_AdapterBetterThanAP_True => ResourceManager.GetString("strActivity_Wireless_AdapterBetterThanAP_True", Culture);
+        internal static string strActivity_Wireless_AP_2_4GHZ_False => ResourceManager.GetString("strActivity_Wireless_AP_2_4GHZ_False", Culture);
+        internal static string strActivity_Wireless_AP_2_4GHZ_True => ResourceManager.GetString("strActivity_Wireless_AP_2_4GHZ_True", Culture);
+        internal static string strActivity_Wireless_AP_80211ac_OR_Fast_False => ResourceManager.GetString("strActivity_Wireless_AP_80211ac_OR_Fast_False", Culture);
+        internal static string strActivity_Wireless_AP_80211ac_OR_Fast_True => ResourceManager.GetString("strActivity_Wireless_AP_80211ac_OR_Fast_True", Culture);
+        internal static string strActivity_Wireless_AP_Connected => ResourceManager.GetString("strActivity_Wireless_AP_Connected", Culture);
+        internal static string strActivity_Wireless_AP_Disconnected => ResourceManager.GetString("strActivity_Wireless_AP_Disconnected", Culture);
+        internal static string strActivity_Wireless_APBetterThanAdapter_False => ResourceManager.GetString("strActivity_Wireless_APBetterThanAdapter_False", Culture);
+        internal static string strActivity_Wireless_APBetterThanAdapter_True => ResourceManager.GetString("strActivity_Wireless_APBetterThanAdapter_True", Culture);
+        internal static string strActivity_Wireless_BestAP => ResourceManager.GetString("strActivity_Wireless_BestAP", Culture);
+        internal static string strActivity_Wireless_BetterAP => ResourceManager.GetString("strActivity_Wireless_BetterAP", Culture);
+        internal static string strActivity_Wireless_BSSChannel_Utilization_High => ResourceManager.GetString("strActivity_Wireless_BSSChannel_Utilization_High", Culture);
+        internal static string strActivity_Wireless_BSSChannel_Utilization_Low => ResourceManager.GetString("strActivity_Wireless_BSSChannel_Utilization_Low", Culture);
+        internal static string strActivity_Wireless_Gigabit => ResourceManager.GetString("strActivity_Wireless_Gigabit", Culture);
+        internal static string strActivity_Wireless_Quality_Bad => ResourceManager.GetString("strActivity_Wireless_Quality_Bad", Culture);
+        internal static string strActivity_Wireless_Quality_Good => ResourceManager.GetString("strActivity_Wireless_Quality_Good", Culture);
+        internal static string strActivity_Wireless_Reconnect => ResourceManager.GetString("strActivity_Wireless_Reconnect", Culture);
+        internal static string strActivity_Wireless_Retry_Rate_High => ResourceManager.GetString("strActivity_Wireless_Retry_Rate_High", Culture);
+        internal static string strActivity_Wireless_Retry_Rate_Low => ResourceManager.GetString("strActivity_Wireless_Retry_Rate_Low", Culture);
+        internal static string strActivity_Wireless_SignalStrength_And_ErrorRate_High => ResourceManager.GetString("strActivity_Wireless_SignalStrength_And_ErrorRate_High", Culture);
+        internal static string strActivity_Wireless_SignalStrength_And_ErrorRate_Low => ResourceManager.GetString("strActivity_Wireless_SignalStrength_And_ErrorRate_Low", Culture);
+        internal static string strActivity_Wireless_SignalStrength_MultiInterface_Low => ResourceManager.GetString("strActivity_Wireless_SignalStrength_MultiInterface_Low", Culture);
+        internal static string strActivity_Wireless_SignalStrength_MultiInterface_Normal => ResourceManager.GetString("strActivity_Wireless_SignalStrength_MultiInterface_Normal", Culture);
+        internal static string strActivity_Wireless_SignalStrength_SubOptimal_False => ResourceManager.GetString("strActivity_Wireless_SignalStrength_SubOptimal_False", Culture);
+        internal static string strActivity_Wireless_SignalStrength_SubOptimal_True => ResourceManager.GetString("strActivity_Wireless_SignalStrength_SubOptimal_True", Culture);
+        internal static string strActivityGroupOther => ResourceManager.GetString("strActivityGroupOther", Culture);
+        internal static string strAddWebsiteBadFormat => ResourceManager.GetString("strAddWebsiteBadFormat", Culture);
+        internal static string strAuto => ResourceManager.GetString("strAuto", Culture);
+        internal static string strCategory_Browsing => ResourceManager.GetString("strCategory_Browsing", Culture);
+        internal static string strCategory_Downloads => ResourceManager.GetString("strCategory_Downloads", Culture);
+        internal static string strCategory_Gaming => ResourceManager.GetString("strCategory_Gaming", Culture);
+        internal static string strCategory_Streaming => ResourceManager.GetString("strCategory_Streaming", Culture);
+        internal static string strCategory_Unknown => ResourceManager.GetString("strCategory_Unknown", Culture);
+        internal static string strCategory_UserDefined => ResourceManager.GetString("strCategory_UserDefined", Culture);
+        internal static string strCategory_Voice => ResourceManager.GetString("strCategory_Voice", Culture);
+        internal static string strChannelLoad => ResourceManager.GetString("strChannelLoad", Culture);
+        internal static string strCreateFast => ResourceManager.GetString("strCreateFast", Culture);
+        internal static string strCreateFastAuto => ResourceManager.GetString("strCreateFastAuto", Culture);
+        internal static string strDownload => ResourceManager.GetString("strDownload", Culture);
+        internal static string strGameFast => ResourceManager.GetString("strGameFast", Culture);
+        internal static string strGameFastAuto => ResourceManager.GetString("strGameFastAuto", Culture);
+        internal static string strGroupBoost_ExcludeList => ResourceManager.GetString("strGroupBoost_ExcludeList", Culture);
+        internal static string strGroupBoost_IncludeList_Recommendations => ResourceManager.GetString("strGroupBoost_IncludeList_Recommendations", Culture);
+        internal static string strGroupBoost_IncludeList_SystemServices => ResourceManager.GetString("strGroupBoost_IncludeList_SystemServices", Culture);
+        internal static string strGroupBoost_IncludeList_ThirdPartyServices => ResourceManager.GetString("strGroupBoost_IncludeList_ThirdPartyServices", Culture);
+        internal static string strGroupBoost_IncludeList_UpdateServices => ResourceManager.GetString("strGroupBoost_IncludeList_UpdateServices", Culture);
+        internal static string strGroupBoost_QuestionChangeWhenOn => ResourceManager.GetString("strGroupBoost_QuestionChangeWhenOn", Culture);
+        internal static string strGroupBoostType_Recommendations => ResourceManager.GetString("strGroupBoostType_Recommendations", Culture);
+        internal static string strGroupBoostType_SystemServices => ResourceManager.GetString("strGroupBoostType_SystemServices", Culture);
+        internal static string strGroupBoostType_ThirdPartyServices => ResourceManager.GetString("strGroupBoostType_ThirdPartyServices", Culture);
+        internal static string strGroupBoostType_UpdateServices => ResourceManager.GetString("strGroupBoostType_UpdateServices", Culture);
+        internal static string strLastConnected => ResourceManager.GetString("strLastConnected", Culture);
+        internal static string strMbps => ResourceManager.GetString("strMbps", Culture);
+        internal static string strNetwork_ShowAll => ResourceManager.GetString("strNetwork_ShowAll", Culture);
+        internal static string strNetwork_State_Connected => ResourceManager.GetString("strNetwork_State_Connected", Culture);
+        internal static string strNetwork_State_NotConnected => ResourceManager.GetString("strNetwork_State_NotConnected", Culture);
+        internal static string strNetwork_State_NotPresent => ResourceManager.GetString("strNetwork_State_NotPresent", Culture);
+        internal static string strNetwork_Unknown => ResourceManager.GetString("strNetwork_Unknown", Culture);
+        internal static string strNoNetworkConnection => ResourceManager.GetString("strNoNetworkConnection", Culture);
+        internal static string strNoRecommendationsAvailable => ResourceManager.GetString("strNoRecommendationsAvailable", Culture);
+        internal static string strNotificationEmptyList => ResourceManager.GetString("strNotificationEmptyList", Culture);
+        internal static string strNotSet => ResourceManager.GetString("strNotSet", Culture);
+        internal static string strOptimized_1 => ResourceManager.GetString("strOptimized_1", Culture);
+        internal static string strOptimized_2 => ResourceManager.GetString("strOptimized_2", Culture);
+        internal static string strOptimized_3 => ResourceManager.GetString("strOptimized_3", Culture);
+        internal static string strOptimized_4 => ResourceManager.GetString("strOptimized_4", Culture);
+        internal static string strOptimized_5 => ResourceManager.GetString("strOptimized_5", Culture);
+        internal static string strPHY_DSSS => ResourceManager.GetString("strPHY_DSSS", Culture);
+        internal static string strPHY_ERP => ResourceManager.GetString("strPHY_ERP", Culture);
+        internal static string strPHY_FHSS => ResourceManager.GetString("strPHY_FHSS", Culture);
+        internal static string strPHY_HRDSSS => ResourceManager.GetString("strPHY_HRDSSS", Culture);
+        internal static string strPHY_HT => ResourceManager.GetString("strPHY_HT", Culture);
+        internal static string strPHY_IRBaseBand => ResourceManager.GetString("strPHY_IRBaseBand", Culture);
+        internal static string strPHY_OFDM => ResourceManager.GetString("strPHY_OFDM", Culture);
+        internal static string strPHY_Unknown => ResourceManager.GetString("strPHY_Unknown", Culture);
+        internal static string strPHY_VHT => ResourceManager.GetString("strPHY_VHT", Culture);
+        internal static string strPriorityChangedMultiInterfaceWarning => ResourceManager.GetString("strPriorityChangedMultiInterfaceWarning", Culture);
+        internal static string strRecommendationsAvailable => ResourceManager.GetString("strRecommendationsAvailable", Culture);
+        internal static string strRecommendationTextActionButtonSeparator => ResourceManager.GetString("strRecommendationTextActionButtonSeparator", Culture);
+        internal static string strRecommendationTextActionCompleted => ResourceManager.GetString("strRecommendationTextActionCompleted", Culture);
+        internal static string strRecommendationTextActionSeparator => ResourceManager.GetString("strRecommendationTextActionSeparator", Culture);
+        internal static string strRecommendationTextActionSettings => ResourceManager.GetString("strRecommendationTextActionSettings", Culture);
+        internal static string strSpeedTestAlreadyRunning => ResourceManager.GetString("strSpeedTestAlreadyRunning", Culture);
+        internal static string strSpeedTestDistanceUnits => ResourceManager.GetString("strSpeedTestDistanceUnits", Culture);
+        internal static string strSpeedTestError => ResourceManager.GetString("strSpeedTestError", Culture);
+        internal static string strSpeedTestLatencyUnits => ResourceManager.GetString("strSpeedTestLatencyUnits", Culture);
+        internal static string strSpeedTestMessageAcquiringDetails => ResourceManager.GetString("strSpeedTestMessageAcquiringDetails", Culture);
+        internal static string strSpeedTestMessageInProgress => ResourceManager.GetString("strSpeedTestMessageInProgress", Culture);
+        internal static string strSpeedTestNotRunning => ResourceManager.GetString("strSpeedTestNotRunning", Culture);
+        internal static string strSpeedTestRunning => ResourceManager.GetString("strSpeedTestRunning", Culture);
+        internal static string strStopServiceOnPrioriryWarning => ResourceManager.GetString("strStopServiceOnPrioriryWarning", Culture);
+        internal static string strSUBeamFormee => ResourceManager.GetString("strSUBeamFormee", Culture);
+        internal static string strSUBeamFormer => ResourceManager.GetString("strSUBeamFormer", Culture);
+        internal static string strSUBeamFormerFormee => ResourceManager.GetString("strSUBeamFormerFormee", Culture);
+        internal static string strUnknownDevice => ResourceManager.GetString("strUnknownDevice", Culture);
+        internal static string strVersion => ResourceManager.GetString("strVersion", Culture);
+        internal static string strVRMode_Explanation => ResourceManager.GetString("strVRMode_Explanation", Culture);
+        internal static string strVRMode_SuperTipText => ResourceManager.GetString("strVRMode_SuperTipText", Culture);
+        internal static string strVRModeError => ResourceManager.GetString("strVRModeError", Culture);
+        internal static string strVRModeError_MobileHotspot => ResourceManager.GetString("strVRModeError_MobileHotspot", Culture);
+        internal static string strVRModeError_NoNetwork => ResourceManager.GetString("strVRModeError_NoNetwork", Culture);
+        internal static string strVRModeError_NoService => ResourceManager.GetString("strVRModeError_NoService", Culture);
+        internal static string strVRModeError_PWSize => ResourceManager.GetString("strVRModeError_PWSize", Culture);
+        internal static string strVRModeReady => ResourceManager.GetString("strVRModeReady", Culture);
+        internal static string strWifiChart_XAxis => ResourceManager.GetString("strWifiChart_XAxis", Culture);
+        internal static string strWifiChart_YAxis => ResourceManager.GetString("strWifiChart_YAxis", Culture);
+    }
+}

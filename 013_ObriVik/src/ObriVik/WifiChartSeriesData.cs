@@ -1,0 +1,73 @@
+using System.Drawing;
+using DevExpress.XtraCharts;
+
+namespace ObriVik
+{
+    /// <summary>
+    /// One access point drawn as a step area over the channels it covers, at the height of its
+    /// signal strength. UpdateData marks it dirty; the page drops series left clean after an update.
+    /// </summary>
+    class WifiChartSeriesData
+    {
+        private readonly string _strBSSID;
+        private readonly string _strSSID;
+        private readonly Series _series;
+        private int _iScore;
+        private bool _bConnected;
+        private bool _bDirty;
+        private Color _color = Color.Empty;
+
+        public WifiChartSeriesData(string strBSSID, string strSSID, Series series)
+        {
+            _strBSSID = strBSSID;
+            _strSSID = strSSID;
+            _series = series;
+        }
+
+        public static Color ConnectedColor()
+        {
+            return Color.FromArgb(0, 170, 80);
+        }
+
+        public void UpdateData(string strDisplayName, int iChannel, int iChannelWidth, int iStrength, int iScore, bool bConnected)
+        {
+            _series.Name = strDisplayName;
+            _iScore = iScore;
+            _bConnected = bConnected;
+            _series.Points.Clear();
+            _series.Points.Add(new SeriesPoint((double)(iChannel - iChannelWidth / 2), new double[] { iStrength }));
+            _series.Points.Add(new SeriesPoint((double)(iChannel + iChannelWidth / 2), new double[] { iStrength }));
+            _bDirty = true;
+        }
+
+        public void UpdateMetaData(ChartControl chartControl)
+        {
+            _color = _bConnected ? ConnectedColor() : SeriesPaletteColorManager.GetColorForItem(_strBSSID, chartControl);
+            _series.Tag = _strBSSID;
+        }
+
+        public void UpdateView(StepAreaSeriesView stepAreaSeriesView, Color color)
+        {
+            if (stepAreaSeriesView != null)
+            {
+                stepAreaSeriesView.Color = color;
+                stepAreaSeriesView.Border.Color = color;
+            }
+        }
+
+        public bool IsDirty() { return _bDirty; }
+        public void ClearDirty() { _bDirty = false; }
+
+        public void RemoveFromChart(ChartControl chartControl)
+        {
+            chartControl.Series.Remove(_series);
+        }
+
+        public string GetBSSID() { return _strBSSID; }
+        public string GetSSID() { return _strSSID; }
+        public int GetScore() { return _iScore; }
+        public bool IsConnected() { return _bConnected; }
+        public Series GetSeries() { return _series; }
+        public Color GetColor() { return _color; }
+    }
+}
