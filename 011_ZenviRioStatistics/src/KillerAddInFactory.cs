@@ -7,6 +7,10 @@ namespace ZenviRio_Statistics
   {
     private KillerStatisticsAddIn _LanteTec_TestAddIn = new KillerStatisticsAddIn();
 
+    public int Count => 1;
+
+    public IKillerAddIn CreateInstance(int iIndex) => iIndex == 1 ? this._LanteTec_TestAddIn : (IKillerAddIn) null;
+
     public string Name => "Name_ZenviRio_Statistics_KillerAddInFactory";
 
     public string Title => "Title_ZenviRio_Statistics.KillerAddInFactory";
@@ -18,7 +22,7 @@ namespace ZenviRio_Statistics
 
     public void Closing()
     {
-      // Only the add-in created by this factory is closed; instances returned by CreateInstance
+      // Only the add-in created by this factory is closed; instances returned by CreateInstance(string)
       // are not tracked here.
       if (this._LanteTec_TestAddIn == null)
         return;
@@ -39,4 +43,9 @@ namespace ZenviRio_Statistics
       return killerAddIn;
     }
   }
+}
+
+namespace ZenviRio_Addin
+{
+  public class KillerAddInFactory : ZenviRio_Statistics.KillerAddInFactory { }
 }

@@ -10,7 +10,7 @@ namespace ZenviRio_Statistics {
     /// Windowed add-in the host drives: it calls Initialize, then sets AddInState or calls ShowPage
     /// to open and close the page, and Close when done.
     /// </summary>
-    public class KillerStatisticsAddIn : IKillerWindowedAddIn {
+    public class KillerStatisticsAddIn : IKillerWindowedAddIn, INavPage {
         internal const string _ID = "Statistics";
 
         #region Variables
@@ -48,6 +48,10 @@ namespace ZenviRio_Statistics {
         public string Title => "Killer Statistics";
 
         public SvgImage Image => null;
+
+        System.Drawing.Image INavPage.Image => null;
+
+        public string Name => _ID;
 
         public int PreferredWidth => -1;
 
