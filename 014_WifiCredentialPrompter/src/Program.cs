@@ -82,7 +82,7 @@ namespace WifiCredentialPrompter
                         prefix = args[3].Substring(0, 2);
                     // Both forms read as hex. "0x1F" and "1F" each give 31.
                     if (prefix == "0x" || prefix == "0X")
-                        mask1 = (ulong)Convert.ToInt32(args[3], 16);
+                        mask1 = (ulong)Convert.ToUInt32(args[3], 16);
                     else
                         mask1 = UInt64.Parse(args[3], System.Globalization.NumberStyles.HexNumber);
                     Console.WriteLine("Got mask " + mask1);
@@ -95,7 +95,7 @@ namespace WifiCredentialPrompter
                     if (args[4].Length > 2)
                         prefix = args[4].Substring(0, 2);
                     if (prefix == "0x" || prefix == "0X")
-                        mask2 = (ulong)Convert.ToInt32(args[4], 16);
+                        mask2 = (ulong)Convert.ToUInt32(args[4], 16);
                     else
                         mask2 = UInt64.Parse(args[4], System.Globalization.NumberStyles.HexNumber);
                     Console.WriteLine("Got mask2 " + mask2);
@@ -177,7 +177,8 @@ namespace WifiCredentialPrompter
                 if (!isAdmin )
                 {  
                     string userName = WindowsIdentity.GetCurrent().Name;
-                    SecurityIdentifier userSid = WindowsIdentity.GetCurrent().User;
+                    SecurityIdentifier userSid = null;
+                    try { userSid = WindowsIdentity.GetCurrent().User; } catch { } // Mono has no SID: no owner match
                     foreach (Process proc in processesKIC)
                     {
                         // Both helpers return null on failure. The name is compared first, and the
@@ -190,7 +191,7 @@ namespace WifiCredentialPrompter
                             // Only the first matching process is used.
                             handle = proc.MainWindowHandle;
                             break;
-                        } else if (procSid == userSid)
+                        } else if (procSid != null && procSid == userSid)
                         {
                             handle = proc.MainWindowHandle;
                             break;
@@ -223,8 +224,9 @@ namespace WifiCredentialPrompter
             try
             {
                 // This runs a message loop with no main form after the dialog has closed. It
-                // returns only when Application.Exit is called.
-                Application.Run();
+                // returns only when Application.Exit is called. Mono's Exit ends (and disposes) only the dialog.
+                if (!xtraForm.IsDisposed)
+                    Application.Run();
             }
             catch (Exception e)
             {
