@@ -19,7 +19,40 @@ namespace PriraRio
             // designer-created controls that are still null before it runs. Going through the
             // property rather than the field hides the connected section from the start.
             ConnectedMode = false;
+            labelControl_Score = AddRow(tableLayoutPanel_Details, "Score");
+            labelControl_HE_ChannelWidth = AddRow(tableLayoutPanel_VHTCapabilities, "HE channel width");
         }
+
+        private LabelControl labelControl_Score;
+        private LabelControl labelControl_HE_ChannelWidth;
+
+        /// <summary>
+        /// Adds a caption and value row under a table's last row, in the table's value font.
+        /// </summary>
+        private LabelControl AddRow(TableLayoutPanel tableLayoutPanel, string strCaption)
+        {
+            Font font = labelControl_DataRates.Appearance.Font;
+            LabelControl labelControlValue = new LabelControl();
+            labelControlValue.Appearance.Font = font;
+            LabelControl labelControlCaption = new LabelControl { Text = strCaption };
+            labelControlCaption.Appearance.Font = font;
+            int iRow = tableLayoutPanel.RowCount++;
+            tableLayoutPanel.Controls.Add(labelControlCaption, 0, iRow);
+            tableLayoutPanel.Controls.Add(labelControlValue, 1, iRow);
+            return labelControlValue;
+        }
+
+        public string HE_ChannelWidth { get { return labelControl_HE_ChannelWidth.Text; } set { labelControl_HE_ChannelWidth.Text = value; } }
+
+        /// <summary>
+        /// 0 shows no score.
+        /// </summary>
+        public int Score
+        {
+            get { return _iScore; }
+            set { _iScore = value; labelControl_Score.Text = value > 0 ? value.ToString() : ""; }
+        }
+        int _iScore;
 
         /// <summary>
         /// Clears all information fields
@@ -46,6 +79,8 @@ namespace PriraRio
             VHT_ChannelWidth = "";
             VHT_ShortGuardInterval = "";
             VHT_SUMIMOBeamforming = "";
+            HE_ChannelWidth = "";
+            Score = 0;
             Connected_SignalStrength = "";
             Connected_TransmissionSpeed = "";
             Connected_PacketErrorRate = "";

@@ -77,6 +77,19 @@ namespace PriraRio
             }
         }
 
+        /// <summary>
+        /// The image on the colour indicator; the caller may keep its own mark in the image's Tag.
+        /// </summary>
+        public DevExpress.Utils.Svg.SvgImage ImageIndicator
+        {
+            get { return labelControl_Indicator.ImageOptions.SvgImage; }
+            set
+            {
+                if (!Frozen())
+                    labelControl_Indicator.ImageOptions.SvgImage = value;
+            }
+        }
+
         public bool Checked
         {
             get { return checkEdit1.Checked; }
@@ -204,8 +217,9 @@ namespace PriraRio
             {
                 if (!Frozen())
                 {
-                    // Texts must be set before visibility, which tests them.
-                    _strButtonTextArray = value;
+                    // Texts must be set before visibility, which tests them. Designer code sets null,
+                    // which means no buttons.
+                    _strButtonTextArray = value ?? new string[0];
                     UpdateButtonText();
                     UpdateButtonVisibility();
                 }

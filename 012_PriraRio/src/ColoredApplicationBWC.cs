@@ -246,6 +246,33 @@ namespace PriraRio
         }
         #endregion
 
+        /// <summary>
+        /// Resets a recycled row to a blank one, as ImageApplicationBWC.Clear does.
+        /// </summary>
+        public void Clear()
+        {
+            Name = "";
+            ToolTip = "";
+            ImagePath = "";
+            Image = null;
+            Priority = -1;
+            BandwidthLimitUp = -1;
+            BandwidthLimitDown = -1;
+            CurrentBandwidthUsageUp = -1;
+            CurrentBandwidthUsageDown = -1;
+            MaxBandwidthUsageUp = -1;
+            MaxBandwidthUsageDown = -1;
+            ScaleFactorForTextDisplayUp = 1;
+            ScaleFactorForTextDisplayDown = 1;
+            ColorCurrentBandwidthUsageUp = Color.White;
+            ColorCurrentBandwidthUsageDown = Color.White;
+            Blocked = false;
+            Pinned = false;
+            SummaryView = false;
+            ReadOnly = false;
+            BandwidthLimitsUserModifiable = false;
+        }
+
         #region private methods
         /// <summary>
         /// The row is exactly as wide as its parts: for example 5 + 900 + 5 gives 910. Call this

@@ -5,7 +5,7 @@ using DevExpress.XtraCharts;
 
 namespace PriraRio
 {
-    public class ColoredWheel : DevExpress.XtraEditors.XtraUserControl, IColoredWheel, IDisposable
+    public partial class ColoredWheel : DevExpress.XtraEditors.XtraUserControl, IColoredWheel, IDisposable
     {
         private DevExpress.XtraCharts.Series _series1 = new DevExpress.XtraCharts.Series("Series1", DevExpress.XtraCharts.ViewType.Doughnut);
         private int _iItemCount; // Global Arrays somehow in this form layer to process updates
@@ -162,6 +162,7 @@ namespace PriraRio
         public int ItemCount
         {
             get { return _iItemCount; }
+            set { InitializeArrays(value); }
         }
 
         public System.Drawing.Color GetItemColor(int iIndex)

@@ -11,7 +11,12 @@ namespace PriraRio
         {
             eImageNONE = 0x0,
             eImageUP   = 0x1,
-            eImageDOWN = 0x2
+            eImageDOWN = 0x2,
+            // Names 013 uses; an ascending sort shows the bottom bar.
+            AscenderUp = eImageUP,
+            AscenderDown = eImageDOWN,
+            SortAscending = eImageDOWN,
+            SortDescending = eImageUP
         }
 
         private ImageState _imageState;

@@ -202,6 +202,26 @@ namespace PriraRio
         }
         #endregion
 
+        /// <summary>
+        /// Shows a column's sort state as an arrow beside its header text (UP: up arrow, DOWN: down arrow, NONE: no
+        /// arrow) and takes the arrow off every other column.
+        /// </summary>
+        public void SetColumnImageSate(ColumnNumbers columnNumber, ColumnHeaderButton.ImageState imageState)
+        {
+            // In ColumnNumbers order, which starts at 1.
+            SimpleButton[] arraySimpleButton = { simpleButtonPin, simpleButtonPriority, simpleButtonAppName, simpleButtonBlock, simpleButtonDownloadSpeed, simpleButtonUploadSpeed };
+            for (int i = 0; i < arraySimpleButton.Length; i++)
+            {
+                DevExpress.Utils.Svg.SvgImage svgImage = null;
+                if ((int)columnNumber == i + 1 && imageState == ColumnHeaderButton.ImageState.eImageUP)
+                    svgImage = PriraRio.Properties.Resources.UpArrow;
+                else if ((int)columnNumber == i + 1 && imageState == ColumnHeaderButton.ImageState.eImageDOWN)
+                    svgImage = PriraRio.Properties.Resources.DownArrow;
+                arraySimpleButton[i].ImageOptions.SvgImageSize = new Size(12, 12);
+                arraySimpleButton[i].ImageOptions.SvgImage = svgImage;
+            }
+        }
+
         #region Designer stuff
         /// <summary> 
         /// Required designer variable.

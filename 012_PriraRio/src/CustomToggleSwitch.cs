@@ -139,4 +139,42 @@ namespace PriraRio
                 new ToggleSwitchPainter(), true, img));
         }
     }
+
+    /// <summary>
+    /// A ToggleSwitch whose Properties are a RepositoryItemCustomToggleSwitch, with one thumb width
+    /// for all instances (-1 keeps the default).
+    /// </summary>
+    [ToolboxItem(true)]
+    public class CustomToggleSwitch : ToggleSwitch
+    {
+        public static int GlobalThumbWidth = -1;
+        public static int GlobalThumbSpaceWidth = -1;
+
+        static CustomToggleSwitch()
+        {
+            RepositoryItemCustomToggleSwitch.RegisterCustomToggleSwitch();
+        }
+
+        public override string EditorTypeName { get { return RepositoryItemCustomToggleSwitch.CustomEditName; } }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemCustomToggleSwitch Properties
+        {
+            get { return (RepositoryItemCustomToggleSwitch)base.Properties; }
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Properties.ThumbWidth = GlobalThumbWidth > 0 ? GlobalThumbWidth : 0;
+        }
+    }
+
+    public class CustomToggleSwitchViewInfo : ToggleSwitchViewInfo
+    {
+        public CustomToggleSwitchViewInfo(RepositoryItem item)
+            : base(item)
+        {
+        }
+    }
 }

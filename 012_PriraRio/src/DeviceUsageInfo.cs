@@ -37,17 +37,4 @@ namespace PriraRio
         }
     }
 
-    #region DeviceUsageEnums
-
-    public enum DeviceUsageType
-    {
-
-        eUpload,
-        eDownload,
-        eSum
-
-
-    }
-
-    #endregion
 }

@@ -10,7 +10,11 @@ namespace PriraRio
         AppName,
         Block,
         DownloadSpeed,
-        UploadSpeed        
+        UploadSpeed,
+        // Names 013 uses: the name column (not re-sorted on click) and the columns by number.
+        cNO_S__F = AppName,
+        Column2 = Priority,
+        Column4 = Block
     }
 
     public enum CategoryColumnNumbers
@@ -31,4 +35,14 @@ namespace PriraRio
         eBoth
     }
 
+    /// <summary>
+    /// A notification's severity: the last decimal digit of its activity event type.
+    /// </summary>
+    public enum NotificationAction_Severity
+    {
+        eNotificationAction_Good = 0,
+        eNotificationAction_Info,
+        eNotificationAction_Warn,
+        Info = eNotificationAction_Info
+    }
 }

@@ -4,7 +4,7 @@ namespace PriraRio
     /// Properties are strings, so callers format values before setting them; Clear resets the whole
     /// display.
     /// </summary>
-    interface IAccessPointInformation
+    public interface IAccessPointInformation
     {
         void Clear();
 
@@ -28,6 +28,11 @@ namespace PriraRio
         string VHT_ChannelWidth { get; set; }
         string VHT_ShortGuardInterval { get; set; }
         string VHT_SUMIMOBeamforming { get; set; }
+        string HE_ChannelWidth { get; set; }
+        int Score { get; set; }
+
+        void MySuspendLayout();
+        void MyResumeLayout();
 
         string Connected_SignalStrength { get; set; }
         string Connected_TransmissionSpeed { get; set; }

@@ -12,6 +12,18 @@ namespace PriraRio
         /// </summary>
         void UpdateSpeeds(int[] arrayIDs, long[] arraySpeedValuesUpload, long[] arraySpeedValuesDownload);
 
+        /// <summary>
+        /// Sets the totals view: upload on UploadSpeedControlInfo, download on DownloadSpeedControlInfo, each as its
+        /// Down value.
+        /// </summary>
+        void UpdateSpeeds(long lSpeedUpload, long lSpeedDownload);
+
+        /// <summary>
+        /// The totals view's controls: the first shows the download speed, the second the upload speed.
+        /// </summary>
+        ISpeedControlInfo DownloadSpeedControlInfo { get; }
+        ISpeedControlInfo UploadSpeedControlInfo { get; }
+
         ISpeedControlInfo this[int index]
         {
             get;

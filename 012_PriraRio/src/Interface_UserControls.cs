@@ -45,6 +45,7 @@ namespace PriraRio
 
         void Freeze(int iFreezeMilliseconds);
         Color ColorIndicator { get; set; }
+        DevExpress.Utils.Svg.SvgImage ImageIndicator { get; set; }
         string Text { get; set; }
         string CheckBoxText { get; set; }
         string[] ButtonTextArray { get; set; }

@@ -68,6 +68,32 @@ namespace PriraRio
             }
         }
 
+        List<INetworkDisplayInfo> _listNetworks = new List<INetworkDisplayInfo>();
+
+        /// <summary>
+        /// Shows the first network: its name as the title, its speeds, its ID as Data (what the button reports) and
+        /// whether its speed button is enabled. A null list is ignored.
+        /// </summary>
+        public List<INetworkDisplayInfo> ListNetworks
+        {
+            get { return _listNetworks; }
+            set
+            {
+                if (value != null)
+                {
+                    _listNetworks = value;
+                    if (_listNetworks.Count > 0)
+                    {
+                        Title = _listNetworks[0].Name;
+                        UploadSpeed = _listNetworks[0].UploadSpeed;
+                        DownloadSpeed = _listNetworks[0].DownloadSpeed;
+                        Data = _listNetworks[0].ID;
+                        simpleButton1.Enabled = _listNetworks[0].SpeedButtonEnabled;
+                    }
+                }
+            }
+        }
+
         List<INetworkInterfaceDeviceSettingsDetail> _listDeviceSettings = new List<INetworkInterfaceDeviceSettingsDetail>();
         int _EnabledDevices = 3;
 

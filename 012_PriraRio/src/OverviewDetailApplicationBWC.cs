@@ -186,6 +186,7 @@ namespace PriraRio
 
         public string ToolTip
         {
+            get { return this.LabelApplicationName.ToolTip; }
             set
             {
                 this.LabelApplicationName.ToolTip = value;
@@ -564,6 +565,19 @@ namespace PriraRio
                 this.comboBoxPriority.Visible = !_bReadOnly;
                 this.bandwidthSliderDown.SliderVisible = !_bReadOnly;
                 this.bandwidthSliderUp.SliderVisible = !_bReadOnly;
+            }
+        }
+
+        /// <summary>
+        /// Whether both sliders draw usage above the limit at the limit.
+        /// </summary>
+        public bool CapDisplayAtLimit
+        {
+            get { return this.bandwidthSliderUp.CapDisplayAtLimit; }
+            set
+            {
+                this.bandwidthSliderUp.CapDisplayAtLimit = value;
+                this.bandwidthSliderDown.CapDisplayAtLimit = value;
             }
         }
 

@@ -41,6 +41,17 @@ namespace PriraRio
             }
         }
 
+        /// <summary>
+        /// An image shown on the number label.
+        /// </summary>
+        public DevExpress.Utils.Svg.SvgImage SVGImage
+        {
+            get { return this.labelControl_Name.ImageOptions.SvgImage; }
+            set { this.labelControl_Name.ImageOptions.SvgImage = value; }
+        }
+
+        public String TextIndex { get; set; }
+
         public int SelectedIndex
         {
             get

@@ -32,6 +32,12 @@ namespace PriraRio
         {
             InitializeComponent();
 
+            // The designer keeps the row styles in the LayoutSettings resource, which Mono cannot apply.
+            for (int i = 0; i < _iMaxSpeedControls; i++)
+            {
+                tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100 / _iMaxSpeedControls));
+            }
+
             // Slot order is display order: slot i stays visible only while i is below the enabled
             // count.
             _arrraySpeedControl[0] = speedControl_Bar1;
@@ -113,6 +119,22 @@ namespace PriraRio
         public int MaxNumberCanDisplay
         {
             get { return _iMaxSpeedControls; }
+        }
+
+        public ISpeedControlInfo DownloadSpeedControlInfo
+        {
+            get { return _arrraySpeedControl[0]; }
+        }
+
+        public ISpeedControlInfo UploadSpeedControlInfo
+        {
+            get { return _arrraySpeedControl[1]; }
+        }
+
+        public void UpdateSpeeds(long lSpeedUpload, long lSpeedDownload)
+        {
+            UploadSpeedControlInfo.CurrentValueDown = lSpeedUpload;
+            DownloadSpeedControlInfo.CurrentValueDown = lSpeedDownload;
         }
 
         private ISpeedControlInfo GetISpeedControlInfoFromID(int iID)

@@ -42,6 +42,12 @@ namespace PriraRio
             // Read after InitializeComponent has applied the designed size, and every speedometer
             // is taken to be this wide.
             _iWidth1Speedometer = speedControl1.Width;
+
+            // The designer keeps the column styles in the LayoutSettings resource, which Mono cannot apply.
+            for (int i = 0; i < _iMaxSpeedControls; i++)
+            {
+                tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100 / _iMaxSpeedControls));
+            }
         }
 
         #endregion  // construction and init
@@ -125,6 +131,22 @@ namespace PriraRio
         public int MaxNumberCanDisplay
         {
             get { return _iMaxSpeedControls; }
+        }
+
+        public ISpeedControlInfo DownloadSpeedControlInfo
+        {
+            get { return _arrraySpeedControl[0]; }
+        }
+
+        public ISpeedControlInfo UploadSpeedControlInfo
+        {
+            get { return _arrraySpeedControl[1]; }
+        }
+
+        public void UpdateSpeeds(long lSpeedUpload, long lSpeedDownload)
+        {
+            UploadSpeedControlInfo.CurrentValueDown = lSpeedUpload;
+            DownloadSpeedControlInfo.CurrentValueDown = lSpeedDownload;
         }
 
         private ISpeedControlInfo GetISpeedControlInfoFromID(int iID)

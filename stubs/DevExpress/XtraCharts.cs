@@ -235,7 +235,7 @@ namespace DevExpress.XtraCharts
         public ChartElementCollection<CustomAxisLabel> CustomLabels { get; } = new ChartElementCollection<CustomAxisLabel>();
         public AxisRange VisualRange { get; } = new AxisRange();
         public AxisRange WholeRange { get; } = new AxisRange();
-        public string[] VisibleInPanesSerializable { get; set; }
+        public string VisibleInPanesSerializable { get; set; }
     }
     public class AxisX : Axis2D { }
     public class AxisY : Axis2D { public AxisY() { GridLines.Visible = true; } }
@@ -260,6 +260,16 @@ namespace DevExpress.XtraCharts
         public bool EnableAxisYZooming { get; set; }
     }
 
+    public class RectangleIndents
+    {
+        public int Left { get; set; } = 2;
+        public int Top { get; set; } = 2;
+        public int Right { get; set; } = 2;
+        public int Bottom { get; set; } = 2;
+        public int Horizontal => Left + Right;
+        public int Vertical => Top + Bottom;
+    }
+
     public class LegendTitle : TextElement { public LegendTitle() { Visible = false; } }
     public class Legend : ChartElement
     {
@@ -275,7 +285,7 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean EnableAntialiasing { get; set; }
         public int HorizontalIndent { get; set; } = 4;
         public Size MarkerSize { get; set; } = new Size(16, 12);
-        public Padding Padding { get; set; } = new Padding(2);
+        public RectangleIndents Padding { get; } = new RectangleIndents();
         public LegendTitle Title { get; } = new LegendTitle();
     }
 

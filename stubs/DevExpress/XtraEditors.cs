@@ -157,7 +157,7 @@ namespace DevExpress.XtraEditors
             {
                 Appearance.ApplyTo(this);
                 TextAlign = Appearance.TextOptions.Alignment(ContentAlignment.MiddleCenter);
-                if (!Appearance.BorderColor.IsEmpty) FlatAppearance.BorderColor = Appearance.BorderColor;
+                if (Appearance.BorderColor.A > 0) FlatAppearance.BorderColor = Appearance.BorderColor; // Windows Forms refuses a transparent border
             };
             ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; ImageAlign = Dx.Align(ImageOptions.Location); TextImageRelation = Dx.Relation(ImageOptions.ImageToTextAlignment); };
         }
@@ -250,7 +250,12 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? null : (object)Text);
-            set { SelectedItem = value; if (SelectedItem == null && DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString(); }
+            set
+            {
+                SelectedItem = value;
+                if (SelectedItem == null && value != null) SelectedItem = Items.Cast<object>().FirstOrDefault(i => i?.ToString() == value.ToString()); // an item shown as the value's text
+                if (SelectedItem == null && DropDownStyle != ComboBoxStyle.DropDownList) Text = value?.ToString();
+            }
         }
         public event EventHandler EditValueChanged;
         public event EventHandler Popup;

@@ -1,0 +1,9 @@
+namespace PriraRio
+{
+    /// <summary>
+    /// The limit slider of CustomBandwidthSlider.
+    /// </summary>
+    public class CustomTrackBarControl : DevExpress.XtraEditors.TrackBarControl
+    {
+    }
+}
