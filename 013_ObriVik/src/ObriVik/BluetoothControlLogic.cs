@@ -415,7 +415,7 @@ namespace ObriVik
                 {
                     // Invoke is synchronous, so the worker thread waits until the page has handled
                     // the notification.
-                    dispatcher.Invoke((Action)_bluetoothUI.NotifyUIScanFinished);
+                    _bluetoothUI.Invoke((Action)_bluetoothUI.NotifyUIScanFinished);
                 }
             }
         }

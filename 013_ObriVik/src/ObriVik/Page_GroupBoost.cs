@@ -58,7 +58,7 @@ namespace ObriVik {
 
             // GetPhysicallyInstalledSystemMemory reports kilobytes, so after this division the
             // field holds megabytes. For example, 16777216 KB becomes 16384 MB.
-            Win32API.GetPhysicallyInstalledSystemMemory(ref _lMemoryTotalInMB);
+            try { Win32API.GetPhysicallyInstalledSystemMemory(ref _lMemoryTotalInMB); } catch (TypeLoadException) { }
             _lMemoryTotalInMB /= 1024;
 
             coloredWheel_Memory.Text = "";

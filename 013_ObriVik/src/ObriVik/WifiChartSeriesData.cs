@@ -34,9 +34,15 @@ namespace ObriVik
             _series.Name = strDisplayName;
             _iScore = iScore;
             _bConnected = bConnected;
+            // Up at the first channel, flat over the width, down at the last; the page labels the
+            // third point, the top at the centre channel.
+            double[] arrayX = { iChannel - iChannelWidth / 2, iChannel - iChannelWidth / 2, iChannel, iChannel + iChannelWidth / 2, iChannel + iChannelWidth / 2 };
+            double[] arrayY = { 0, iStrength, iStrength, iStrength, 0 };
             _series.Points.Clear();
-            _series.Points.Add(new SeriesPoint((double)(iChannel - iChannelWidth / 2), new double[] { iStrength }));
-            _series.Points.Add(new SeriesPoint((double)(iChannel + iChannelWidth / 2), new double[] { iStrength }));
+            for (int i = 0; i < arrayX.Length; i++)
+            {
+                _series.Points.Add(new SeriesPoint(arrayX[i], new double[] { arrayY[i] }));
+            }
             _bDirty = true;
         }
 

@@ -104,13 +104,7 @@ namespace ObriVik.Properties
         internal static string strActivityGroupOther => ResourceManager.GetString("strActivityGroupOther", Culture);
         internal static string strAddWebsiteBadFormat => ResourceManager.GetString("strAddWebsiteBadFormat", Culture);
         internal static string strAuto => ResourceManager.GetString("strAuto", Culture);
-        internal static string strCategory_Browsing => ResourceManager.GetString("strCategory_Browsing", Culture);
-        internal static string strCategory_Downloads => ResourceManager.GetString("strCategory_Downloads", Culture);
-        internal static string strCategory_Gaming => ResourceManager.GetString("strCategory_Gaming", Culture);
-        internal static string strCategory_Streaming => ResourceManager.GetString("strCategory_Streaming", Culture);
         internal static string strCategory_Unknown => ResourceManager.GetString("strCategory_Unknown", Culture);
-        internal static string strCategory_UserDefined => ResourceManager.GetString("strCategory_UserDefined", Culture);
-        internal static string strCategory_Voice => ResourceManager.GetString("strCategory_Voice", Culture);
         internal static string strChannelLoad => ResourceManager.GetString("strChannelLoad", Culture);
         internal static string strCreateFast => ResourceManager.GetString("strCreateFast", Culture);
         internal static string strCreateFastAuto => ResourceManager.GetString("strCreateFastAuto", Culture);
