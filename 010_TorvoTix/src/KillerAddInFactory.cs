@@ -22,6 +22,11 @@ namespace TorvoTix
 
         #region IKillerAddInFactory Members.
         #region Properties.
+        public int Count
+        {
+            get { return 1; }
+        }
+
         public string Name
         {
             get { return "LanteTec_SmartAPAddInFactory"; }
@@ -49,6 +54,11 @@ namespace TorvoTix
 
 
         #region Methods.
+        public IKillerAddIn CreateInstance(int iIndex)
+        {
+            return iIndex == 1 ? new TorvoTixAddIn() : null;
+        }
+
         public void Closing()
         {
             if (_LanteTec_SmartAPAddIn != null)
@@ -95,3 +105,5 @@ namespace TorvoTix
     }
     #endregion
 }
+
+namespace ZenviRio_xTend { public class KillerAddInFactory : TorvoTix.KillerAddInFactory { } }

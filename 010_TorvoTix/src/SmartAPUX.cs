@@ -41,7 +41,7 @@ namespace TorvoTix
         bool Authorized { get; set; }
     }
 
-    interface ISmartAPUX
+    interface ISmartAPUX : KillerAddIn.IAddInUXComponents
     {
         event EventHandler<bool> IsOnChanged;
         event EventHandler<INetworkDetailsAction> Forget;

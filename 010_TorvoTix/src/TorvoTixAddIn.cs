@@ -14,7 +14,7 @@ namespace TorvoTix
     /// Full SmartAP page add-in. Its wiring matches the dashboard variant but builds
     /// SmartAPAddInUX.
     /// </summary>
-    public class TorvoTixAddIn : IKillerWindowedAddIn
+    public class TorvoTixAddIn : IKillerWindowedAddIn, INavPage
     {
         /// <summary>
         /// This is built as a field initializer so the constructor can hand it to the logic layer.
@@ -62,6 +62,11 @@ namespace TorvoTix
             get { return _ID; }
         }
 
+        public string Name
+        {
+            get { return _ID; }
+        }
+
         public string Title
         {
 	        get { return "SmartAp"; }
@@ -71,6 +76,8 @@ namespace TorvoTix
         {
             get { return null; }
         }
+
+        System.Drawing.Image INavPage.Image => null;
 
         public int PreferredWidth
         {

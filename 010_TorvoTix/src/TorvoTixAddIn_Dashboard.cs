@@ -62,6 +62,11 @@ namespace TorvoTix
             get { return _ID; }
         }
 
+        public string Name
+        {
+            get { return _ID; }
+        }
+
         public string Title
         {
 	        get { return "SmartAp"; }
