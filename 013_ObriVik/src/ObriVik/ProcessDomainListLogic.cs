@@ -107,7 +107,6 @@ namespace ObriVik
                 IAppBandwidthSettings applicationBWC = GetApplicationBWC(processDomainInfo);
                 Control control = (Control)applicationBWC;
                 control.Location = new Point(_xtraScrollableControl.AutoScrollPosition.X, iYPosition);
-                control.Width = _xtraScrollableControl.ClientSize.Width;
                 iYPosition += control.Height;
             }
             _xtraScrollableControl.ResumeLayout();
@@ -196,7 +195,7 @@ namespace ObriVik
             }
             _dictionaryApplicationBWCToProcessDomainInfo[applicationBWC] = processDomainInfo;
 
-            applicationBWC.Name = string.IsNullOrEmpty(processDomainInfo.Description) ? processDomainInfo.Name : processDomainInfo.Description;
+            applicationBWC.Name = ((Control)applicationBWC).Text = string.IsNullOrEmpty(processDomainInfo.Description) ? processDomainInfo.Name : processDomainInfo.Description;
             applicationBWC.ToolTip = processDomainInfo.Name;
             applicationBWC.ImagePath = processDomainInfo.ImagePath;
             applicationBWC.SummaryView = _bSummaryView;
