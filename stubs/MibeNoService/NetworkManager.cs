@@ -197,7 +197,7 @@ namespace MibeNoService
             ppArrayName = list.Select(e => Store.Text(e, "name")).ToArray();
             ppArrayGatewayID = list.Select((e, i) => i + 1).ToArray();
             ppArrayCurrentlyConnected = adapters.Select(a => a != null).ToArray();
-            ppArrayIPV4Address = adapters.Select(a => Address(a, AddressFamily.InterNetwork)).ToArray();
+            ppArrayIPV4Address = adapters.Select(a => a != null ? _strGateway : "").ToArray();
             ppArrayIPV6Address = adapters.Select(a => Address(a, AddressFamily.InterNetworkV6)).ToArray();
             ppArrayBandwidthUp = lLimits.Select(l => l[0]).ToArray();
             ppArrayBandwidthDown = lLimits.Select(l => l[1]).ToArray();
