@@ -381,7 +381,7 @@ namespace DevExpress.XtraTreeList
     {
         readonly DataGridView grid = XtraGrid.GridData.NewGrid();
         readonly List<TreeListNode> shown = new List<TreeListNode>();
-        object source; bool downHandled; IBindingList watched; BorderStyles border;
+        object source; bool downHandled; IBindingList watched; BorderStyles border; string keyField = "ID", parentField = "ParentID";
         public TreeList()
         {
             Columns = new TreeListColumnCollection(this);
@@ -401,8 +401,8 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public BorderStyles BorderStyle { get => border; set { border = value; grid.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
-        public string KeyFieldName { get; set; } = "ID";
-        public string ParentFieldName { get; set; } = "ParentID";
+        public string KeyFieldName { get => keyField; set { keyField = value; if (source != null) RefreshDataSource(); } }
+        public string ParentFieldName { get => parentField; set { parentField = value; if (source != null) RefreshDataSource(); } }
         public TreeListColumn HierarchyColumn { get; set; }
         public bool EnableEnhancedScrolling { get; set; }
         public object DataSource { get => source; set { source = value; XtraGrid.GridData.Watch(value, ref watched, (s, e) => RefreshDataSource()); RefreshDataSource(); } }
@@ -470,7 +470,7 @@ namespace DevExpress.XtraTreeList
                     {
                         var e = new GetCustomNodeCellEditEventArgs(c, n, c.ColumnEdit ?? (t == typeof(bool) ? new RepositoryItemCheckEdit() : new RepositoryItem()));
                         CustomNodeCellEdit?.Invoke(this, e);
-                        if (t == typeof(bool) && !(e.RepositoryItem is RepositoryItemCheckEdit)) { grid.Rows[r].Cells[i] = new DataGridViewTextBoxCell(); v = null; }
+                        if (t == typeof(bool) && !(e.RepositoryItem is RepositoryItemCheckEdit)) { var cs = grid.Rows[r].Cells; cs.RemoveAt(i); cs.Insert(i, new DataGridViewTextBoxCell()); v = null; }
                     }
                     else if (v != null && !string.IsNullOrEmpty(c.Format.FormatString)) v = string.Format("{0:" + c.Format.FormatString + "}", v);
                     var cell = grid.Rows[r].Cells[i]; cell.Value = v;
