@@ -45,6 +45,7 @@ namespace TorvoTix {
             this.panelControl_TitleGradient2 = new DevExpress.XtraEditors.PanelControl();
             this.treeList_AuthorizedNetworks = new DevExpress.XtraTreeList.TreeList();
             this.Join = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.Forget = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.columnName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.UniqueID = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.Score = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -156,6 +157,7 @@ namespace TorvoTix {
             this.treeList_AvailableNetworks.Appearance.VertLine.Options.UseBackColor = true;
             this.treeList_AvailableNetworks.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.treeList_AvailableNetworks.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.Join_Available,
             this.treeListColumn10,
             this.treeListColumn13,
             this.treeListColumn14,
@@ -469,6 +471,7 @@ namespace TorvoTix {
             this.SignalStrength,
             this.Band,
             this.Class,
+            this.Forget,
             this.SubID,
             this.MainID});
             this.treeList_AuthorizedNetworks.Cursor = System.Windows.Forms.Cursors.Default;
@@ -643,6 +646,14 @@ namespace TorvoTix {
             this.Class.OptionsFilter.AllowAutoFilter = false;
             this.Class.OptionsFilter.AllowFilter = false;
             // 
+            // Forget
+            // 
+            this.Forget.AppearanceHeader.Options.UseTextOptions = true;
+            this.Forget.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            resources.ApplyResources(this.Forget, "Forget");
+            this.Forget.FieldName = "Forget";
+            this.Forget.Name = "Forget";
+            // 
             // SubID
             // 
             resources.ApplyResources(this.SubID, "SubID");
@@ -770,6 +781,7 @@ namespace TorvoTix {
         private DevExpress.XtraTreeList.Columns.TreeListColumn MainID;
         private DevExpress.XtraTreeList.Columns.TreeListColumn SubID;
         private DevExpress.XtraTreeList.Columns.TreeListColumn Join;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn Forget;
         private DevExpress.XtraTreeList.Columns.TreeListColumn Open;
         private DevExpress.XtraTreeList.Columns.TreeListColumn SignalStrength;
         private DevExpress.XtraTreeList.Columns.TreeListColumn Band;

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using KillerAddIn;
 using Microsoft.Win32;
 using TorvoTix;
@@ -59,8 +61,15 @@ public class SmartAPTests : IDisposable
         public bool SetVisible(bool v, bool a) => true;
         public void CleanUp() { }
         public void ShowPage(bool b) { }
-        public void Join(string name) => Connect(this, new NetworkDetailsAction(Networks.Single(n => n.Name == name), true));
-        public void Drop(string name) => Forget(this, new NetworkDetailsAction(Networks.Single(n => n.Name == name), true));
+    }
+
+    // A click on the check box in the named column of the row showing the network.
+    static void Click(Control ux, string list, string column, string name)
+    {
+        DataGridView g = ux.Controls.Find(list, true)[0].Controls.OfType<DataGridView>().Single();
+        int c = g.Columns.Cast<DataGridViewColumn>().Single(x => ((TreeListColumn)x.Tag).Name == column).Index;
+        int r = g.Rows.Cast<DataGridViewRow>().Single(x => x.Cells.Cast<DataGridViewCell>().Any(v => name.Equals(v.Value))).Index;
+        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(c, r) });
     }
 
     static string Wait(StringWriter o, string text)
@@ -120,7 +129,7 @@ public class SmartAPTests : IDisposable
         Console.SetOut(o);
         try
         {
-            FakeUX ux = new FakeUX();
+            SmartAPAddInUX ux = new SmartAPAddInUX();
             SmartAPAddInBusinessLogic logic = new SmartAPAddInBusinessLogic(ux);
             logic.Run(true);
             logic.Run(false);
@@ -128,16 +137,16 @@ public class SmartAPTests : IDisposable
             // While an attempt is in flight a Join is dropped, naming the network it was for.
             using (RegistryKey a = Registry.LocalMachine.CreateSubKey(Svc + "\\" + Guid0))
                 a.SetValue("CurrentConnectStatus", "connecting");
-            ux.Join("Office");
+            Click(ux, "treeList_AuthorizedNetworks", "Join", "Office");
             Assert.Contains("abort connection to: Office, aa-bb-cc-dd-ee-02", Wait(o, "abort connection"));
 
             // Otherwise it reaches the library, which fails here for want of the service.
             using (RegistryKey a = Registry.LocalMachine.CreateSubKey(Svc + "\\" + Guid0))
                 a.SetValue("CurrentConnectStatus", "connected");
-            ux.Join("Office");
+            Click(ux, "treeList_AvailableNetworks", "Join_Available", "Cafe");
             Assert.Contains("ConnectThread: Exception E/S Service Failure", Wait(o, "ConnectThread: Exception"));
 
-            ux.Drop("Office");
+            Click(ux, "treeList_AuthorizedNetworks", "Forget", "Office");
             Assert.Contains("_ISmartAPUX_Forget: Exception E/S Service Failure", o.ToString());
         }
         finally
