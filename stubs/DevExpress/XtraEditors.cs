@@ -269,6 +269,7 @@ namespace DevExpress.XtraEditors
     {
         public SpinEdit() { Properties = new RepositoryItemSpinEdit(this); Properties.Appearance.Bind(this); }
         public RepositoryItemSpinEdit Properties { get; }
+        public new decimal Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
         public object EditValue { get => Value; set => Value = Convert.ToDecimal(value); }
     }
 
@@ -739,7 +740,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemSpinEdit() { }
-        internal RepositoryItemSpinEdit(NumericUpDown owner) { OwnerEdit = owner; }
+        internal RepositoryItemSpinEdit(NumericUpDown owner) { OwnerEdit = owner; Mask.Set = m => { if (m?.Length > 1 && char.ToLower(m[0]) == 'n' && int.TryParse(m.Substring(1), out int d)) owner.DecimalPlaces = d; }; }
         NumericUpDown Box => OwnerEdit as NumericUpDown;
         public decimal MinValue { get => Box?.Minimum ?? 0; set { if (Box != null) Box.Minimum = value; } }
         public decimal MaxValue { get => Box?.Maximum ?? 100; set { if (Box != null) Box.Maximum = value; } }
@@ -748,7 +749,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class MaskProperties
     {
-        public string EditMask { get; set; }
+        string mask; internal Action<string> Set;
+        public string EditMask { get => mask; set { mask = value; Set?.Invoke(value); } }
         public bool UseMaskAsDisplayFormat { get; set; }
     }
 
