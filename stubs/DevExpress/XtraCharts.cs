@@ -387,10 +387,11 @@ namespace DevExpress.XtraCharts
             return Enumerable.Range(0, count).Select(i => p != null ? p[i % p.Count] : new PaletteEntry(DefaultColors[i % DefaultColors.Length])).ToArray();
         }
 
-        /// <summary>Rebuilds the series from DataSource (a DataTable) when a series template and members are set.</summary>
+        /// <summary>Rebuilds the series from DataSource (a DataTable, or a list of objects read as a table of their properties) when a series template and members are set.</summary>
         public void RefreshData()
         {
-            if (dataSource is DataTable t && SeriesTemplate.ArgumentDataMember != null && SeriesTemplate.ValueDataMembers.Count > 0)
+            var t = dataSource as DataTable ?? ToTable(dataSource as System.Collections.IEnumerable);
+            if (t != null && SeriesTemplate.ArgumentDataMember != null && SeriesTemplate.ValueDataMembers.Count > 0)
             {
                 Series.Clear();
                 var groups = string.IsNullOrEmpty(SeriesDataMember) ? new[] { t.Rows.Cast<DataRow>().GroupBy(r => "").First() } : t.Rows.Cast<DataRow>().GroupBy(r => Convert.ToString(r[SeriesDataMember])).ToArray();
@@ -403,6 +404,19 @@ namespace DevExpress.XtraCharts
                 }
             }
             Invalidate();
+        }
+
+        static DataTable ToTable(System.Collections.IEnumerable items)
+        {
+            if (items == null) return null;
+            var t = new DataTable();
+            foreach (var o in items)
+            {
+                var ps = o.GetType().GetProperties();
+                if (t.Columns.Count == 0) foreach (var p in ps) t.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+                t.Rows.Add(ps.Select(p => p.GetValue(o) ?? DBNull.Value).ToArray());
+            }
+            return t;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
