@@ -82,7 +82,7 @@ namespace ZaldeLio
             bool bResult = (listResult != null) || Call<MibeNo.INetworkManager>(m =>
             {
                 m.GetNetworkInfoList(out string[] strMAC, out string[] strName, out int[] iID, out bool[] bConnected, out string[] strIPV4, out string[] strIPV6, out long[] lUp, out long[] lDown, out long[] lLastConnected);
-                listResult = strMAC.Select((s, i) => (INetworkInfo)new NetworkInfo(s, strName[i], iID[i], bConnected[i], strIPV4[i], strIPV6[i], lUp[i], lDown[i], DateTime.FromFileTime(lLastConnected[i]))).ToList();
+                listResult = strMAC.Select((s, i) => (INetworkInfo)new NetworkInfo(s, strName[i], iID[i], bConnected[i], strIPV4[i], strIPV6[i], lUp[i], lDown[i], DateTime.FromFileTime(lLastConnected[i])) { DisplayName = strName[i] }).ToList();
                 _listNetworkInfo = listResult;
             }, bReconnect);
             listNetworkInfo = new List<INetworkInfo>(listResult ?? new List<INetworkInfo>());

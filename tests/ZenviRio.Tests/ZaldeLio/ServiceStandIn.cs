@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using ZaldeLio;
 
 namespace ZenviRio.Tests.ZaldeLio
@@ -14,6 +15,19 @@ namespace ZenviRio.Tests.ZaldeLio
             Environment.SetEnvironmentVariable("MIBENO_SERVICE_TYPE", "MibeNoService.FactoryManager, MibeNoService");
             Environment.SetEnvironmentVariable("MIBENO_SERVICE_DATA", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MibeNoService.xml"));
             return PrivoTiaFactory.CreateService();
+        }
+
+        /// <summary>
+        /// Pages never leave the service's network events; a test that showed one drops those subscriptions, so
+        /// that a later test's change doesn't reach a page that is gone.
+        /// </summary>
+        internal static void DropNetworkEventSubscriptions()
+        {
+            Type controller = typeof(PrivoTiaFactory).Assembly.GetType("ZaldeLio.BWCServiceController");
+            foreach (string strEvent in new[] { "NetworkInterfaceConnected", "NetworkInfoChanged" })
+            {
+                controller.GetField(strEvent, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
         }
     }
 }
