@@ -59,8 +59,8 @@ namespace DevExpress.Skins
 
     public class SkinColor
     {
-        public Color BackColor { get; set; }
-        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; } = SystemColors.Control;
+        public Color ForeColor { get; set; } = SystemColors.ControlText;
     }
     public class SkinElement
     {
@@ -74,7 +74,8 @@ namespace DevExpress.Skins
         public Skin(string name) { Name = name; }
         public string Name { get; }
         readonly Dictionary<string, SkinElement> elements = new Dictionary<string, SkinElement>();
-        public SkinElement this[string name] { get { elements.TryGetValue(name ?? "", out var e); return e; } }
+        // A plain skin: every element the code asks for paints in the system's control colours.
+        public SkinElement this[string name] { get { name = name ?? ""; if (!elements.TryGetValue(name, out var e)) elements[name] = e = new SkinElement(name); return e; } }
     }
     public static class CommonSkins
     {

@@ -114,6 +114,7 @@ namespace ZenviRio
             // MainForm
             // 
             this.ClientSize = new System.Drawing.Size(1100, 700);
+            this.MinimumSize = new System.Drawing.Size(1100, 740);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelNav);
             this.Name = "MainForm";

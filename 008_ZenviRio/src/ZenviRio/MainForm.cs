@@ -185,7 +185,7 @@ namespace ZenviRio
             if (iPreferredWidth > 0)
             {
                 int iMaxWidth = Screen.FromControl(this).WorkingArea.Width;
-                Width = Math.Min(iMaxWidth, panelNav.Width + iPreferredWidth + (Width - ClientSize.Width));
+                Width = Math.Min(iMaxWidth, Math.Max(MinimumSize.Width, panelNav.Width + iPreferredWidth + (Width - ClientSize.Width)));
             }
         }
 
