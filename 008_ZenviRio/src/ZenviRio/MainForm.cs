@@ -133,7 +133,7 @@ namespace ZenviRio
                     strWarning = Properties.Resources.strNavBarTopLogo_WarningText_EnableAdvancedStreamDetect;
                     _actionStatusClick = () => _IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(true);
                 }
-                else if (networkInfo != null && (networkInfo.BandwidthUp <= 0 || networkInfo.BandwidthDown <= 0))
+                else if (networkInfo != null && (networkInfo.BandwidthUp == -1 || networkInfo.BandwidthDown == -1))
                 {
                     image = Properties.Resources.NavbarTopLogo_StatusWarning;
                     strWarning = Properties.Resources.strNavBarTopLogo_WarningText_SetSpeedLimits;
