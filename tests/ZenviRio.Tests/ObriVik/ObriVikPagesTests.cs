@@ -20,9 +20,16 @@ public class ObriVikPagesTests : IDisposable
     readonly IPrivoTia _privoTia = ServiceStandIn.Create();
 
     /// <summary>
-    /// The pages never leave the service's connection event; the closed ones are dropped from it here.
+    /// The pages never leave the service's connection event; the closed ones are dropped from it here. The rules,
+    /// categories and configuration the tests change go back to the data file's.
     /// </summary>
-    public void Dispose() => _privoTia.GetType().GetField("ServiceConnectionChangedState", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_privoTia, null);
+    public void Dispose()
+    {
+        _privoTia.GetType().GetField("ServiceConnectionChangedState", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_privoTia, null);
+        _privoTia.RulesManager.ClearProcessDomainRules();
+        _privoTia.CategoriesManager.ClearCategories();
+        _privoTia.ConfigurationManager.ClearConfigurationData();
+    }
 
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 

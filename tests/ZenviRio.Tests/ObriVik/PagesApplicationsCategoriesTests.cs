@@ -41,13 +41,19 @@ public class PagesApplicationsCategoriesTests
 
     void WithPage(Control page, Action<Control> check)
     {
+        // The data file's rules, categories and configuration (a rule's category is a configuration attribute),
+        // whatever earlier tests changed.
         _privoTia.RulesManager.ClearProcessDomainRules();
+        _privoTia.CategoriesManager.ClearCategories();
+        _privoTia.ConfigurationManager.ClearConfigurationData();
         TrafficStatistics.Default.CleanUp();
         TrafficStatistics.Default.Initialize(_privoTia, 3600);
         for (int i = 0; i < 40; i++)
         {
+            // The newest sample is the speed a page shows now. Like the program's it spans a whole poll interval:
+            // over 50 ms a few milliseconds' delay within one poll would move it by more than the 5% checked.
+            Thread.Sleep(i == 39 ? TrafficStatistics.Default.PollInterval : 50);
             TrafficStatistics.Default.Poll();
-            Thread.Sleep(50);
         }
         using (Form form = new Form { Width = 1100, Height = 760 })
         {

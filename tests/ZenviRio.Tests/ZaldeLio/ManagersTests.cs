@@ -32,6 +32,8 @@ namespace ZenviRio.Tests.ZaldeLio
             chrome = listProcessDomainInfo.Single(x => x.Name == "chrome.exe");
             Assert.Equal(new object[] { 1, 100, -1, true, "UserDefined", MibeNo.RuleState.RULESTATE_EXISTS }, new object[] { chrome.Priority, chrome.BandwidthLimitUp, chrome.BandwidthLimitDown, chrome.Pinned, chrome.Category, chrome.RuleState });
             Assert.True(_privoTia.RulesManager.ClearProcessDomainRules());
+            // The rule's category is a configuration attribute: back to the data file's.
+            _privoTia.ConfigurationManager.ClearConfigurationData();
         }
 
         [Fact]
