@@ -134,12 +134,6 @@ namespace ObriVik
 				_applicationsPageLogic.ShowPage(bShow);
 		}
 
-		public void RefreshData()
-		{
-			if (_applicationsPageLogic != null)
-				_applicationsPageLogic.RefreshData();
-		}
-
 		/// <summary>
 		/// Only the host is stored; the constructor's service is kept.
 		/// </summary>
