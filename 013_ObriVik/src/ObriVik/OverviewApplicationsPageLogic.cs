@@ -282,8 +282,8 @@ namespace ObriVik
             _IPrivoTia.MultiInterfaceManager.GetMultiInterfaceEnabled(out bMultiInterfaceEnabled);
             if (bMultiInterfaceEnabled)
             {
-                List<INetworkInterfaceInfo> listNetworkInterfaceInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoList();
-                _dictPriorityToNetworkInterface = PriorityRoutingDialog.BuildPriotyToNetworkInterfaceMapping(_IPrivoTia, _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoDetailedList()).ToDictionary(x => x.Key, x => (INetworkInterfaceInfo)x.Value);
+                List<INetworkInterfaceInfoDetailed> listNetworkInterfaceInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoDetailedList();
+                _dictPriorityToNetworkInterface = PriorityRoutingDialog.BuildPriotyToNetworkInterfaceMapping(_IPrivoTia, listNetworkInterfaceInfo).ToDictionary(x => x.Key, x => (INetworkInterfaceInfo)x.Value);
             }
         }
 
