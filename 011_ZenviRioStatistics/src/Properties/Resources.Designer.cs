@@ -1,49 +1,13 @@
-namespace ZenviRio_Statistics.Properties {
-    /// <summary>
-    ///   A strongly-typed resource class, for looking up localized strings, etc.
-    /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
-        
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        internal Resources() {
-        }
-        
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    resourceMan = new global::System.Resources.ResourceManager("ZenviRio_Statistics.Properties.Resources", typeof(Resources).Assembly);
-                }
-                return resourceMan;
-            }
-        }
-        
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
-            }
-        }
-        
-        internal static global::System.Drawing.Bitmap LearnMore {
-            get {
-                object obj = ResourceManager.GetObject("LearnMore", resourceCulture);
-                return ((global::System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        internal static global::DevExpress.Utils.Svg.SvgImage PanelPattern {
-            get {
-                object obj = ResourceManager.GetObject("PanelPattern", resourceCulture);
-                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
-            }
-        }
+using System.Drawing;
+using System.Resources;
+
+namespace ZenviRio_Statistics.Properties
+{
+    internal class Resources
+    {
+        private static readonly ResourceManager resourceMan = new ResourceManager("ZenviRio_Statistics.Properties.Resources", typeof(Resources).Assembly);
+
+        internal static Bitmap LearnMore => (Bitmap)resourceMan.GetObject("LearnMore");
+        internal static DevExpress.Utils.Svg.SvgImage PanelPattern => (DevExpress.Utils.Svg.SvgImage)resourceMan.GetObject("PanelPattern");
     }
 }
