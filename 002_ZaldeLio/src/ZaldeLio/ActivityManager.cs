@@ -16,10 +16,7 @@ namespace ZaldeLio
 
         public bool GetActivityRulesEnabled(out bool bActivityRulesEnabled)
         {
-            int iMode;
-            bool bResult = BWCServiceController.GetConfigurationAttribute(_strActivityRulesMode, out iMode, true);
-            bActivityRulesEnabled = (iMode == (int)ActivityRulesMode.ACTIVITYRULESMODE_ON);
-            return bResult;
+            return BWCServiceController.GetModeOn(_strActivityRulesMode, out bActivityRulesEnabled, true);
         }
 
         public bool SetActivityRulesEnabled(bool bActivityRulesEnabled)

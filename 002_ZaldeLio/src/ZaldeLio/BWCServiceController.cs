@@ -114,8 +114,7 @@ namespace ZaldeLio
                 _dictionaryManagers.Clear();
                 Release(_factoryManager);
                 _factoryManager = null;
-                _listNetworkInfo = null;
-                _listNetworkInterfaceInfo = null;
+                ClearNetworkInfoAndInterfaceLists(false);
                 bChanged = _bConnected;
                 _bConnected = false;
             }
@@ -257,7 +256,7 @@ namespace ZaldeLio
         /// <summary>
         /// Reads the attribute and converts it; a value that does not convert is a failure.
         /// </summary>
-        private static bool GetConfigurationAttribute<T>(string strAttribute, out T value, Func<object, T> convert, bool bReconnect)
+        internal static bool GetConfigurationAttribute<T>(string strAttribute, out T value, Func<object, T> convert, bool bReconnect)
         {
             object oValue;
             value = default(T);
@@ -289,6 +288,14 @@ namespace ZaldeLio
             return SetConfigurationAttribute(strAttribute, null, bReconnect);
         }
 
+        /// <summary>
+        /// An int mode attribute is on when it is 1 (the ..._ON value of each mode enum).
+        /// </summary>
+        internal static bool GetModeOn(string strAttribute, out bool bOn, bool bReconnect)
+        {
+            return GetConfigurationAttribute(strAttribute, out bOn, o => Convert.ToInt32(o) == 1, bReconnect);
+        }
+
         internal static bool GetPollInterval(out int iPollInterval, bool bReconnect)
         {
             return GetConfigurationAttribute(_strPollInterval, out iPollInterval, bReconnect);
@@ -296,10 +303,7 @@ namespace ZaldeLio
 
         internal static bool GetBandwidthControlEnabled(out bool bBandwidthControlEnabled, bool bReconnect)
         {
-            int iMode;
-            bool bResult = GetConfigurationAttribute(_strBandwidthControlMode, out iMode, bReconnect);
-            bBandwidthControlEnabled = (iMode == (int)BandwidthControlMode.BANDWIDTHCONTROLMODE_ON);
-            return bResult;
+            return GetModeOn(_strBandwidthControlMode, out bBandwidthControlEnabled, bReconnect);
         }
 
         internal static bool SetBandwidthControlEnabled(bool bBandwidthControlEnabled, bool bReconnect)
@@ -324,10 +328,7 @@ namespace ZaldeLio
 
         internal static bool GetDynamicBandwidthServiceMode(out DynamicBandwidthServiceMode eDynamicBandwidthServiceMode, bool bReconnect)
         {
-            int iMode;
-            bool bResult = GetConfigurationAttribute(_strDynamicBandwidthServiceMode, out iMode, bReconnect);
-            eDynamicBandwidthServiceMode = (DynamicBandwidthServiceMode)iMode;
-            return bResult;
+            return GetConfigurationAttribute(_strDynamicBandwidthServiceMode, out eDynamicBandwidthServiceMode, o => (DynamicBandwidthServiceMode)Convert.ToInt32(o), bReconnect);
         }
 
         internal static bool SetDynamicBandwidthServiceMode(DynamicBandwidthServiceMode eDynamicBandwidthServiceMode, bool bReconnect)
@@ -347,10 +348,7 @@ namespace ZaldeLio
 
         internal static bool GetRunSpeedTestOnNetworkConnect(out RunSpeedTestOnNetworkConnectType eRunSpeedTestOnNetworkConnectType, bool bReconnect)
         {
-            int iType;
-            bool bResult = GetConfigurationAttribute(_strRunSpeedTestOnNetworkConnect, out iType, bReconnect);
-            eRunSpeedTestOnNetworkConnectType = (RunSpeedTestOnNetworkConnectType)iType;
-            return bResult;
+            return GetConfigurationAttribute(_strRunSpeedTestOnNetworkConnect, out eRunSpeedTestOnNetworkConnectType, o => (RunSpeedTestOnNetworkConnectType)Convert.ToInt32(o), bReconnect);
         }
 
         internal static bool SetRunSpeedTestOnNetworkConnect(RunSpeedTestOnNetworkConnectType eRunSpeedTestOnNetworkConnectType, bool bReconnect)

@@ -28,10 +28,7 @@ namespace ZaldeLio
 
         public bool GetGroupBoostEnabledState(out GroupBoostState groupBoostEnabledState)
         {
-            int iState;
-            bool bResult = BWCServiceController.GetConfigurationAttribute(_strGroupBoostState, out iState, true);
-            groupBoostEnabledState = (GroupBoostState)iState;
-            return bResult;
+            return BWCServiceController.GetConfigurationAttribute(_strGroupBoostState, out groupBoostEnabledState, o => (GroupBoostState)System.Convert.ToInt32(o), true);
         }
 
         public bool SetGroupBoostEnabledState(GroupBoostState groupBoostEnabledState)

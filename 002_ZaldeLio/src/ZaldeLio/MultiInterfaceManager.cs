@@ -15,17 +15,9 @@ namespace ZaldeLio
         private const string _strMultiInterfaceSmartRedirectionMode = "MultiInterfaceSmartRedirectionMode";
         private const string _strMultiInterfacePriorityMappingMode = "MultiInterfacePriorityMappingMode";
 
-        private static bool GetOn(string strAttribute, out bool bOn)
-        {
-            int iMode;
-            bool bResult = BWCServiceController.GetConfigurationAttribute(strAttribute, out iMode, true);
-            bOn = (iMode == 1);
-            return bResult;
-        }
-
         public bool GetMultiInterfaceEnabled(out bool bMultiInterfaceEnabled)
         {
-            return GetOn(_strMultiInterfaceMode, out bMultiInterfaceEnabled);
+            return BWCServiceController.GetModeOn(_strMultiInterfaceMode, out bMultiInterfaceEnabled, true);
         }
 
         public bool SetMultiInterfaceEnabled(bool bMultiInterfaceEnabled)
@@ -35,7 +27,7 @@ namespace ZaldeLio
 
         public bool GetMultiInterfaceSmartRedirectionEnabled(out bool bMultiInterfaceSmartRedirectionEnabled)
         {
-            return GetOn(_strMultiInterfaceSmartRedirectionMode, out bMultiInterfaceSmartRedirectionEnabled);
+            return BWCServiceController.GetModeOn(_strMultiInterfaceSmartRedirectionMode, out bMultiInterfaceSmartRedirectionEnabled, true);
         }
 
         public bool SetMultiInterfaceSmartRedirectionEnabled(bool bMultiInterfaceSmartRedirectionEnabled)
@@ -45,10 +37,7 @@ namespace ZaldeLio
 
         public bool GetMultiInterfacePriorityMappingMode(out MultiInterfacePriorityMappingMode emultiInterfacePriorityMappingMode)
         {
-            int iMode;
-            bool bResult = BWCServiceController.GetConfigurationAttribute(_strMultiInterfacePriorityMappingMode, out iMode, true);
-            emultiInterfacePriorityMappingMode = (MultiInterfacePriorityMappingMode)iMode;
-            return bResult;
+            return BWCServiceController.GetConfigurationAttribute(_strMultiInterfacePriorityMappingMode, out emultiInterfacePriorityMappingMode, o => (MultiInterfacePriorityMappingMode)System.Convert.ToInt32(o), true);
         }
 
         public bool SetMultiInterfacePriorityMappingMode(MultiInterfacePriorityMappingMode emultiInterfacePriorityMappingMode)
