@@ -1,4 +1,3 @@
-using System;
 using MibeNo;
 
 namespace ZaldeLio
@@ -62,11 +61,6 @@ namespace ZaldeLio
         public override int GetHashCode()
         {
             return (BSSID ?? "").GetHashCode();
-        }
-
-        public virtual string Dump()
-        {
-            return String.Format("SSID:{0,32:S}\t\tBSSID:{1,20:S}\t\tChannel:{2,4:D}\t\tSignalStrength:{3,4:D}\t\tBand:{4,20:S}\t\tPhysicalType:{5,20:S}", SSID, BSSID, Channel, SignalStrength, Band.ToString(), PhysicalType.ToString());
         }
     }
 }

@@ -32,13 +32,6 @@ namespace ZaldeLio
 
         public DateTime LastSnapshot { get; private set; }
 
-        public BandwidthSnapshot() { }
-
-        internal BandwidthSnapshot(long lBandwidth)
-        {
-            Bandwidth = lBandwidth;
-        }
-
         public override string ToString()
         {
             return String.Format("Bandwidth:{0} Rate:{1} LastSnapshot:{2}", Bandwidth, Rate, LastSnapshot);
