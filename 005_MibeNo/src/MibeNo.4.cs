@@ -403,12 +403,7 @@ namespace MibeNo
 
     public enum DynamicBandwidthSetting : int
     {
-
         DYNAMICBANDWIDTHSETTING_OFF = 0,
-
-        DYNAMICBANDWIDTHSETTING_AUTO = 1,
-
-        DYNAMICBANDWIDTHSETTING_EXTREME = 2,
     }
     
     [ComImport()]
