@@ -48,9 +48,6 @@ namespace MibeNoService
     /// </summary>
     internal class ConfigurationManager : IConfigurationManager
     {
-        private int[] _iPriorityRoutingType = new int[0];
-        private string[] _strPriorityRoutingMACAddress = new string[0];
-
         public void ClearConfigurationData() { Store.ResetAttributes(); }
 
         public object GetConfigurationAttribute(string bstrAttribute)
@@ -84,19 +81,9 @@ namespace MibeNoService
             pi64BandwidthDown = Store.Long(e, "down");
         }
 
-        public void GetMultiInterfacePriorityRouting(out int[] ppArrayNetworkInterfaceType, out string[] ppArrayNetwrokInterfaceMACAddress)
-        {
-            ppArrayNetworkInterfaceType = _iPriorityRoutingType;
-            ppArrayNetwrokInterfaceMACAddress = _strPriorityRoutingMACAddress;
-        }
-
-        public void SetMultiInterfacePriorityRouting(int[] pArrayNetworkInterfaceType, string[] pArrayNetwrokInterfaceMACAddress)
-        {
-            _iPriorityRoutingType = pArrayNetworkInterfaceType;
-            _strPriorityRoutingMACAddress = pArrayNetwrokInterfaceMACAddress;
-        }
-
-        public void ClearMultiInterfacePriorityRouting() { SetMultiInterfacePriorityRouting(new int[0], new string[0]); }
+        public void GetMultiInterfacePriorityRouting(out int[] ppArrayNetworkInterfaceType, out string[] ppArrayNetwrokInterfaceMACAddress) { throw new NotImplementedException(); }
+        public void SetMultiInterfacePriorityRouting(int[] pArrayNetworkInterfaceType, string[] pArrayNetwrokInterfaceMACAddress) { throw new NotImplementedException(); }
+        public void ClearMultiInterfacePriorityRouting() { throw new NotImplementedException(); }
     }
 
     /// <summary>
@@ -105,7 +92,7 @@ namespace MibeNoService
     internal class ConfigurationFileManager : IConfigurationFileManager
     {
         public void DownloadDataFiles() { Store.Load(); }
-        public void GetContentVersion(out string pbstrVersion) { pbstrVersion = Store.Text(Store.Data, "version"); }
+        public void GetContentVersion(out string pbstrVersion) { throw new NotImplementedException(); }
     }
 
     /// <summary>
@@ -140,12 +127,10 @@ namespace MibeNoService
 
     /// <summary>
     /// Servers and results come from the data file's speedTestServer elements and the network's
-    /// speedTestUp/speedTestDown (bits per second); the last results are kept per network.
+    /// speedTestUp/speedTestDown (bits per second).
     /// </summary>
     internal class SpeedTestManager : ISpeedTestManager
     {
-        internal readonly Dictionary<int, long[]> Results = new Dictionary<int, long[]>();
-
         public void GetServerDetails(int lServerIndex, out string pbstrTargetHostName, out string pbstrHostedBy, out string pbstrServerLocation, out string pbstrDistance, out string pbstrLatency)
         {
             XElement e = Store.Items("speedTestServer")[lServerIndex];
@@ -156,25 +141,16 @@ namespace MibeNoService
             pbstrLatency = Store.Text(e, "latency");
         }
 
-        private long Run(int lNetworkInfoID, string strAttribute, int iIndex)
+        private long Run(int lNetworkInfoID, string strAttribute)
         {
             IsRunning = true;
-            XElement e = Store.Items("network")[lNetworkInfoID - 1];
-            lock (Results)
-            {
-                long[] lResults;
-                if (!Results.TryGetValue(lNetworkInfoID, out lResults))
-                {
-                    Results[lNetworkInfoID] = lResults = new long[2];
-                }
-                lResults[iIndex] = Store.Long(e, strAttribute);
-                IsRunning = false;
-                return lResults[iIndex];
-            }
+            long lResult = Store.Long(Store.Items("network")[lNetworkInfoID - 1], strAttribute);
+            IsRunning = false;
+            return lResult;
         }
 
-        public void RunUploadTest(int lNetworkInfoID, out long pi64BandwidthUp) { pi64BandwidthUp = Run(lNetworkInfoID, "speedTestUp", 0); }
-        public void RunDownloadTest(int lNetworkInfoID, out long pi64BandwidthDown) { pi64BandwidthDown = Run(lNetworkInfoID, "speedTestDown", 1); }
+        public void RunUploadTest(int lNetworkInfoID, out long pi64BandwidthUp) { pi64BandwidthUp = Run(lNetworkInfoID, "speedTestUp"); }
+        public void RunDownloadTest(int lNetworkInfoID, out long pi64BandwidthDown) { pi64BandwidthDown = Run(lNetworkInfoID, "speedTestDown"); }
         public bool IsRunning { get; private set; }
         public void Cancel() { IsRunning = false; }
     }
@@ -193,50 +169,20 @@ namespace MibeNoService
     }
 
     /// <summary>
-    /// Interface scores are the ones set; access point scores are the data file's unless set.
+    /// Access point scores are the data file's; the stand-in scores no interfaces.
     /// </summary>
     internal class ScoringManager : IScoringManager
     {
-        private readonly Dictionary<string, int> _dictionaryInterfaceScores = new Dictionary<string, int>();
-        private readonly Dictionary<string, int> _dictionaryAccessPointScores = new Dictionary<string, int>();
-
-        public void Clear()
-        {
-            _dictionaryInterfaceScores.Clear();
-            _dictionaryAccessPointScores.Clear();
-        }
-
-        public void GetInterfaceScores(out string[] ppArrayNetworkInterfaceMACAddress, out int[] ppArrayScore)
-        {
-            ppArrayNetworkInterfaceMACAddress = _dictionaryInterfaceScores.Keys.ToArray();
-            ppArrayScore = _dictionaryInterfaceScores.Values.ToArray();
-        }
-
-        public void SetInterfaceScores(string[] pArrayNetworkInterfaceMACAddress, int[] pArrayScore)
-        {
-            for (int i = 0; i < pArrayNetworkInterfaceMACAddress.Length; i++)
-            {
-                _dictionaryInterfaceScores[pArrayNetworkInterfaceMACAddress[i]] = pArrayScore[i];
-            }
-        }
+        public void Clear() { throw new NotImplementedException(); }
+        public void GetInterfaceScores(out string[] ppArrayNetworkInterfaceMACAddress, out int[] ppArrayScore) { throw new NotImplementedException(); }
+        public void SetInterfaceScores(string[] pArrayNetworkInterfaceMACAddress, int[] pArrayScore) { throw new NotImplementedException(); }
+        public void SetAccessPointScores(string[] pArrayBSSID, int[] pArrayScore) { throw new NotImplementedException(); }
 
         public void GetAccessPointScores(out string[] ppArrayBSSID, out int[] ppArrayScore)
         {
             Dictionary<string, int> dictionaryScores = Store.Items("accessPoint").ToDictionary(e => Store.Text(e, "bssid"), e => Store.Int(e, "score"));
-            foreach (KeyValuePair<string, int> pair in _dictionaryAccessPointScores)
-            {
-                dictionaryScores[pair.Key] = pair.Value;
-            }
             ppArrayBSSID = dictionaryScores.Keys.ToArray();
             ppArrayScore = dictionaryScores.Values.ToArray();
-        }
-
-        public void SetAccessPointScores(string[] pArrayBSSID, int[] pArrayScore)
-        {
-            for (int i = 0; i < pArrayBSSID.Length; i++)
-            {
-                _dictionaryAccessPointScores[pArrayBSSID[i]] = pArrayScore[i];
-            }
         }
     }
 

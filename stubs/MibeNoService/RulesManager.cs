@@ -70,13 +70,16 @@ namespace MibeNoService
             pArrayCurrentBandwidthUsageDown = list.Select(t => t.Item3).ToArray();
         }
 
-        private void GetRule(Dictionary<string, int[]> dictionaryRules, string strName, out bool pbHidden, out bool pbPinned, out int plPriority, out int plBandwidthUp, out int plBandwidthDown)
+        /// <summary>
+        /// A rule (of a process, domain or category) is kept as { hidden, pinned, priority, bandwidth up, bandwidth down }.
+        /// </summary>
+        internal static int[] Rule(bool bHidden, bool bPinned, int lPriority, int lBandwidthUp, int lBandwidthDown)
         {
-            int[] iRule;
-            lock (_dictionaryProcessRules)
-            {
-                iRule = dictionaryRules.TryGetValue(strName, out iRule) ? iRule : new int[] { 0, 0, -1, -1, -1 };
-            }
+            return new int[] { bHidden ? 1 : 0, bPinned ? 1 : 0, lPriority, lBandwidthUp, lBandwidthDown };
+        }
+
+        internal static void Rule(int[] iRule, out bool pbHidden, out bool pbPinned, out int plPriority, out int plBandwidthUp, out int plBandwidthDown)
+        {
             pbHidden = iRule[0] != 0;
             pbPinned = iRule[1] != 0;
             plPriority = iRule[2];
@@ -84,19 +87,21 @@ namespace MibeNoService
             plBandwidthDown = iRule[4];
         }
 
+        private void GetRule(Dictionary<string, int[]> dictionaryRules, string strName, out bool pbHidden, out bool pbPinned, out int plPriority, out int plBandwidthUp, out int plBandwidthDown)
+        {
+            int[] iRule;
+            lock (_dictionaryProcessRules)
+            {
+                iRule = dictionaryRules.TryGetValue(strName, out iRule) ? iRule : new int[] { 0, 0, -1, -1, -1 };
+            }
+            Rule(iRule, out pbHidden, out pbPinned, out plPriority, out plBandwidthUp, out plBandwidthDown);
+        }
+
         private void SetRule(Dictionary<string, int[]> dictionaryRules, string strName, bool bHidden, bool bPinned, int lPriority, int lBandwidthUp, int lBandwidthDown)
         {
             lock (_dictionaryProcessRules)
             {
-                dictionaryRules[strName] = new int[] { bHidden ? 1 : 0, bPinned ? 1 : 0, lPriority, lBandwidthUp, lBandwidthDown };
-            }
-        }
-
-        private void RemoveRule(Dictionary<string, int[]> dictionaryRules, string strName)
-        {
-            lock (_dictionaryProcessRules)
-            {
-                dictionaryRules.Remove(strName);
+                dictionaryRules[strName] = Rule(bHidden, bPinned, lPriority, lBandwidthUp, lBandwidthDown);
             }
         }
 
@@ -107,7 +112,7 @@ namespace MibeNoService
 
         public void GetProcessRule(string bstrProcessName, out bool pbHidden, out bool pbPinned, out int plPriority, out int plBandwidthUp, out int plBandwidthDown) { GetRule(_dictionaryProcessRules, bstrProcessName, out pbHidden, out pbPinned, out plPriority, out plBandwidthUp, out plBandwidthDown); }
         public void SetProcesssRule(string bstrProcessName, bool bHidden, bool bPinned, int lPriority, int lBandwidthUp, int lBandwidthDown) { SetRule(_dictionaryProcessRules, bstrProcessName, bHidden, bPinned, lPriority, lBandwidthUp, lBandwidthDown); }
-        public void RemoveProcessRule(string bstrProcessName) { RemoveRule(_dictionaryProcessRules, bstrProcessName); }
+        public void RemoveProcessRule(string bstrProcessName) { throw new NotImplementedException(); }
 
         public void GetDomainList(bool bOnlyActive, out string[] pArrayName, out string[] pArrayDescription, out string[] pArrayImageName, out bool[] pArrayActive, out int[] pArrayDeviceID, out int[] pArrayRuleState, out long[] pArrayCurrentBandwidthUsageUp, out long[] pArrayCurrentBandwidthUsageDown)
         {
@@ -116,7 +121,7 @@ namespace MibeNoService
 
         public void GetDomainRule(string bstrDomainName, out bool pbHidden, out bool pbPinned, out int plPriority, out int plBandwidthUp, out int plBandwidthDown) { GetRule(_dictionaryDomainRules, bstrDomainName, out pbHidden, out pbPinned, out plPriority, out plBandwidthUp, out plBandwidthDown); }
         public void SetDomainRule(string bstrDomainName, bool bHidden, bool bPinned, int lPriority, int lBandwidthUp, int lBandwidthDown) { SetRule(_dictionaryDomainRules, bstrDomainName, bHidden, bPinned, lPriority, lBandwidthUp, lBandwidthDown); }
-        public void RemoveDomainRule(string bstrDomainName) { RemoveRule(_dictionaryDomainRules, bstrDomainName); }
+        public void RemoveDomainRule(string bstrDomainName) { throw new NotImplementedException(); }
     }
 
     /// <summary>
@@ -138,7 +143,7 @@ namespace MibeNoService
                 _dictionaryCategories.Clear();
                 foreach (XElement e in Store.Items("category"))
                 {
-                    _dictionaryCategories[Store.Text(e, "name")] = new int[] { Store.Bool(e, "hidden") ? 1 : 0, Store.Bool(e, "pinned") ? 1 : 0, Store.Int(e, "priority"), Store.Int(e, "bandwidthUp"), Store.Int(e, "bandwidthDown") };
+                    _dictionaryCategories[Store.Text(e, "name")] = RulesManager.Rule(Store.Bool(e, "hidden"), Store.Bool(e, "pinned"), Store.Int(e, "priority"), Store.Int(e, "bandwidthUp"), Store.Int(e, "bandwidthDown"));
                 }
             }
         }
@@ -158,27 +163,17 @@ namespace MibeNoService
             {
                 iRule = _dictionaryCategories[bstrCategoryName];
             }
-            pbHidden = iRule[0] != 0;
-            pbPinned = iRule[1] != 0;
-            plPriority = iRule[2];
-            plBandwidthUp = iRule[3];
-            plBandwidthDown = iRule[4];
+            RulesManager.Rule(iRule, out pbHidden, out pbPinned, out plPriority, out plBandwidthUp, out plBandwidthDown);
         }
 
         public void SetCategoryRule(string bstrCategoryName, bool bHidden, bool bPinned, int lPriority, int lBandwidthUp, int lBandwidthDown)
         {
             lock (_dictionaryCategories)
             {
-                _dictionaryCategories[bstrCategoryName] = new int[] { bHidden ? 1 : 0, bPinned ? 1 : 0, lPriority, lBandwidthUp, lBandwidthDown };
+                _dictionaryCategories[bstrCategoryName] = RulesManager.Rule(bHidden, bPinned, lPriority, lBandwidthUp, lBandwidthDown);
             }
         }
 
-        public void RemoveCategoryRule(string bstrCategoryName)
-        {
-            lock (_dictionaryCategories)
-            {
-                _dictionaryCategories.Remove(bstrCategoryName);
-            }
-        }
+        public void RemoveCategoryRule(string bstrCategoryName) { throw new NotImplementedException(); }
     }
 }
