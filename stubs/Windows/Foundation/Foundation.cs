@@ -1,20 +1,8 @@
-// Stand-in for the Windows Runtime type Windows.Foundation.IAsyncOperation (not on Mono): an operation over a Task.
-using System.Runtime.CompilerServices;
-using System.Threading.Tasks;
-
+// Stand-in for the Windows Runtime type Windows.Foundation.IAsyncOperation (not on Mono): the callers only keep the
+// operation, so it carries nothing.
 namespace Windows.Foundation
 {
-    public interface IAsyncOperation<TResult>
-    {
-        TResult GetResults();
-        TaskAwaiter<TResult> GetAwaiter();
-    }
+    public interface IAsyncOperation<TResult> { }
 
-    internal class AsyncOperation<TResult> : IAsyncOperation<TResult>
-    {
-        private readonly Task<TResult> _task;
-        internal AsyncOperation(Task<TResult> task) { _task = task; }
-        public TResult GetResults() => _task.Result;
-        public TaskAwaiter<TResult> GetAwaiter() => _task.GetAwaiter();
-    }
+    internal class AsyncOperation<TResult> : IAsyncOperation<TResult> { }
 }

@@ -2,7 +2,6 @@
 // machine hosts no hotspot: each adapter's hotspot state and access point configuration are kept in memory.
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.Networking.Connectivity;
 
@@ -10,12 +9,7 @@ namespace Windows.Networking.NetworkOperators
 {
     public enum TetheringOperationalState { Unknown, On, Off, InTransition }
 
-    public enum TetheringOperationStatus { Success, Unknown }
-
-    public class NetworkOperatorTetheringOperationResult
-    {
-        public TetheringOperationStatus Status { get; internal set; }
-    }
+    public class NetworkOperatorTetheringOperationResult { }
 
     public class NetworkOperatorTetheringAccessPointConfiguration
     {
@@ -68,7 +62,7 @@ namespace Windows.Networking.NetworkOperators
 
         private static IAsyncOperation<NetworkOperatorTetheringOperationResult> Done()
         {
-            return new AsyncOperation<NetworkOperatorTetheringOperationResult>(Task.FromResult(new NetworkOperatorTetheringOperationResult()));
+            return new AsyncOperation<NetworkOperatorTetheringOperationResult>();
         }
     }
 }

@@ -29,11 +29,7 @@ namespace Windows.Networking.Sockets
         public DataReader GetDataReader() { return new DataReader(_bytes); }
     }
 
-    public class WebSocketClosedEventArgs
-    {
-        public ushort Code { get; internal set; }
-        public string Reason { get; internal set; }
-    }
+    public class WebSocketClosedEventArgs { }
 
     public sealed class MessageWebSocket : IWebSocket, IOutputStream
     {
@@ -73,7 +69,7 @@ namespace Windows.Networking.Sockets
                         } while (!result.EndOfMessage);
                         if (result.MessageType == WebSocketMessageType.Close)
                         {
-                            Closed?.Invoke(this, new WebSocketClosedEventArgs { Code = (ushort)(result.CloseStatus ?? 0), Reason = result.CloseStatusDescription });
+                            Closed?.Invoke(this, new WebSocketClosedEventArgs());
                             return;
                         }
                         MessageReceived?.Invoke(this, new MessageWebSocketMessageReceivedEventArgs(memoryStream.ToArray()));
