@@ -87,8 +87,7 @@ namespace DevExpress.Skins
     {
         public static SkinManager Default { get; } = new SkinManager();
         readonly Dictionary<string, Skin> skins = new Dictionary<string, Skin>();
-        public static bool FormSkinsEnabled { get; private set; }
-        public static void EnableFormSkins() => FormSkinsEnabled = true;
+        public static void EnableFormSkins() { }
         public Skin GetSkin(string name)
         {
             name = name ?? "";

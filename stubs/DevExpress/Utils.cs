@@ -17,7 +17,6 @@ namespace DevExpress.Utils
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipAnchor { Default, Object, Cursor }
-    public enum FormatType { None, Numeric, DateTime, Custom }
 
     /// <summary>Mouse event arguments whose Handled flag stops the control's own handling.</summary>
     public class DXMouseEventArgs : HandledMouseEventArgs
@@ -28,9 +27,7 @@ namespace DevExpress.Utils
 
     public class HyperlinkClickEventArgs : EventArgs
     {
-        public string Text { get; set; }
         public string Link { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -113,8 +110,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     public class SuperToolTip { }
@@ -143,19 +139,17 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Svg
 {
-    /// <summary>An SVG image: keeps its bytes and size; draws as a plain placeholder of that size.</summary>
+    /// <summary>An SVG image: reads its size; draws as a plain placeholder of that size.</summary>
     [TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
         public SvgImage(Stream stream) { var m = new MemoryStream(); stream.CopyTo(m); Load(m.ToArray()); }
         public SvgImage(byte[] bytes) { Load(bytes); }
-        public byte[] Bytes { get; private set; }
         public double Width { get; private set; } = 16;
         public double Height { get; private set; } = 16;
         public object Tag { get; set; }
         void Load(byte[] bytes)
         {
-            Bytes = bytes;
             var head = System.Text.Encoding.UTF8.GetString(bytes, 0, Math.Min(bytes.Length, 2048));
             var vb = Regex.Match(head, "viewBox=[\"'][-\\d.]+[ ,]+[-\\d.]+[ ,]+([\\d.]+)[ ,]+([\\d.]+)");
             var w = Regex.Match(head, "<svg[^>]*\\swidth=[\"']([\\d.]+)");
@@ -165,7 +159,6 @@ namespace DevExpress.Utils.Svg
             if (h.Success) Height = Num(h.Groups[1].Value);
         }
         static double Num(string s) => double.Parse(s, CultureInfo.InvariantCulture);
-        public static SvgImage FromFile(string path) => new SvgImage(File.ReadAllBytes(path));
         public Bitmap ToBitmap(Size size = default)
         {
             if (size.IsEmpty) size = new Size(Math.Max(1, (int)Width), Math.Max(1, (int)Height));

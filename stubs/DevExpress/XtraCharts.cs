@@ -33,17 +33,14 @@ namespace DevExpress.XtraCharts
 
     public class PaletteEntry
     {
-        public PaletteEntry(Color color, Color color2) { Color = color; Color2 = color2; }
-        public PaletteEntry(Color color) : this(color, color) { }
+        public PaletteEntry(Color color, Color color2) : this(color) { }
+        public PaletteEntry(Color color) { Color = color; }
         public Color Color { get; set; }
-        public Color Color2 { get; set; }
     }
     public class Palette : List<PaletteEntry>
     {
-        public Palette(string name, PaletteScaleMode scaleMode, PaletteEntry[] entries) : base(entries) { Name = name; ScaleMode = scaleMode; }
-        public Palette(string name) : this(name, PaletteScaleMode.Repeat, new PaletteEntry[0]) { }
+        public Palette(string name, PaletteScaleMode scaleMode, PaletteEntry[] entries) : base(entries) { Name = name; }
         public string Name { get; }
-        public PaletteScaleMode ScaleMode { get; }
     }
     public class PaletteRepository : Dictionary<string, Palette>
     {
@@ -81,7 +78,6 @@ namespace DevExpress.XtraCharts
     public class LineSeriesView : SeriesViewBase
     {
         public LineStyle LineStyle { get; } = new LineStyle();
-        public DefaultBoolean MarkerVisibility { get; set; }
     }
     public class SplineSeriesView : LineSeriesView { }
     public class StepLineSeriesView : LineSeriesView { }
@@ -90,7 +86,6 @@ namespace DevExpress.XtraCharts
         public int Transparency { get; set; } = 135;
         public BorderOptions Border { get; } = new BorderOptions();
         public RectangleFillStyle FillStyle { get; } = new RectangleFillStyle();
-        public DefaultBoolean MarkerVisibility { get; set; }
     }
     public class StepAreaSeriesView : AreaSeriesView { }
     public class SideBySideBarSeriesView : SeriesViewBase

@@ -144,7 +144,7 @@ namespace DevExpress.XtraEditors
     {
         public HyperlinkLabelControl() { Cursor = Cursors.Hand; ForeColor = Color.Blue; }
         public event HyperlinkClickEventHandler HyperlinkClick;
-        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Text = Text, Link = Text, MouseArgs = e }); }
+        protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = Text }); }
     }
 
     public class SimpleButton : Button
@@ -262,7 +262,7 @@ namespace DevExpress.XtraEditors
         public event ClosedEventHandler Closed;
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); EditValueChanged?.Invoke(this, e); }
         protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); Popup?.Invoke(this, e); }
-        protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); }
+        protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); Closed?.Invoke(this, new ClosedEventArgs()); }
     }
 
     public class SpinEdit : NumericUpDown
@@ -583,53 +583,28 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum CheckBoxStyle { Default, Radio, CheckBox, SvgCheckBox1, SvgToggle1, SvgToggle2, Custom }
-    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
 
-    public class ClosedEventArgs : EventArgs
-    {
-        public ClosedEventArgs(PopupCloseMode mode) { CloseMode = mode; }
-        public PopupCloseMode CloseMode { get; }
-    }
+    public class ClosedEventArgs : EventArgs { }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 
     public class EditorButtonImageOptions : ImageOptions
     {
         public bool EnableTransparency { get; set; }
-        public ImageLocation Location { get; set; }
     }
 
+    /// <summary>A button of an editor; the stand-in draws none, callers only show or hide it.</summary>
     public class EditorButton
     {
-        public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image,
-            KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-            : this(kind, caption, width, enabled, visible, isLeft, new EditorButtonImageOptions { Image = image, Location = imageLocation, EnableTransparency = enableImageTransparency }, shortcut, appearance, null, null, null, toolTip, tag, superTip, ToolTipAnchor.Default) { }
+            KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency) { Visible = visible; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions,
             KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled,
-            string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
-        {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions;
-            Shortcut = shortcut; Appearance = appearance ?? new AppearanceObject(); ToolTip = toolTip; Tag = tag; SuperTip = superTip;
-        }
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
+            string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor) { Visible = visible; }
         public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
-        public KeyShortcut Shortcut { get; set; }
-        public AppearanceObject Appearance { get; set; } = new AppearanceObject();
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
-    public class EditorButtonCollection : List<EditorButton>
-    {
-        public void AddRange(EditorButton[] buttons) => base.AddRange(buttons);
-    }
+    public class EditorButtonCollection : List<EditorButton> { }
 
     /// <summary>Items of a combo box: the Windows Forms item list of its owner (or a list of its own).</summary>
     public class ComboBoxItemCollection : IList
@@ -856,14 +831,9 @@ namespace DevExpress.XtraEditors.Registrator
     public class EditorClassInfo
     {
         public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, ObjectPainter painter, bool designTimeVisible, Image image)
-        { Name = name; EditorType = editorType; RepositoryType = repositoryType; ViewInfoType = viewInfoType; Painter = painter; DesignTimeVisible = designTimeVisible; Image = image; }
+        { Name = name; RepositoryType = repositoryType; }
         public string Name { get; }
-        public Type EditorType { get; }
         public Type RepositoryType { get; }
-        public Type ViewInfoType { get; }
-        public ObjectPainter Painter { get; }
-        public bool DesignTimeVisible { get; }
-        public Image Image { get; }
     }
 
     /// <summary>Registered editors by name; an editor creates its Properties from the repository type registered under its name.</summary>
@@ -881,7 +851,6 @@ namespace DevExpress.XtraEditors.Registrator
     [AttributeUsage(AttributeTargets.Class)]
     public class UserRepositoryItemAttribute : Attribute
     {
-        public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
-        public string RegisterMethodName { get; }
+        public UserRepositoryItemAttribute(string registerMethodName) { }
     }
 }

@@ -239,7 +239,7 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListOptionsColumn : XtraGrid.OptionsBag { public bool FixedWidth { get; set; } }
     public class TreeListOptionsColumnFilter : XtraGrid.OptionsBag { }
     public class TreeListOptionsEditForm { public DefaultBoolean Visible { get; set; } }
-    public class FormatInfo { public string FormatString { get; set; } public FormatType FormatType { get; set; } }
+    public class FormatInfo { public string FormatString { get; set; } }
 
     public class TreeListColumn
     {
