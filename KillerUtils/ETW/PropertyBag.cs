@@ -38,13 +38,11 @@ namespace KillerUtils.ETW
             EventId = usEventId;
             Properties = properties;
             TimeStamp = ulTimeStamp;
-            ProviderId = providerId;
         }
 
         public ushort EventId { get; private set; }
         public PropertyBag Properties { get; private set; }
         public ulong TimeStamp { get; private set; }
-        public Guid ProviderId { get; private set; }
         public Exception Error { get; }
     }
 
