@@ -332,12 +332,11 @@ namespace ZenviRio
         }
 
         /// <summary>
-        /// The pages read the mode when they are shown, so the current page is shown again.
+        /// The settings page shows the mode it switched to; the pages read it when shown. Hiding and showing the
+        /// current page here would restart its poll worker before the last poll ends, which throws.
         /// </summary>
         public void SetApplicationMode(string strApplicationMode)
         {
-            NavBarPages.ShowPage(_iCurrentPage, false);
-            NavBarPages.ShowPage(_iCurrentPage, true);
             UpdateStatus();
         }
 

@@ -29,6 +29,7 @@ public class ObriVikPagesTests : IDisposable
         _privoTia.RulesManager.ClearProcessDomainRules();
         _privoTia.CategoriesManager.ClearCategories();
         _privoTia.ConfigurationManager.ClearConfigurationData();
+        _privoTia.SettingsManager.ClearCachedSettings();
     }
 
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -52,6 +53,77 @@ public class ObriVikPagesTests : IDisposable
         page.ShowPage(false);
         object hotspot = typeof(Page_Settings).GetField("_vrModeMobileHotspotLogic", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         Assert.True(PumpUntil(() => !Field<System.ComponentModel.BackgroundWorker>(hotspot, "_backgroundWorker").IsBusy));
+    }
+
+    /// <summary>
+    /// Acts on the first dialog of type T that shows; a modal dialog runs its own message loop, which runs the timer.
+    /// </summary>
+    static void OnDialog<T>(Action<T> act) where T : Form
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            if (dialog != null)
+            {
+                timer.Dispose();
+                act(dialog);
+            }
+        };
+        timer.Start();
+    }
+
+    sealed class Host : IKillerAddInHost
+    {
+        public Form MainWindow { get; set; }
+        public void ShowPage(PageNumbers pageNumber) { }
+        public void ShowButton(IKillerAddIn addIn, bool bShow) { }
+        public void SetVisible(IKillerAddIn addIn, bool bVisible, bool bActive) { }
+        public void ShowHelp() { }
+        public void EnsureApplicationVisible() { }
+    }
+
+    /// <summary>
+    /// The settings page shown on a form that is its host's main window, the parent of its dialogs.
+    /// </summary>
+    void OnSettings(Action<Page_Settings> act)
+    {
+        Page_Settings page = new Page_Settings(_privoTia);
+        using (Form form = Show(page))
+        {
+            page.Initialize(new Host { MainWindow = form }, _privoTia);
+            page.ShowPage(true);
+            try
+            {
+                act(page);
+            }
+            finally
+            {
+                HideSettings(page);
+            }
+        }
+    }
+
+    static void Click(object owner, string strButton) => Field<SimpleButton>(owner, strButton).PerformClick();
+
+    /// <summary>
+    /// A fresh activity database holding the given L_IntelligenceEvents rows (timed now), watched by the started log.
+    /// </summary>
+    static IActivityLog StartActivityLog(params object[][] rows)
+    {
+        if (Environment.GetEnvironmentVariable("programdata") == null)
+        {
+            Environment.SetEnvironmentVariable("programdata", Path.GetTempPath());
+        }
+        string strDB = Environment.ExpandEnvironmentVariables("%programdata%/CalviVel/Killer/ActivityLog/ActivityLog.db");
+        Directory.CreateDirectory(Path.GetDirectoryName(strDB));
+        File.Copy(ActivityLogDb.Create(), strDB, true);
+        foreach (object[] row in rows)
+        {
+            ActivityLogDb.Insert(strDB, "L_IntelligenceEvents", new object[] { "Time", DateTime.Now }.Concat(row).ToArray());
+        }
+        ActivityLog.Default.Start();
+        return ActivityLog.Default;
     }
 
     static Form Show(Control page)
@@ -161,18 +233,8 @@ public class ObriVikPagesTests : IDisposable
     [Fact]
     public void ActivityDatabaseRowsBecomeActivitiesWhoseActionsReachTheService()
     {
-        if (Environment.GetEnvironmentVariable("programdata") == null)
-        {
-            Environment.SetEnvironmentVariable("programdata", Path.GetTempPath());
-        }
-        string strDB = Environment.ExpandEnvironmentVariables("%programdata%/CalviVel/Killer/ActivityLog/ActivityLog.db");
-        Directory.CreateDirectory(Path.GetDirectoryName(strDB));
-        File.Copy(ActivityLogDb.Create(), strDB, true);
-        ActivityLogDb.Insert(strDB, "L_IntelligenceEvents", "Time", DateTime.Now, "ProviderID", 201, "Type", 412, "Category", 3, "EventToClear", 30, "EAVData", "{}");
-        ActivityLogDb.Insert(strDB, "L_IntelligenceEvents", "Time", DateTime.Now, "ProviderID", 201, "Type", 23, "Category", 2, "EventToClear", 0,
-            "EAVData", "{\"Name\":\"Home\",\"MACAddress\":\"02-00-5E-10-00-01\",\"Up\":20000000,\"Down\":100000000}");
-        IActivityLog activityLog = ActivityLog.Default;
-        activityLog.Start();
+        IActivityLog activityLog = StartActivityLog(new object[] { "ProviderID", 201, "Type", 412, "Category", 3, "EventToClear", 30, "EAVData", "{}" },
+            new object[] { "ProviderID", 201, "Type", 23, "Category", 2, "EventToClear", 0, "EAVData", "{\"Name\":\"Home\",\"MACAddress\":\"02-00-5E-10-00-01\",\"Up\":20000000,\"Down\":100000000}" });
         try
         {
             Assert.True(PumpUntil(() => activityLog.GetNumberActivities() == 2));
@@ -190,6 +252,148 @@ public class ObriVikPagesTests : IDisposable
         finally
         {
             activityLog.Stop();
+        }
+    }
+
+    [Fact]
+    public void OverviewListSortsByTheClickedColumnAndShowsAllApplications()
+    {
+        Page_Overview page = new Page_Overview(_privoTia);
+        using (Show(page))
+        {
+            page.ShowPage(true);
+            XtraScrollableControl rows = Field<XtraScrollableControl>(page, "xtraScrollableControl1");
+            string[] active = { "youtube.com", "Teams.exe", "steam.exe", "chrome.exe" };
+            Func<IEnumerable<string>> shown = () => rows.Controls.Cast<Control>().OrderBy(c => c.Top).Select(c => c.Text).ToList();
+            // The list starts sorted by name, ascending; a click on that column turns it round.
+            Click(Field<PriraRio.ColumnHeaders>(page, "columnHeaders1"), "simpleButtonAppName");
+            Assert.True(PumpUntil(() => shown().Where(active.Contains).SequenceEqual(active)));
+            Assert.DoesNotContain("example.org", shown());
+            Field<ToggleSwitch>(page, "toggleSwitch_ShowAllApplications").IsOn = true;
+            Assert.True(PumpUntil(() => shown().Contains("example.org")));
+            page.ShowPage(false);
+        }
+        _privoTia.ConfigurationManager.GetConfigurationAttribute("SortAscending", out bool bAscending);
+        _privoTia.ConfigurationManager.GetConfigurationAttribute("ShowAllApplicationsDomains", out bool bShowAll);
+        Assert.False(bAscending);
+        Assert.True(bShowAll);
+    }
+
+    [Fact]
+    public void AlwaysConnectOnABetterAccessPointNotificationIsKeptByTheService()
+    {
+        IActivityLog activityLog = StartActivityLog(new object[] { "ProviderID", 205, "Type", 31, "Category", 3, "EventToClear", 0,
+            "EAVData", "{\"Name\":\"Home\",\"BSSID\":\"02:00:5E:20:00:01\",\"InterfaceGUID\":\"{0A}\",\"Percentage\":30}" });
+        try
+        {
+            using (NotificationsForm form = new NotificationsForm(_privoTia, null))
+            {
+                form.Show();
+                XtraScrollableControl list = Field<XtraScrollableControl>(form, "xtraScrollableControl1");
+                Assert.True(PumpUntil(() => list.Controls.OfType<PriraRio.ActionItemControl>().Any(c => c.CheckboxVisible)));
+                Field<CheckEdit>(list.Controls.OfType<PriraRio.ActionItemControl>().Single(), "checkEdit1").Checked = true;
+                form.Close();
+            }
+            _privoTia.ConfigurationManager.GetConfigurationAttribute("NotificationAcionList_Item_0", out string strItem);
+            Assert.Equal("205|31|Home|{0A}", strItem);
+        }
+        finally
+        {
+            activityLog.Stop();
+            AutomaticConfigurationItem.ClearAutomaticConnectConfigItems(_privoTia);
+        }
+    }
+
+    [Fact]
+    public void NetworkListDialogShowsEachNetworksBandwidthFromTheService()
+    {
+        List<NetworkInterfaceSpeedDetail> rows = null;
+        OnSettings(page =>
+        {
+            OnDialog<NetworkInterfaceList>(dialog =>
+            {
+                rows = (List<NetworkInterfaceSpeedDetail>)Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource;
+                Click(dialog, "simpleButton_OK");
+            });
+            Click(page, "simpleButton_AccessPointList");
+        });
+        NetworkInterfaceSpeedDetail home = rows.Single(r => r.NetworkName == "Home");
+        Assert.Equal(new[] { "20.00", "100.00" }, new[] { home.UploadSpeed, home.DownloadSpeed });
+    }
+
+    [Fact]
+    public void WebsiteAddedToACategoryBecomesADomainRuleOfThatCategory()
+    {
+        OnSettings(page =>
+        {
+            OnDialog<AddDomain>(dialog =>
+            {
+                Field<ComboBoxEdit>(dialog, "comboBoxDomains").Text = "https://news.example.net/today";
+                Field<ComboBoxEdit>(dialog, "comboBoxCategories").Text = CategoriesPageLogic.GetCategoryDisplayNameByName("Streaming");
+                Click(dialog, "simpleButton_OK");
+            });
+            Click(page, "simpleButton_AddWebsite");
+        });
+        _privoTia.RulesManager.GetProcessDomainlist(false, out List<IProcessDomainInfo> list);
+        Assert.Equal("Streaming", list.Single(x => x.Name == "news.example.net").Category);
+    }
+
+    [Fact]
+    public void ResetClearsTheRulesAndDownloadReloadsTheServiceData()
+    {
+        Func<int> pollInterval = () => { _privoTia.ConfigurationManager.GetConfigurationAttribute("PollInterval", out int i); return i; };
+        _privoTia.RulesManager.GetProcessDomainlist(false, out List<IProcessDomainInfo> list);
+        IProcessDomainInfo teams = list.Single(x => x.Name == "Teams.exe");
+        teams.Priority = 1;
+        _privoTia.RulesManager.UpdateRule(teams);
+        Func<int> teamsPriority = () => { _privoTia.RulesManager.GetProcessDomainlist(false, out List<IProcessDomainInfo> l); return l.Single(x => x.Name == "Teams.exe").Priority; };
+        OnSettings(page =>
+        {
+            Assert.Equal(1, teamsPriority());
+            Click(page, "SimpleButton_Reset");
+            Assert.True(PumpUntil(() => teamsPriority() != 1));
+            _privoTia.ConfigurationManager.SetConfigurationAttribute("PollInterval", 2000);
+            Click(page, "simpleButton_DownloadPriorities");
+            Assert.True(PumpUntil(() => pollInterval() == 1000));
+        });
+    }
+
+    [Fact]
+    public void VRModeRunsTheMobileHotspotWithTheNameAndPasswordShown()
+    {
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\CalviVel"))
+        {
+            key.SetValue("Killer_HWConfig", 0x3E000E0);
+        }
+        // The VR runtime whose process the hotspot status waits for.
+        string strRuntime = Path.Combine(Path.GetTempPath(), "OVRServer_x64");
+        File.Copy("/bin/sleep", strRuntime, true);
+        using (System.Diagnostics.Process runtime = System.Diagnostics.Process.Start(strRuntime, "60"))
+        {
+            string strName = null, strMessage = null;
+            try
+            {
+                OnSettings(page =>
+                {
+                    ToggleSwitch vrMode = Field<ToggleSwitch>(page, "toggleSwitch_VRMode");
+                    Field<TextEdit>(page, "textEdit_VRMode_NetworkPassword").Text = "headset-01";
+                    Assert.True(PumpUntil(() => vrMode.Visible && vrMode.Enabled));
+                    strName = Field<TextEdit>(page, "textEdit_VRMode_NetworkName").Text;
+                    OnDialog<XtraMessageBoxForm>(box => { strMessage = box.Args.Text; box.Close(); });
+                    vrMode.IsOn = true;
+                    Assert.True(PumpUntil(() => strMessage != null));
+                    vrMode.IsOn = false;
+                });
+            }
+            finally
+            {
+                runtime.Kill();
+                File.Delete(strRuntime);
+            }
+            Assert.Equal(string.Format(ObriVik.Properties.Resources.strVRMode_Explanation, strName, "headset-01"), strMessage);
+            var hotspot = Windows.Networking.NetworkOperators.NetworkOperatorTetheringManager.CreateFromConnectionProfile(Windows.Networking.Connectivity.NetworkInformation.GetInternetConnectionProfile());
+            Assert.Equal(new[] { strName, "headset-01" }, new[] { hotspot.GetCurrentAccessPointConfiguration().Ssid, hotspot.GetCurrentAccessPointConfiguration().Passphrase });
+            Assert.Equal(Windows.Networking.NetworkOperators.TetheringOperationalState.Off, hotspot.TetheringOperationalState);
         }
     }
 }
