@@ -63,7 +63,7 @@ namespace ZenviRio
             // 
             // labelControlStatus
             // 
-            this.labelControlStatus.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.labelControlStatus.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.labelControlStatus.Dock = System.Windows.Forms.DockStyle.Top;
             this.labelControlStatus.Name = "labelControlStatus";
             this.labelControlStatus.Size = new System.Drawing.Size(180, 40);

@@ -84,12 +84,29 @@ namespace ZenviRio
             TrafficStatistics.Default.Initialize(_IPrivoTia, 3600);
             TrafficStatistics.Default.Start();
             ActivityLog.Default.Start();
-            SelectPage((int)PageNumbers.PAGENUMBER_OVERVIEW);
+            CreateLightEffect(UI_BOOT_STATE.STARTED);
             UpdateStatus();
             timerStatus.Start();
         }
 
         #region service and status
+
+        /// <summary>
+        /// The light effect checks its own registry switch and the machine's maker. Mono has no WMI, so there
+        /// the maker check throws and the light effect stays inert.
+        /// </summary>
+        private IAlririoLightEffect CreateLightEffect(UI_BOOT_STATE eBootState)
+        {
+            IAlririoLightEffect lightEffect = new AlririoLightEffect();
+            try
+            {
+                lightEffect.Initialize(_IPrivoTia, eBootState);
+            }
+            catch (NotImplementedException)
+            {
+            }
+            return lightEffect;
+        }
 
         private void ConnectService()
         {
@@ -119,6 +136,11 @@ namespace ZenviRio
             {
                 bool bRunDriver, bBandwidthControlEnabled;
                 MibeNo.ServiceState eDriverState;
+                bool bBandwidthControlRead = _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out bBandwidthControlEnabled);
+                if (bBandwidthControlRead)
+                {
+                    AlririoLightEffect.PrioritizationEnabled(bBandwidthControlEnabled);
+                }
                 INetworkInfo networkInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInfoList()?.Find(n => n.Connected);
                 if ((_IPrivoTia.ConfigurationManager.GetRunDriver(out bRunDriver) && !bRunDriver) ||
                     (_IPrivoTia.ServiceManager.GetDriverState(out eDriverState) && eDriverState != MibeNo.ServiceState.SERVICESTATE_RUNNING))
@@ -127,7 +149,7 @@ namespace ZenviRio
                     strWarning = Properties.Resources.strNavBarTopLogo_WarningText_StartDriver;
                     _actionStatusClick = () => _IPrivoTia.ConfigurationManager.SetRunDriver(true);
                 }
-                else if (_IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out bBandwidthControlEnabled) && !bBandwidthControlEnabled)
+                else if (bBandwidthControlRead && !bBandwidthControlEnabled)
                 {
                     image = Properties.Resources.NavbarTopLogo_StatusWarning;
                     strWarning = Properties.Resources.strNavBarTopLogo_WarningText_EnableAdvancedStreamDetect;
@@ -332,8 +354,7 @@ namespace ZenviRio
         }
 
         /// <summary>
-        /// The settings page shows the mode it switched to; the pages read it when shown. Hiding and showing the
-        /// current page here would restart its poll worker before the last poll ends, which throws.
+        /// The settings page shows the mode it switched to; the pages read it when shown.
         /// </summary>
         public void SetApplicationMode(string strApplicationMode)
         {
@@ -343,6 +364,15 @@ namespace ZenviRio
         #endregion
 
         #region window
+
+        /// <summary>
+        /// The first page is shown once the window has its handle, so that its updates can reach its controls.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            SelectPage((int)PageNumbers.PAGENUMBER_OVERVIEW);
+        }
 
         /// <summary>
         /// Started with -minimized, the window stays hidden in the tray until it is opened.
@@ -386,6 +416,7 @@ namespace ZenviRio
             timerStatus.Stop();
             NavBarPages.ShowPage(_iCurrentPage, false);
             NavBarPages.Closing();
+            CreateLightEffect(UI_BOOT_STATE.SHUT_DOWN).Close();
             ActivityLog.Default.Stop();
             TrafficStatistics.Default.CleanUp();
             _IPrivoTia.Shutdown();

@@ -392,8 +392,6 @@ namespace ObriVik
 
         private void StartBackgroundThread()
         { 
-            // RunWorkerAsync throws if the worker is still busy, for example when the page is
-            // shown again before the previous cancel has ended the loop.
             _backgroundWorker.RunWorkerAsync();
         }
 

@@ -100,6 +100,23 @@ namespace ZenviRio.Tests.ZenviRio
         }
 
         /// <summary>
+        /// A page shown, left and shown again at once gets its poll worker back once the cancelled run has ended.
+        /// </summary>
+        [Fact]
+        public void APageShownAgainAtOnceGetsItsWorkerBack()
+        {
+            Page_Settings settings = (Page_Settings)ShowPage(PageNumbers.PAGENUMBER_SETTINGS);
+            ShowPage(PageNumbers.PAGENUMBER_WIFI);
+            ShowPage(PageNumbers.PAGENUMBER_SETTINGS);
+            global::KillerUtils.KillerBackgroundWorker worker = Field<global::KillerUtils.KillerBackgroundWorker>(settings, "_backgroundWorker");
+            for (DateTime end = DateTime.Now.AddSeconds(20); worker.CancellationPending && DateTime.Now < end; Thread.Sleep(50))
+            {
+                Application.DoEvents();
+            }
+            Assert.True(worker.IsBusy && !worker.CancellationPending);
+        }
+
+        /// <summary>
         /// A click on a mode tile switches the service profile on the busy form's worker, which resets the categories
         /// and hands the mode to the main window.
         /// </summary>
