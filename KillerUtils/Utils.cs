@@ -23,8 +23,8 @@ namespace KillerNotificationConstants
     /// </summary>
     public static class ActivityLogConstants
     {
-        public const int eClickReactionType_USERDEACTIONNEEDED_USER_ACTION_REQUIRED = 1;
-        public const int eClickReactionType_USERDEACTIONNEEDED_ALLOW_BANDWIDTH_CONTROL = 2;
+        public const int eClickReactionType_USERDEACTIONNEEDED_USER_ACTION_REQUIRED = 2;
+        public const int eClickReactionType_USERDEACTIONNEEDED_ALLOW_BANDWIDTH_CONTROL = 1;
         public const int eClickReactionType_USERDEACTIONNEEDED_AP_SWITCH_NEEDED_FOR_MATCHED_SSID = 3;
         public const int eClickReactionType_USERDEACTIONNEEDED_NDS_SET_WIRELESS_PRIORITY_BINDINGS_SSID1_SSID2_CHECKTO_ENABLE = 4;
     }

@@ -8,7 +8,8 @@ namespace PriraRio
     /// <summary>
     /// The speedometer sibling of SpeedControl_Bar_Horizontal: the same name label, button and value sliders on
     /// SpeedControl_Bar_Base, with a dial of the Down value between 0 and MaximumValueDown above the Down slider. Readings
-    /// pass through SpeedControl_SpeedometerData, so the needle moves in two steps (average, then reading) per reading.
+    /// pass through SpeedControl_SpeedometerData, so the needle moves in two steps (average, then reading) per reading;
+    /// readings that queue faster than the needle moves are skipped, so it goes on from the newest.
     /// </summary>
     public class SpeedControl_Speedometer : SpeedControl_Bar_Base, ISpeedControlInfo
     {
@@ -16,6 +17,7 @@ namespace PriraRio
         readonly SpeedControl_SpeedometerData _speedometerData = new SpeedControl_SpeedometerData();
         readonly Timer _timerNeedle = new Timer { Interval = 250 };
         long _lNeedleValue;
+        int _iQueued;
 
         // Created by the field initializers, so the base constructor already finds them and wires the button.
         readonly CustomSimpleButton simpleButton1 = new CustomSimpleButton { Text = "Settings", Dock = DockStyle.Bottom };
@@ -57,18 +59,24 @@ namespace PriraRio
             {
                 base.CurrentValueDown = value;
                 _speedometerData.AddData(value);
+                _iQueued += 2;
                 _timerNeedle.Start();
             }
         }
 
         void timerNeedle_Tick(object sender, EventArgs e)
         {
+            for (; _iQueued > 2; _iQueued--)
+            {
+                _speedometerData.GetData();
+            }
             SpeedometerData speedometerData = _speedometerData.GetData();
             if (speedometerData == null)
             {
                 _timerNeedle.Stop();
                 return;
             }
+            _iQueued--;
             _lNeedleValue = speedometerData.ValueSmoothed;
             Invalidate();
         }

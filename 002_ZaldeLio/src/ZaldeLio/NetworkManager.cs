@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace ZaldeLio
 {
@@ -45,11 +46,63 @@ namespace ZaldeLio
         }
 
         /// <summary>
-        /// The service offers no call to connect to an access point, so this always fails.
+        /// Connects the interface to the access point's network through Native Wifi, with the profile that Windows
+        /// names after the SSID and, when given, only the preferred BSSIDs. False where Native Wifi is absent or
+        /// refuses the request.
         /// </summary>
         public bool ConnectToAccessPoint(IAccessPointInfo accessPointInfo, List<string> listPreferredBSSID = null, string strInterfaceGUID = "")
         {
-            return false;
+            IntPtr hClient = IntPtr.Zero;
+            IntPtr pBssidList = IntPtr.Zero;
+            try
+            {
+                uint uiVersion;
+                if (WlanApi.WlanOpenHandle(2, IntPtr.Zero, out uiVersion, out hClient) != 0)
+                {
+                    return false;
+                }
+                // DOT11_BSSID_LIST: NDIS object header (type, revision, size), entry counts, then the 6-byte addresses.
+                List<string> listBSSID = listPreferredBSSID ?? new List<string>();
+                if (listBSSID.Count > 0)
+                {
+                    byte[] abList = new byte[12 + 6 * listBSSID.Count];
+                    abList[0] = 0x80;
+                    abList[1] = 1;
+                    BitConverter.GetBytes((ushort)abList.Length).CopyTo(abList, 2);
+                    BitConverter.GetBytes(listBSSID.Count).CopyTo(abList, 4);
+                    BitConverter.GetBytes(listBSSID.Count).CopyTo(abList, 8);
+                    for (int i = 0; i < listBSSID.Count; i++)
+                    {
+                        listBSSID[i].Split(':', '-').Select(x => Convert.ToByte(x, 16)).ToArray().CopyTo(abList, 12 + 6 * i);
+                    }
+                    pBssidList = Marshal.AllocHGlobal(abList.Length);
+                    Marshal.Copy(abList, 0, pBssidList, abList.Length);
+                }
+                WlanApi.WLAN_CONNECTION_PARAMETERS parameters = new WlanApi.WLAN_CONNECTION_PARAMETERS
+                {
+                    wlanConnectionMode = WlanApi.WLAN_CONNECTION_MODE_PROFILE,
+                    strProfile = accessPointInfo.SSID,
+                    pDesiredBssidList = pBssidList,
+                    dot11BssType = WlanApi.DOT11_BSS_TYPE_INFRASTRUCTURE
+                };
+                return WlanApi.WlanConnect(hClient, new Guid(strInterfaceGUID), ref parameters, IntPtr.Zero) == 0;
+            }
+            catch (Exception)
+            {
+                // wlanapi.dll is missing where Windows has no WLAN service, and a malformed GUID or BSSID fails here too.
+                return false;
+            }
+            finally
+            {
+                if (pBssidList != IntPtr.Zero)
+                {
+                    Marshal.FreeHGlobal(pBssidList);
+                }
+                if (hClient != IntPtr.Zero)
+                {
+                    WlanApi.WlanCloseHandle(hClient, IntPtr.Zero);
+                }
+            }
         }
 
         public bool GetMultiStationCount(out int iCount)

@@ -605,8 +605,6 @@ namespace ObriVik
                         {
                             backgroundWorker.ReportProgress(0);
                         }
-                        // _iPollInterval stays 0 until InitializeDataOnServiceConnection sets it,
-                        // and until then this loop does not pause between passes.
                         Thread.Sleep(_iPollInterval);
                     }
                     catch (Exception)
@@ -1769,7 +1767,7 @@ namespace ObriVik
                 
                 if (_IPrivoTia.ServiceConnected())
                 {
-                    InitializeCategoryDictionariesDisplayNames();
+                    InitializeDataOnServiceConnection();
                     StartBackgroundThread();
                 }
             }

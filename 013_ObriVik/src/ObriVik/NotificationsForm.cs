@@ -591,6 +591,10 @@ namespace ObriVik
                                 }
                             }
                             break;
+                        case KillerNotificationConstants.ActivityLogConstants.eClickReactionType_USERDEACTIONNEEDED_USER_ACTION_REQUIRED:
+                            // Shows the settings page, as the notifications page does.
+                            NotificationsControlLogic.INotificationActionInfo_InvokeAction(IprivoTia, iActionButtonIDClicked, iSourceEventLocation, eventActivity, formParent);
+                            break;
                         case 3:
                             {
                                 IKillerAPSelectorAccessPointEventActivityLogEvent apSelectorEventActivity = eventActivity as IKillerAPSelectorAccessPointEventActivityLogEvent;

@@ -507,8 +507,14 @@ namespace ObriVik
         }
 
 
+        /// <summary>
+        /// Keeps the message shown on later updates; eNONE hides the label.
+        /// </summary>
         private void SetInformationDisplay(InformationMessageType informationMessageType)
         {
+            _informationMessageType = informationMessageType;
+            labelControl_Information.Text = Properties.Resources.ResourceManager.GetString("strInformation_" + informationMessageType, Properties.Resources.Culture);
+            labelControl_Information.Visible = informationMessageType != InformationMessageType.eNONE;
         }
 
         /// <summary>

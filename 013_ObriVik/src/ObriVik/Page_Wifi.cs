@@ -801,7 +801,7 @@ namespace ObriVik
             for (int i = 0; i < listAccessPointsAvaiable.Count && apsToDisplay.Count < _iMaxAccessPointsToDisplay; i++)
             {
                 if (listAccessPointsAvaiable[i] != null && listAccessPointsAvaiable[i].AccessPointInfo != null &&
-                    listAccessPointsAvaiable[i].AccessPointInfo.Band == _band)
+                    listAccessPointsAvaiable[i].AccessPointInfo.Band == _band && !apsToDisplay.Contains(listAccessPointsAvaiable[i]))
                 {
                     apsToDisplay.Add(listAccessPointsAvaiable[i]);
                 }

@@ -187,6 +187,7 @@ namespace ObriVik
                 {
                     applicationBWC = _imageApplicationBWCObjectCache.GetApplicationBWC(processDomainInfo.Name);
                 }
+                applicationBWC.ScaleFactorForTextDisplayUp = applicationBWC.ScaleFactorForTextDisplayDown = 1000000;
                 applicationBWC.ValuesChanged += ApplicationBWC_ValuesChanged;
                 applicationBWC.Block += ApplicationBWC_Block;
                 applicationBWC.Pin += ApplicationBWC_Pin;

@@ -241,11 +241,18 @@ public class ObriVikPagesTests : IDisposable
             IActivityLogEvent disabled = activityLog.GetActivities().Single(a => a.EventType == 412);
             Assert.Equal(ActivityLogEvenCategory.eNOTIFICATION_USERACTIONNEEDED, disabled.EventCategory);
             Assert.Equal("Bandwidth control is disabled", NotificationsControlLogic.GetRecommendationText(disabled.ToString()));
-            Assert.Equal(new[] { 2 }, NotificationsControlLogic.GetRecommendationActionActionID(disabled.ToString()));
             Assert.StartsWith("Bandwidth of Home", activityLog.GetActivities().Single(a => a.EventType == 23).ToString());
 
+            // Its "Turn on" button in the notifications dialog.
             _privoTia.ConfigurationManager.SetBandwidthControlEnabled(false);
-            NotificationsControlLogic.INotificationActionInfo_InvokeAction(_privoTia, NotificationsControlLogic.GetRecommendationActionActionID(disabled.ToString())[0], -1, disabled, null);
+            using (NotificationsForm form = new NotificationsForm(_privoTia, null))
+            {
+                form.Show();
+                XtraScrollableControl list = Field<XtraScrollableControl>(form, "xtraScrollableControl1");
+                Assert.True(PumpUntil(() => list.Controls.OfType<PriraRio.ActionItemControl>().Any(c => c.Data == disabled)));
+                Click(list.Controls.OfType<PriraRio.ActionItemControl>().Single(c => c.Data == disabled), "simpleButton1");
+                form.Close();
+            }
             _privoTia.ConfigurationManager.GetBandwidthControlEnabled(out bool bEnabled);
             Assert.True(bEnabled);
         }
@@ -355,6 +362,7 @@ public class ObriVikPagesTests : IDisposable
             _privoTia.ConfigurationManager.SetConfigurationAttribute("PollInterval", 2000);
             Click(page, "simpleButton_DownloadPriorities");
             Assert.True(PumpUntil(() => pollInterval() == 1000));
+            Assert.True(PumpUntil(() => Field<LabelControl>(page, "labelControl_Information").Text == "Priority lists downloaded"));
         });
     }
 
