@@ -55,7 +55,6 @@ namespace ObriVik
             // simpleButton_OK
             // 
             resources.ApplyResources(this.simpleButton_OK, "simpleButton_OK");
-            this.simpleButton_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.simpleButton_OK.Name = "simpleButton_OK";
             this.simpleButton_OK.Click += new System.EventHandler(this.simpleButton_OK_Click);
             // 

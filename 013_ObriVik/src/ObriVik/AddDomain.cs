@@ -58,12 +58,15 @@ namespace ObriVik
 
         private void simpleButton_OK_Click(object sender, EventArgs e)
         {
-            // Clearing DialogResult cancels the close that the OK button's DialogResult would
-            // otherwise trigger, so the user can correct the entry.
+            // The OK button carries no DialogResult: the dialog closes with OK only for a valid
+            // domain and otherwise stays open with the message, so the user can correct the entry.
             if (_delegateValidateDomain != null && _delegateValidateDomain(comboBoxDomains.Text) == false)
             {
-                DialogResult   = DialogResult.None;
                 labelControl_Message.Text = Properties.Resources.strAddWebsiteBadFormat;
+            }
+            else
+            {
+                DialogResult   = DialogResult.OK;
             }
         }
         #endregion
