@@ -50,6 +50,8 @@ namespace WelvoLor
             _OSVersionMeetsMinMLDRequirement = LocationPrivacyHelper.isOS_24H2();
             PIPE_HELPER.IsAllPipesDisposed = false;
             PIPE_HELPER.SetUsePipeNameFromProductMode();
+            string service = Environment.GetEnvironmentVariable("WELVOLOR_SERVICE_TYPE");
+            PIPE_HELPER.Service = string.IsNullOrEmpty(service) ? null : Activator.CreateInstance(Type.GetType(service, true));
             WWAN_Channel_Group.CreateWWANChannelGroups();
             if (_wlanClient == null)
                 _wlanClient = new global::NativeWifi.WlanClient();
@@ -202,7 +204,14 @@ namespace WelvoLor
         internal static string GetForegroundWindowTitle()
         {
             StringBuilder sb = new StringBuilder(256);
-            NativeMethods.GetWindowText(NativeMethods.GetForegroundWindow(), sb, sb.Capacity);
+            try
+            {
+                NativeMethods.GetWindowText(NativeMethods.GetForegroundWindow(), sb, sb.Capacity);
+            }
+            catch (TypeLoadException)
+            {
+                // Mono's user32 lacks these calls (ConnectToAP's focus thread asks after each connect): no title.
+            }
             return sb.ToString();
         }
     }

@@ -36,8 +36,22 @@ namespace WelvoLor
         [DllImport("kernel32.dll", SetLastError = true)]
         internal static extern bool PeekNamedPipe(SafeFileHandle hNamedPipe, IntPtr lpBuffer, int nBufferSize, out int lpBytesRead, out int lpTotalBytesAvail, out int lpBytesLeftThisMessage);
 
-        [DllImport("user32.dll")]
-        internal static extern void SwitchToThisWindow(IntPtr hWnd, bool fAltTab);
+        [DllImport("user32.dll", EntryPoint = "SwitchToThisWindow")]
+        static extern void SwitchToThisWindowNative(IntPtr hWnd, bool fAltTab);
+
+        /// <summary>
+        /// Mono's user32 lacks the call; the window then stays where it is.
+        /// </summary>
+        internal static void SwitchToThisWindow(IntPtr hWnd, bool fAltTab)
+        {
+            try
+            {
+                SwitchToThisWindowNative(hWnd, fAltTab);
+            }
+            catch (TypeLoadException)
+            {
+            }
+        }
 
         [DllImport("user32.dll")]
         internal static extern IntPtr GetForegroundWindow();

@@ -39,6 +39,13 @@ namespace WelvoLor
         const int DEF_PIPE_READBUFSIZE = 65536;
 
         /// <summary>
+        /// The service end in this process that MAIN.Initialize creates from the type named by the environment
+        /// variable WELVOLOR_SERVICE_TYPE: its Send(command) gives the reply text and its Wait(subscribe) the next
+        /// notification text, in place of the two pipes. Null (no variable) uses the pipes.
+        /// </summary>
+        internal static dynamic Service;
+
+        /// <summary>
         /// Product mode 0 selects the MITARIX pipes; any other value selects the alternate pair. Call
         /// this before the first command, because handles are cached by pipe name.
         /// </summary>
@@ -173,6 +180,15 @@ namespace WelvoLor
 
             try
             {
+                if (Service != null)
+                {
+                    // The stand-in's notification is delivered as the pipe loop delivers one.
+                    ResponseText = Service.Wait(OutText);
+                    WelvoLorEvent ev = (WelvoLorEvent)new DataContractJsonSerializer(typeof(WelvoLorEvent)).ReadObject(new MemoryStream(Encoding.ASCII.GetBytes(ResponseText)));
+                    _LastReceivedNotificationEventTimestamp = ev.evtTimestamp;
+                    MAIN.m_NotificationClient?.OnWelvoLorNotification(ev);
+                    return 0;
+                }
                 DEBUG.DEBUG_OUT(DEBUG.DL_MED_LOW, MAIN.DbgHdr + "PIPE_HELPER:HangOnNotificationPipe: calling HangOnNotificationPipeInternal(pipename=" + pipename + " ...)\n");
                 rc = HangOnNotificationPipeInternal(pipename, OutText, ref ResponseText);
             }
@@ -359,6 +375,8 @@ namespace WelvoLor
             // Cleared first so that callers always see an empty string on failure, never a stale
             // reply.
             ResponseText = "";
+            if (Service != null)
+                return (ResponseText = Service.Send(OutText)).Length == 0 ? -4 : 0;
             SafeFileHandle _hpipe = GetOrCreatePipeHandle(pipename, filename);
 
             if (_hpipe == null || _hpipe.IsInvalid || _hpipe.IsClosed)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -72,12 +71,6 @@ public class SmartAPTests : IDisposable
         typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(c, r) });
     }
 
-    static string Wait(StringWriter o, string text)
-    {
-        for (int i = 0; i < 100 && !o.ToString().Contains(text); i++) Thread.Sleep(100);
-        return o.ToString();
-    }
-
     [Fact]
     public void NavBarSlotGetsThePageListingTheRegistryNetworks()
     {
@@ -122,36 +115,46 @@ public class SmartAPTests : IDisposable
     }
 
     [Fact]
-    public void JoinAndForgetCallTheLibraryWithTheChosenNetwork()
+    public void JoinAndForgetOnTheNavBarPageChangeTheServicesNetworks()
     {
-        TextWriter console = Console.Out;
-        StringWriter o = new StringWriter();
-        Console.SetOut(o);
+        string type = Environment.GetEnvironmentVariable("WELVOLOR_SERVICE_TYPE");
+        Environment.SetEnvironmentVariable("WELVOLOR_SERVICE_TYPE", "WelvoLorService.Service, WelvoLorService");
+        IKillerAddInFactory f = new ZenviRio_xTend.KillerAddInFactory();
         try
         {
-            SmartAPAddInUX ux = new SmartAPAddInUX();
-            SmartAPAddInBusinessLogic logic = new SmartAPAddInBusinessLogic(ux);
-            logic.Run(true);
-            logic.Run(false);
+            IKillerAddIn addIn = f.CreateInstance(1);
+            INavPage page = (INavPage)addIn;
+            Assert.True(addIn.Initialize(null, null));
+            using (Panel slot = new Panel())
+            {
+                page.Parent = slot;
+                page.ShowPage(true);
+                Control ux = slot.Controls[0];
+                Assert.True(ux.Enabled);
+                // The list shows these rows (a connected network marked) once the page's refresh has run.
+                void Shows(string name, params string[] rows)
+                {
+                    TreeList list = (TreeList)ux.Controls.Find(name, true)[0];
+                    string[] Now() => list.Nodes.Select(n => n.GetValue("Name") + (true.Equals(n.GetValue("Connected")) ? " (connected)" : "")).ToArray();
+                    for (int i = 0; i < 100 && !Now().SequenceEqual(rows); i++) { Application.DoEvents(); Thread.Sleep(100); }
+                    Assert.Equal(rows, Now());
+                }
 
-            // While an attempt is in flight a Join is dropped, naming the network it was for.
-            using (RegistryKey a = Registry.LocalMachine.CreateSubKey(Svc + "\\" + Guid0))
-                a.SetValue("CurrentConnectStatus", "connecting");
-            Click(ux, "treeList_AuthorizedNetworks", "Join", "Office");
-            Assert.Contains("abort connection to: Office, aa-bb-cc-dd-ee-02", Wait(o, "abort connection"));
+                Click(ux, "treeList_AvailableNetworks", "Join_Available", "Cafe");
+                Shows("treeList_AuthorizedNetworks", "Home", "Office");
+                Shows("treeList_AvailableNetworks", "Cafe (connected)", "Mall");
 
-            // Otherwise it reaches the library, which fails here for want of the service.
-            using (RegistryKey a = Registry.LocalMachine.CreateSubKey(Svc + "\\" + Guid0))
-                a.SetValue("CurrentConnectStatus", "connected");
-            Click(ux, "treeList_AvailableNetworks", "Join_Available", "Cafe");
-            Assert.Contains("ConnectThread: Exception E/S Service Failure", Wait(o, "ConnectThread: Exception"));
-
-            Click(ux, "treeList_AuthorizedNetworks", "Forget", "Office");
-            Assert.Contains("_ISmartAPUX_Forget: Exception E/S Service Failure", o.ToString());
+                // A forgotten network has no profile any more, so it is only available.
+                Click(ux, "treeList_AuthorizedNetworks", "Forget", "Office");
+                Shows("treeList_AuthorizedNetworks", "Home");
+                Shows("treeList_AvailableNetworks", "Cafe (connected)", "Mall", "Office");
+                page.ShowPage(false);
+            }
         }
         finally
         {
-            Console.SetOut(console);
+            f.Closing();
+            Environment.SetEnvironmentVariable("WELVOLOR_SERVICE_TYPE", type);
         }
     }
 }

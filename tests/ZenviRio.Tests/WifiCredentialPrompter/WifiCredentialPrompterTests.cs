@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using WelvoLor;
 using WifiCredentialPrompter;
 using Xunit;
@@ -75,6 +77,42 @@ namespace ZenviRio.Tests.WifiCredentialPrompter
             }
             finally { XtraForm1.SmartConnect = lib; }
             return aps.Connect;
+        }
+
+        [Fact]
+        public void JoinWithAPasskeyConnectsThroughTheServiceAndCompletes()
+        {
+            const string Svc = @"SYSTEM\CurrentControlSet\Services\kapssvc", Guid0 = "{6f1c2a3b-0d4e-4f50-9a61-7b8c9d0e1f20}";
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Svc))
+            {
+                k.SetValue("NumWifiAdapters", 1, RegistryValueKind.DWord);
+                k.SetValue("AdapterGuid0", Guid0);
+            }
+            using (RegistryKey a = Registry.LocalMachine.CreateSubKey(Svc + "\\" + Guid0))
+                a.SetValue("APNONCandidates", new[] { "Home Net\tAA-BB-CC-DD-EE-FF\t2.4Ghz\t45\t70\t\t\t\t0\t6\tN\t4" }, RegistryValueKind.MultiString);
+            string type = Environment.GetEnvironmentVariable("WELVOLOR_SERVICE_TYPE");
+            IWelvoLor lib = XtraForm1.SmartConnect;
+            Environment.SetEnvironmentVariable("WELVOLOR_SERVICE_TYPE", "WelvoLorService.Service, WelvoLorService");
+            try
+            {
+                XtraForm1.SmartConnect = WelvoLorFactory.CreateWelvoLor();
+                using (var form = new XtraForm1(0, "Home Net", "AA-BB-CC-DD-EE-FF", 0xc, 0x8))
+                {
+                    form.Show();
+                    form.Controls["textEdit_securitykey"].Text = "secret";
+                    ((Button)form.Controls["button1"]).PerformClick();
+                    // The dialog's state thread sees the network connected; disposing the form stops it before it exits.
+                    Control status = form.Controls["labelControl_status"];
+                    for (int i = 0; i < 100 && status.Text != "Connection complete"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Equal("Connection complete", status.Text);
+                }
+            }
+            finally
+            {
+                XtraForm1.SmartConnect = lib;
+                Environment.SetEnvironmentVariable("WELVOLOR_SERVICE_TYPE", type);
+                Registry.LocalMachine.DeleteSubKeyTree(Svc, false);
+            }
         }
 
         const string Head = "<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">";
