@@ -50,7 +50,8 @@ namespace PriraRio
         }
 
         /// <summary>
-        /// Also queues the reading for the needle.
+        /// Also queues the reading for the needle, which moves once the control is on screen (Mono ticks no timer
+        /// before the main window has loaded, and its message loop spins while one waits).
         /// </summary>
         public new long CurrentValueDown
         {
@@ -60,7 +61,10 @@ namespace PriraRio
                 base.CurrentValueDown = value;
                 _speedometerData.AddData(value);
                 _iQueued += 2;
-                _timerNeedle.Start();
+                if (IsHandleCreated)
+                {
+                    _timerNeedle.Start();
+                }
             }
         }
 

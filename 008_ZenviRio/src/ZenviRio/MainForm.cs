@@ -86,7 +86,6 @@ namespace ZenviRio
             ActivityLog.Default.Start();
             CreateLightEffect(UI_BOOT_STATE.STARTED);
             UpdateStatus();
-            timerStatus.Start();
         }
 
         #region service and status
@@ -366,12 +365,15 @@ namespace ZenviRio
         #region window
 
         /// <summary>
-        /// The first page is shown once the window has its handle, so that its updates can reach its controls.
+        /// The first page is shown, and the status polled, once the window shows: the page's updates then reach its
+        /// controls, and a window started in the tray stays idle (Mono ticks no timer before the main window has
+        /// loaded, and its message loop spins while one waits).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             SelectPage((int)PageNumbers.PAGENUMBER_OVERVIEW);
+            timerStatus.Start();
         }
 
         /// <summary>
