@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using KillerAddIn;
@@ -418,7 +419,8 @@ namespace ZenviRio
             timerStatus.Stop();
             NavBarPages.ShowPage(_iCurrentPage, false);
             NavBarPages.Closing();
-            CreateLightEffect(UI_BOOT_STATE.SHUT_DOWN).Close();
+            // The light effect's socket calls go on after each await on the caller's context, so they run off this thread.
+            Task.Run(() => CreateLightEffect(UI_BOOT_STATE.SHUT_DOWN).Close()).Wait();
             ActivityLog.Default.Stop();
             TrafficStatistics.Default.CleanUp();
             _IPrivoTia.Shutdown();
