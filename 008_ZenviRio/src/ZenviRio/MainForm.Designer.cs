@@ -113,8 +113,8 @@ namespace ZenviRio
             // 
             // MainForm
             // 
-            this.ClientSize = new System.Drawing.Size(1100, 700);
-            this.MinimumSize = new System.Drawing.Size(1100, 740);
+            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.MinimumSize = new System.Drawing.Size(1200, 740);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.panelNav);
             this.Name = "MainForm";
