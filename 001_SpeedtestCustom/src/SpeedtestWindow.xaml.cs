@@ -116,7 +116,7 @@ namespace SpeedtestCustom
             lBandwidthDown = _settings.currentBWdown;
             lBandwidthUp = _settings.currentBWup;
 
-            if (_settings.runSpeedTest)
+            if (_settings.runSpeedTest || _settings.runLinkSpeed)
             {
                 // Create WebView
                 st = new STWebView(_settings.speedtest_url);
@@ -126,7 +126,10 @@ namespace SpeedtestCustom
                 st.STResults += St_STResults;
                 st.LSResults += St_LSResults;
 
-                st.SpeedTestRun();
+                if (_settings.runSpeedTest)
+                {
+                    st.SpeedTestRun();
+                }
             }
 
 
