@@ -27,7 +27,7 @@ namespace SpeedtestCustom
         {
             Task.Run( async () =>
             {
-
+                bool resultsRaised = false;
                 try
                 {
                     var spd = (COMLinkSpeedWrapper)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("E4E636C0-1C1D-4C32-95B0-57C1D9972A69")));
@@ -41,12 +41,15 @@ namespace SpeedtestCustom
                     }
 
                    
+                    resultsRaised = true;
                     LSResults?.Invoke(this, context, lLinkSpeed, lLinkSpeed);
 
                 }
                 catch (Exception e)
                 {
                     Console.WriteLine("Exception in calling COM function - " + e.Message);
+                    if (!resultsRaised)
+                        LSResults?.Invoke(this, context, -1, -1);
                 }
 
                 await Task.Delay(1);
