@@ -174,6 +174,9 @@ namespace SpeedtestCustom {
                         wvSpeedTestControl.SetURL(url);
                     });
                 }
+                else {
+                    this._uri_speedtest = new Uri(url, UriKind.RelativeOrAbsolute);
+                }
             }
         }
 
