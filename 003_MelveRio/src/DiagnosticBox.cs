@@ -36,11 +36,11 @@ namespace MelveRio
         {
             SaveFileDialog save = new SaveFileDialog();
             save.FileName = "KCCDiagnostics.txt";
-            File.WriteAllText(save.FileName, "test");
             save.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
             save.Title = "Save";
             if (save.ShowDialog() == DialogResult.OK)
             {
+                File.WriteAllText(save.FileName, "test");
                 // StreamWriter with only a path overwrites an existing file. WriteLine adds one
                 // trailing line break after the text.
                 using (StreamWriter outputFile = new StreamWriter(save.FileName))
@@ -109,20 +109,20 @@ namespace MelveRio
                 };
 
                 // RunWorkerCompleted is raised on the UI thread because the worker is started from
-                // it, so controls can be touched directly here. The buttons come back only when
-                // the worker returns true.
+                // it, so controls can be touched directly here. The buttons come back whether or
+                // not the worker succeeds.
                 backgroundWorker.RunWorkerCompleted += (s, args) =>
                 {
-                    bool result = (bool) args.Result;
+                    bool result = args.Error == null && (bool) args.Result;
 
                     if (result)
                     {
                         AddText(consoleText, "Bandwidth Test Output:");
                         progressBar1_Step();
-                        Run_Button.Enabled = true;
-                        SaveFile_Button.Enabled = true;
-                        speedTest_checkBox.Enabled = true;
                     }
+                    Run_Button.Enabled = true;
+                    SaveFile_Button.Enabled = true;
+                    speedTest_checkBox.Enabled = true;
                 };
 
                 backgroundWorker.RunWorkerAsync();
@@ -195,16 +195,16 @@ namespace MelveRio
 
                 backgroundWorker.RunWorkerCompleted += (s, args) =>
                 {
-                    bool result = (bool)args.Result;
+                    bool result = args.Error == null && (bool)args.Result;
 
                     if (result)
                     {
                         AddText(consoleText, "DirectX Diagnostic:");
                         progressBar1_Step();
-                        Run_Button.Enabled = true;
-                        SaveFile_Button.Enabled = true;
-                        speedTest_checkBox.Enabled = true;
                     }
+                    Run_Button.Enabled = true;
+                    SaveFile_Button.Enabled = true;
+                    speedTest_checkBox.Enabled = true;
                 };
 
                 backgroundWorker.RunWorkerAsync();
@@ -267,7 +267,7 @@ namespace MelveRio
 
             backgroundWorker.RunWorkerCompleted += (s, args) =>
             {
-                bool result = (bool)args.Result;
+                bool result = args.Error == null && (bool)args.Result;
 
                 if (result)
                 {
@@ -275,18 +275,18 @@ namespace MelveRio
                     total += consoleText;
                     OutputTextBox.Text += total;
                     progressBar1_Step();
-                    Run_Button.Enabled = true;
-                    SaveFile_Button.Enabled = true;
                 }
+                Run_Button.Enabled = true;
+                SaveFile_Button.Enabled = true;
+
+                // Written once the worker has finished, so it holds the DirectX section when
+                // that step succeeded.
+                SaveFileDialog save = new SaveFileDialog();
+                save.FileName = strFileName;
+                File.WriteAllText(save.FileName, total);
             };
 
             backgroundWorker.RunWorkerAsync();
-
-            // RunWorkerAsync returns at once, so this write happens before the completion handler
-            // runs and holds only the sections gathered synchronously above.
-            SaveFileDialog save = new SaveFileDialog();
-            save.FileName = strFileName;
-            File.WriteAllText(save.FileName, total);
         }
         private void progressBar1_Step()
         {

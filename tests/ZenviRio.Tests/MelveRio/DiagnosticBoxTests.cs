@@ -22,7 +22,15 @@ namespace ZenviRio.Tests.MelveRio
             {
                 string file = Path.Combine(dir, "report.txt");
                 using (var box = new DiagnosticBox())
+                {
                     box.GatherDiags(file);
+                    // The report is written when the DirectX step completes on this thread.
+                    for (int i = 0; i < 200 && !File.Exists(file); i++)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }
                 string report = File.ReadAllText(file);
                 Assert.StartsWith("===== MelveRio =====", report);
                 Assert.Contains("IP Config:\r\nipconfig /all ran\n", report);
