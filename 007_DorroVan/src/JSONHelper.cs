@@ -42,8 +42,11 @@ namespace DorroVan
                 StreamWriter myWriter = new StreamWriter(request.GetRequestStream());
                 myWriter.Write(strPostData);
                 myWriter.Close();
-                WebResponse response = request.GetResponse();
-                strResponse = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    strResponse = reader.ReadToEnd();
+                }
             } catch (Exception) {
             }
 			return strResponse;
