@@ -313,6 +313,7 @@ namespace DorroVan
                         bRet = JsonValue.TryParse(strResult, out jsonResult);
                         if (bRet == true)
                         {
+                            bRet = false;
                             JsonObject jsonMain = jsonResult.GetObject();
                             if (jsonMain != null)
                             {
@@ -323,6 +324,7 @@ namespace DorroVan
                                     {
                                         if (jsonResultMain.Count > 0 && jsonResultMain[0].GetNumber() == 0)
                                         {
+                                            bRet = true;
                                             if (jsonResultMain.Count >= 2)
                                             {
                                                 JsonObject jsonObj = jsonResultMain[1].GetObject();
