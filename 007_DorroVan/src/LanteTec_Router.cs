@@ -203,6 +203,11 @@ namespace DorroVan
         /// </summary>
         private void LoadUsernamePassword()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(LoadUsernamePassword));
+                return;
+            }
             try
             {
                 Dictionary<string, string> userPassDictionary = Properties.Settings1.Default.UserPassDictionary.ToDictionary();
