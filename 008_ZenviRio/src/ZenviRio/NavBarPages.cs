@@ -263,10 +263,10 @@ namespace ZenviRio
 
             // Defaults to the MainForm executable directory where the DLL's are placed
             pIKillerAddIn = null;
-            // Resolved against the current working directory, not the executable's folder. A
+            // Resolved against the executable's folder, not the current working directory, so a
             // launch from another directory, for example a shortcut with a different start folder,
-            // will not find the DLL.
-            String strAddinDLL = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), strDLLAddIn);
+            // still finds the DLL.
+            String strAddinDLL = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strDLLAddIn);
             // With no host set, nothing is loaded and the method returns false.
             if (_IKillerAddInHost != null)
             {
@@ -359,8 +359,8 @@ namespace ZenviRio
             // create instances again.
             if ((_listINavPageAddInsWindowless.Count + _listINavPageAddInsWindowed.Count) == 0)
             {
-                // Same working-directory rule as the fixed add-ins.
-                String strAddinDLL = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), ZENVIRIO_ADDIN_DLL);
+                // Same executable-folder rule as the fixed add-ins.
+                String strAddinDLL = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ZENVIRIO_ADDIN_DLL);
                 try
                 {
                     System.Reflection.Assembly pAssembly = System.Reflection.Assembly.LoadFile(strAddinDLL);

@@ -28,7 +28,8 @@ namespace ZenviRio.Tests.ZenviRio
             public MainWindow()
             {
                 ServiceStandIn.Create();
-                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+                // Started from another folder, as from a shortcut: the add-ins are found beside the program.
+                Directory.SetCurrentDirectory(Path.GetTempPath());
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\CalviVel\Killer"))
                 {
                     key.SetValue("App_CategoriesInOverview", 1);
