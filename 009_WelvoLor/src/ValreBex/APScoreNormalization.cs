@@ -43,23 +43,23 @@ namespace ValreBex
 
         private static double DriverScore(double RawScore, double HighestScore)
         {
-            // The bands meet at 40, 70 and 95, yet each band starts above its base (20000 gives
-            // 40+3=43), so the curve jumps upward at each boundary.
+            // The bands meet at 40, 70 and 95, and each band starts at its base (20000 gives
+            // 40), so the curve does not jump at each boundary.
             if (RawScore < 20000.0)
             {
                 return (RawScore / 20000.0) * 40.0;
             }
             else if (RawScore < 200000.0)
             {
-                return (RawScore / 200000.0) * 30.0 + 40.0;
+                return ((RawScore - 20000.0) / 180000.0) * 30.0 + 40.0;
             }
             else if (RawScore < 1000000.0)
             {
-                return (RawScore / 1000000.0) * 25.0 + 70.0;
+                return ((RawScore - 200000.0) / 800000.0) * 25.0 + 70.0;
             }
             else if (RawScore < 2000000.0)
             {
-                return (RawScore / 2000000.0) * 5.0 + 95.0;
+                return ((RawScore - 1000000.0) / 1000000.0) * 5.0 + 95.0;
             }
 
             // Only reached when RawScore is 2,000,000 or more; with HighestScore equal to RawScore

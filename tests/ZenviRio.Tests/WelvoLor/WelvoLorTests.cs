@@ -80,8 +80,8 @@ public class WelvoLorTests : IDisposable
     [Theory]
     [InlineData(48, 66, false, 72)]
     [InlineData(80, 50, false, 100)]
-    [InlineData(20000, 0, true, 43)]
-    [InlineData(1000000, 0, true, 97)]
+    [InlineData(20000, 0, true, 40)]
+    [InlineData(1000000, 0, true, 95)]
     [InlineData(3000000, 3000000, true, 100)]
     public void NormalizeScore(double raw, double highest, bool driver, int expected)
     {
