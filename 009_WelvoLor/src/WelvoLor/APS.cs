@@ -1313,12 +1313,11 @@ namespace WelvoLor
                             if (bConnectSucceeded)
                             {
                                 // verify where we are now...
-                                string currentSsid = "";
-                                // currentSsid is always empty here, so success rests only on the
-                                // adapter reporting some bssid. Which network that is does not
-                                // matter.
+                                string currentSsid = CurrentNetworkSsid;
+                                // Success needs a current bssid on the
+                                // ssid that this profile belongs to.
                                 string currentBssid = CurrentNetworkBssid;
-                                if (currentBssid.Length > 0 || currentSsid.Length > 0)
+                                if (currentBssid.Length > 0 && IsProfileForSsid(profileName, currentSsid))
                                 {
                                     SetConnectNowStatus("connected", currentSsid, currentBssid);
                                     DEBUG.DEBUG_OUT(200, string.Format("APS[{0}].ConnectProfileNow - [{1}] - WifiConnect Succeeded, curr=[{2}][{3}], calling SetConnectNowStatus\n",
@@ -1373,6 +1372,12 @@ namespace WelvoLor
                 DEBUG.DEBUG_OUT(200, string.Format("APS[{0}].ConnectProfileNow - [{1}] - wlanClient is NULL - return false\n", _index, profileName));
             }
             return false;
+        }
+        private bool IsProfileForSsid(string profileName, string ssid)
+        {
+            MAIN._wlanClient.RefreshProfilesForInterface(MAIN.SelectedGuidAsGuid);
+            var map = WlanClient._dictionaryGuid2dictionarySSID2ProfileName[MAIN.SelectedGuidAsGuid];
+            return null != map && ssid.Length > 0 && map.ContainsKey(ssid) && map[ssid] == profileName;
         }
         public bool ConnectProfile(string profileName)
         {
