@@ -1193,7 +1193,7 @@ namespace WelvoLor
 
             string OutText = "{ \"cmd\":\"UICommand\", \"idx\":" + index + ", \"guid\":\"" + guid + "\", \"art\":\"" + MAIN.Art() + "\", \"name\":\"GetAPsForNetwork\", \"value\":\"";
 
-            OutText += ssid;
+            OutText += MAIN.ToUnicodeStringEx(ssid);
 
             OutText += "\"}";
 
@@ -1228,7 +1228,7 @@ namespace WelvoLor
         internal static int DeleteProfile(int index, string guid, string ssid)
         {
             string OutText = "{ \"cmd\":\"DeleteProfile\", \"idx\":" + index + ", \"guid\":\"" + guid + "\", \"art\":\"" + MAIN.Art() + "\", \"ssid\":\"";
-            OutText += ssid;
+            OutText += MAIN.ToUnicodeStringEx(ssid);
             OutText += "\" }";
 
             string responsetxt = "";
