@@ -326,9 +326,8 @@ namespace TorvoTix
                     try
                     {
                         int score = Int32.Parse(candidate.score);
-                        // Only the profiled candidates can set the first lowest value. The
-                        // non-candidate loop never replaces -1, so if there are no profiled
-                        // candidates the lowest stays -1.
+                        // Either loop can set the first lowest value, replacing -1, so the
+                        // lowest is set even when there are no profiled candidates.
                         if (Lowest_Candidate_Score == -1 || score < Lowest_Candidate_Score)
                         {
                             Lowest_Candidate_Score = score;
@@ -354,7 +353,7 @@ namespace TorvoTix
                     {
                         int score = Int32.Parse(candidate.score);
 
-                        if (score < Lowest_Candidate_Score)
+                        if (Lowest_Candidate_Score == -1 || score < Lowest_Candidate_Score)
                         {
                             Lowest_Candidate_Score = score;
                         }
