@@ -160,7 +160,7 @@ namespace ZenviRio_Statistics {
 
         private AppData GetTimeSummation( List<AppData> appList ) 
         {
-            AppData highestPriority = appList.OrderBy( item => item.ShowTime ).FirstOrDefault();
+            AppData highestPriority = appList.Where( item => item != null ).OrderBy( item => item.ShowTime ).FirstOrDefault();
             if ( highestPriority != null ) 
                 return highestPriority.Prioritize( _IKillerStatisticsAddIn_DataSourceHelper.NumAppsDisplay );
             return null;
