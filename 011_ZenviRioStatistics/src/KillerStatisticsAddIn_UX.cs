@@ -573,8 +573,8 @@ namespace ZenviRio_Statistics
 
         /// <summary>
         /// Maps a raw driver score onto a 0-100 style scale in bands. The first band is 0-40, then
-        /// 40-70, 70-95, and 95-100 above 2,000,000. Examples: 10,000 gives 20; 100,000 gives 55;
-        /// 500,000 gives 82.5; 1,500,000 gives 98.75. Within each band the value rises with
+        /// 40-70, 70-95, and 95-100 above 2,000,000. Examples: 10,000 gives 20; 110,000 gives 55;
+        /// 600,000 gives 82.5; 1,500,000 gives 97.5. Within each band the value rises with
         /// RawScore.
         /// </summary>
         static public double DriverScore(double RawScore, double HighestScore)
@@ -592,15 +592,15 @@ namespace ZenviRio_Statistics
             }
             else if (RawScore < 200000.0)
             {
-                result = (double)RawScore / 200000.0 * 30.0 + 40.0;
+                result = ((double)RawScore - 20000.0) / 180000.0 * 30.0 + 40.0;
             }
             else if (RawScore < 1000000.0)
             {
-                result = (double)RawScore / 1000000.0 * 25.0 + 70.0;
+                result = ((double)RawScore - 200000.0) / 800000.0 * 25.0 + 70.0;
             }
             else if (RawScore < 2000000.0)
             {
-                result = (double)RawScore / 2000000.0 * 5.0 + 95.0;
+                result = ((double)RawScore - 1000000.0) / 1000000.0 * 5.0 + 95.0;
             }
             else if (HighestScore == 0.0)
             { // very unlikely
