@@ -242,7 +242,7 @@ namespace PriraRio
 
                 if (iButtonVisibleCount == 1)
                 {
-                    _bButtonVisibleArray[0] = simpleButton1.Visible;
+                    _bButtonVisibleArray[0] = simpleButton1.Visible || simpleButton2_1.Visible || simpleButton2_2.Visible;
                 }
                 if (iButtonVisibleCount == 2)
                 {
@@ -383,7 +383,7 @@ namespace PriraRio
         {
             _bCheckboxVisible = bCheckboxVisible;
             checkEdit1.Visible = _bCheckboxVisible;
-            if (checkEdit1.Visible)
+            if (_bCheckboxVisible)
             {
                 // With the checkbox shown, the label gives up half the height to it.
                 labelControl_Text.Height = this.Height / 2;
