@@ -84,8 +84,15 @@ namespace PriraRio
 
         void BusyWorkThread(object pData)
         {
-            if (_busyWork != null)
-                _busyWork(_oData);
+            try
+            {
+                if (_busyWork != null)
+                    _busyWork(_oData);
+            }
+            catch (System.Exception)
+            {
+                // The dialog still closes below when the work fails.
+            }
 
             // Close on Main Thread
             if (InvokeRequired)
