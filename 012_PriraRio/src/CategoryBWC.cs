@@ -176,8 +176,8 @@ namespace PriraRio
                     // changed.
                     if (value != "")
                     {
-                        // The file stays open while the loaded Image is alive, and when it is
-                        // resized the original img is not disposed.
+                        // The file stays open while the loaded Image is alive; when it is
+                        // resized the original img is disposed.
                         Image img = Image.FromFile(value);
                         // Images larger than the picture box in either dimension are scaled to
                         // exactly the box size, for example 64x48 into a 32x32 box gives 32x32
@@ -187,6 +187,7 @@ namespace PriraRio
                         {
                             pictureBoxCategory.SizeMode = PictureBoxSizeMode.Zoom;
                             pictureBoxCategory.Image = ResizeImage(img, pictureBoxCategory.Width, pictureBoxCategory.Height);
+                            img.Dispose();
                         }
                         else
                         {
@@ -453,12 +454,12 @@ namespace PriraRio
             }
             set
             {
-                // ReadOnly shows every slider when cleared, without consulting
-                // _bBandwidthLimitsUserModifiable.
+                // ReadOnly shows the sliders when cleared only if
+                // _bBandwidthLimitsUserModifiable allows it.
                 _bReadOnly = value;
                 comboBoxPriority.Visible = !_bReadOnly;
-                bandwidthSliderDown.SliderVisible = !_bReadOnly;
-                bandwidthSliderUp.SliderVisible = !_bReadOnly;
+                bandwidthSliderDown.SliderVisible = !_bReadOnly && _bBandwidthLimitsUserModifiable;
+                bandwidthSliderUp.SliderVisible = !_bReadOnly && _bBandwidthLimitsUserModifiable;
             }
         }
 
