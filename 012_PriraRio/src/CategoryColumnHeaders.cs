@@ -33,6 +33,7 @@ namespace PriraRio
             InitializeComponent();
 
             this.simpleButtonPriority.Click += new EventHandler(simpleButtonPriority_Click);
+            this.simpleButtonCategory.Click -= new EventHandler(simpleButtonCategory_Click);
             this.simpleButtonCategory.Click += new EventHandler(simpleButtonCategory_Click);
             this.simpleButtonDownloadSpeed.Click += new EventHandler(simpleButtonDownloadSpeed_Click);
             this.simpleButtonUploadSpeed.Click += new EventHandler(simpleButtonUploadSpeed_Click);
