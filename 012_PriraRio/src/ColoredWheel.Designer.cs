@@ -228,7 +228,8 @@ namespace PriraRio
 
         public void SetItemNumbers(int[] arrayiNumber)
         {
-            InitializeArrays(arrayiNumber.Length);
+            if ((_iItemNumber == null) || (arrayiNumber.Length != _iItemCount))
+                InitializeArrays(arrayiNumber.Length);
 
             int[] iPercentage = new int[_iItemCount]; // Percentage Representation
             arrayiNumber.CopyTo(iPercentage, 0);

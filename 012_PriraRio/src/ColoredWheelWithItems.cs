@@ -72,18 +72,13 @@ namespace PriraRio
         }
 
         /// <summary>
-        /// Takes the first ItemCount numbers (missing ones are 0). The wheel starts its items anew here, so the
-        /// colours are given to it again.
+        /// Takes the first ItemCount numbers (missing ones are 0).
         /// </summary>
         public void SetItemNumbers(int[] arrayiNumbers)
         {
             Array.Clear(_iItemNumber, 0, _iItemCount);
             Array.Copy(arrayiNumbers, _iItemNumber, Math.Min(arrayiNumbers.Length, _iItemCount));
             coloredWheel1.SetItemNumbers(_iItemNumber);
-            for (int i = 0; i < _iItemCount; i++)
-            {
-                coloredWheel1.SetItemColor(i, _colorItem[i], _colorItemDisabled[i]);
-            }
             Invalidate();
         }
 
