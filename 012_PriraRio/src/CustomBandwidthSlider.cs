@@ -63,9 +63,10 @@ namespace PriraRio
             trackBarControl1.Properties.ShowLabels = false;
             trackBarControl1.Properties.TickFrequency = _iMax_BandwidthLimit; // only top and bottom tickmarks
 
-            // The handler is subscribed to MouseUp rather than EditValueChanged, so listeners hear
-            // the new limit only when the drag ends, not on every intermediate value.
+            // The handler is subscribed to MouseUp and KeyUp rather than EditValueChanged, so listeners hear
+            // the new limit only when the drag or key press ends, not on every intermediate value.
             trackBarControl1.MouseUp += new MouseEventHandler(trackBarControl1_EditValueChanged);
+            trackBarControl1.KeyUp += new KeyEventHandler(trackBarControl1_EditValueChanged);
         }
         #endregion
 
