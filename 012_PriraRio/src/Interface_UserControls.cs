@@ -34,7 +34,7 @@ namespace PriraRio
         /// 0x121 &amp; BITMASKButton gives 0x20, which matches TwoButton.
         /// </summary>
         BITMASKButton = 0x000000F0,
-        BITMASKCheckbox = 0x000000F0,
+        BITMASKCheckbox = 0x00000F00,
     }
 
     public interface INotificationActionInfo
