@@ -532,8 +532,7 @@ namespace PriraRio
             {
                 this._bBandwidthLimitsUserModifiable = value;
                 // Read-only takes priority, so the sliders stay hidden however this flag is set.
-                // The stored value comes back into effect once read-only is cleared and this
-                // property is set again.
+                // The stored value comes back into effect once read-only is cleared.
                 if (this.ReadOnly)
                 {
                     this.bandwidthSliderDown.SliderVisible = !this.ReadOnly;
@@ -558,13 +557,13 @@ namespace PriraRio
             }
             set
             {
-                // Setting ReadOnly shows the sliders again whenever it is cleared, and the
-                // BandwidthLimitsUserModifiable flag is not checked here.
+                // Clearing ReadOnly shows the sliders again only if the
+                // BandwidthLimitsUserModifiable flag allows it.
                 _bReadOnly = value;
                 this.buttonBlock.Visible = !_bReadOnly;
                 this.comboBoxPriority.Visible = !_bReadOnly;
-                this.bandwidthSliderDown.SliderVisible = !_bReadOnly;
-                this.bandwidthSliderUp.SliderVisible = !_bReadOnly;
+                this.bandwidthSliderDown.SliderVisible = !_bReadOnly && _bBandwidthLimitsUserModifiable;
+                this.bandwidthSliderUp.SliderVisible = !_bReadOnly && _bBandwidthLimitsUserModifiable;
             }
         }
 
