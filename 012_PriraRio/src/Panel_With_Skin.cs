@@ -46,9 +46,9 @@ namespace PriraRio
 
         protected override ObjectPainter CreatePainter()
         {
-            // The named skin element is used only under the WindowsXP active style; every other
+            // The named skin element is used only under the Skin active style; every other
             // style paints with the default painter.
-            if (LookAndFeel.ActiveStyle == ActiveLookAndFeelStyle.WindowsXP)
+            if (LookAndFeel.ActiveStyle == ActiveLookAndFeelStyle.Skin)
                 return new SkinGroupObjectPainterEx(this, LookAndFeel, _strSkinItemName);
             else
                 return base.CreatePainter();
