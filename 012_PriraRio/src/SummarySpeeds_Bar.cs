@@ -95,7 +95,11 @@ namespace PriraRio
         {
             get
             {
-                return this._arrraySpeedControl[_NumberEnabled - 1].Location.Y + this._arrraySpeedControl[_NumberEnabled - 1].Size.Width;
+                if (_NumberEnabled == 0)
+                {
+                    return 0;
+                }
+                return this._arrraySpeedControl[_NumberEnabled - 1].Location.X + this._arrraySpeedControl[_NumberEnabled - 1].Size.Width;
             }
         }
 
