@@ -455,7 +455,8 @@ namespace ObriVik
         /// </summary>
         private void FireUpdateNow(bool bAsync)
         {
-            if (NewActivity != null)
+            EventHandler<int> handler = NewActivity;
+            if (handler != null)
             {
                 int iNumEvents = 0;
                 lock (_oLockListIActivityLogEvents)
@@ -464,15 +465,18 @@ namespace ObriVik
                 }
                 if (bAsync == true)
                 {
-                    // Async mode runs handlers through the delegate's BeginInvoke, off the calling
+                    // Async mode runs each handler through its own BeginInvoke, off the calling
                     // thread.
-                    NewActivity.BeginInvoke(this, iNumEvents, null, null);
+                    foreach (EventHandler<int> h in handler.GetInvocationList())
+                    {
+                        h.BeginInvoke(this, iNumEvents, null, null);
+                    }
                 }
                 else
                 {
                     // Runs on the notifier thread, not the UI thread, so WinForms subscribers must
                     // marshal themselves.
-                    NewActivity.Invoke(this, iNumEvents);
+                    handler.Invoke(this, iNumEvents);
                 }
             }
         }
