@@ -143,6 +143,8 @@ namespace ObriVik
                 }
             }
 
+            bResult     = true;
+
             return bResult;
         }
         public static bool  ExistsAutomaticConnectConfigItem(IPrivoTia IprivoTia, int iEventID, int iEventType, string strSpecific1, string strSpecific2)
