@@ -414,7 +414,13 @@ namespace ObriVik
 					Thread.Sleep(500);
 				}
 
-				if ((_IPrivoTia != null) && (_NetworkInfoConnected != null))
+				if (_btDialog.Visible == false)
+				{
+					// Dialog did not open in time, so nothing is changed and no result is reported
+					UpdateMessage(Properties.Resources.strSpeedTestError);
+					bProblemRunningSpeedTest = true;
+				}
+				else if ((_IPrivoTia != null) && (_NetworkInfoConnected != null))
 				{
 					// Bandwidth control needs to be disabled during speedtest otherwise results are flawed
 					bool bReturn = _IPrivoTia.ConfigurationManager.GetBandwidthControlEnabled(out _bBandwidthControlEnabled);
@@ -557,6 +563,21 @@ namespace ObriVik
 				UpdateDownloadSpeedState(BandwidthTest.SpeedTestState.NotRunning);
 
 				UpdateMessage(Properties.Resources.strSpeedTestError);
+				bProblemRunningSpeedTest = true;
+
+				// Reset operation modes as they have been modified temporarily
+				try
+				{
+					if ((_IPrivoTia != null) && (_btDialog.Visible == true))
+					{
+						_IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(_bBandwidthControlEnabled);
+						_IPrivoTia.MultiInterfaceManager.SetMultiInterfaceEnabled(_bMultiInterfaceEnabled);
+						_IPrivoTia.ConfigurationManager.SetRunDynamicBandwidthService(_bDynamicBandwidthControlEnabled);
+					}
+				}
+				catch (Exception)
+				{
+				}
 			}
 
 			// Allow OK button if there was no issues encountered running the speed test
