@@ -304,10 +304,18 @@ namespace ObriVik
                                                     if (input.Length >= 2)
                                                     {
                                                         var val = BitConverter.ToUInt16(input, 0);
-                                                        // The Appearance value is stored here and later
-                                                        // decoded with the Class of Device bit tests, even
-                                                        // though it is a different encoding.
-                                                        btDeviceInfo.ClassStr = "" + val;
+                                                        // The Appearance category (upper 10 bits) is mapped to
+                                                        // the text values GetBluetoothType handles. Other
+                                                        // categories leave ClassStr unset.
+                                                        var category = val >> 6;
+                                                        if (category == 15)
+                                                        {
+                                                            btDeviceInfo.ClassStr = "HID DeviceMouse";
+                                                        }
+                                                        else if (category == 5)
+                                                        {
+                                                            btDeviceInfo.ClassStr = "HID DeviceDisplay";
+                                                        }
                                                     }
                                                 }
                                             }
