@@ -608,7 +608,9 @@ namespace ObriVik
                         Thread.Sleep(_iPollInterval);
                     }
                     catch (Exception)
-                    { }
+                    {
+                        Thread.Sleep(_iPollInterval);
+                    }
                 }
             }
         }
