@@ -119,10 +119,14 @@ namespace ObriVik
 
 			int iControlCount = _xtraScrollableControl.Controls.Count;
 
-			foreach (Control c in _xtraScrollableControl.Controls)
+			int iYLocation = _xtraScrollableControl.AutoScrollPosition.Y;
+
+			foreach (Control c in _xtraScrollableControl.Controls.Cast<Control>().OrderBy(x => x.Location.Y).ToList())
 			{
 				c.Width = _xtraScrollableControl.Width;
 				c.Height = _xtraScrollableControl.Height / iControlCount - c.Padding.Vertical;
+				c.Location = new Point(c.Location.X, iYLocation);
+				iYLocation = iYLocation + c.Height;
 			}
 
 			_xtraScrollableControl.ResumeLayout();
