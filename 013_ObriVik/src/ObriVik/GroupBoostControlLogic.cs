@@ -55,6 +55,9 @@ namespace ObriVik
 
     private void UpdateNumberServicesStoped() {
       _iNumberServicesStopped = 0;
+      if( null == _listWin32ServiceInfo ) {
+        return;
+      }
       bool bIsServiceMarkedToBeStopped = false;
       foreach( IWin32ServiceInfo win32ServiceInfo in _listWin32ServiceInfo ) {
         // Names are compared lower-cased on both sides, so matching ignores case.
