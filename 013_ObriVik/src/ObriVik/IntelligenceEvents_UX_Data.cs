@@ -91,7 +91,7 @@ namespace ObriVik
             AddToPropertyBagIfNotExists(propertyBag, "EventToClear", EventToClear);
 
             JavaScriptSerializer jsSerializer = new JavaScriptSerializer();
-            object ojsonObj = jsSerializer.DeserializeObject(EAVData);
+            object ojsonObj = EAVData == null ? null : jsSerializer.DeserializeObject(EAVData);
             Dictionary<string, object> dictionaryJSON = ojsonObj as Dictionary<string, object>;
             // Only a JSON object adds entries; an array or scalar adds nothing.
             if (dictionaryJSON != null)
