@@ -650,7 +650,7 @@ namespace ObriVik
             {
                 bResult = IprivoTia.NetworkManager.GetAvailableAccessPointList(out aps);
                 // The first available access point whose SSID equals the given name is used.
-                ZaldeLio.IAccessPointInfo ap = aps.Find((ZaldeLio.IAccessPointInfo x) => { return x.SSID == strAccessPointName; });
+                ZaldeLio.IAccessPointInfo ap = (bResult && (aps != null)) ? aps.Find((ZaldeLio.IAccessPointInfo x) => { return x.SSID == strAccessPointName; }) : null;
                 if (ap != null)
                 {
                     bResult = IprivoTia.NetworkManager.ConnectToAccessPoint(ap, listPreferredBSSID, strInterfaceGUID);
