@@ -414,6 +414,7 @@ namespace ObriVik
                     }
                     catch(Exception)
                     {
+                        Thread.Sleep(_iPollInterval);
                     }
  
                 }
