@@ -456,7 +456,7 @@ namespace ObriVik
                 // and filtering are turned off on gridView_bluetooth. Enabling either would map an
                 // edit to the wrong device.
                 string strActualDeviceName = _IBluetoothControlLogic.BluetoothDevices[nRowHandle].DeviceName;
-                string strORIGINALAliasDeviceName = ((System.Data.DataView)this.gridView_bluetooth.DataSource).Table.Rows[nRowHandle][strColumnFieldName].ToString();
+                string strORIGINALAliasDeviceName = ((System.Data.DataView)this.gridView_bluetooth.DataSource).Table.Rows[nRowHandle][strColumnFieldName, DataRowVersion.Original].ToString();
 
                 //Updates will persist IF changed
                 if (strEditedDeviceName != strORIGINALAliasDeviceName)
@@ -485,6 +485,7 @@ namespace ObriVik
                             // columns there must be mirrored here and at the matching line below.
                             bt_dt.Rows[nRowHandle][2] = strActualDeviceName; //Column 2 is the Name column
                             bt_dt.Rows[nRowHandle].EndEdit();
+                            bt_dt.Rows[nRowHandle].AcceptChanges();
                             this.gridControl_bluetooth.Refresh();
                         }
                     }
@@ -499,6 +500,7 @@ namespace ObriVik
                             bt_dt.Rows[nRowHandle].BeginEdit();
                             bt_dt.Rows[nRowHandle][2] = strEditedDeviceName; //Column 2 is the Name column
                             bt_dt.Rows[nRowHandle].EndEdit();
+                            bt_dt.Rows[nRowHandle].AcceptChanges();
                             this.gridControl_bluetooth.Refresh();
                         }
                     }
@@ -518,6 +520,7 @@ namespace ObriVik
                 // attached.
                 gridControl_bluetooth.DataSource = null;
                 bt_dt = CreateDataTable();
+                bt_dt.AcceptChanges();
                 gridControl_bluetooth.DataSource = bt_dt;
                 this.gridControl_bluetooth.Refresh();
             }
