@@ -285,9 +285,9 @@ namespace ObriVik {
 
                         // Every exception in the loop body is swallowed, so polling continues
                         // until cancellation is requested.
-                        System.Threading.Thread.Sleep(_iPollInterval);
                     } catch(Exception) {
                     }
+                    System.Threading.Thread.Sleep(_iPollInterval);
                 }
             }
         }
@@ -596,9 +596,9 @@ namespace ObriVik {
             if(_groupBoostEnabledState == MibeNo.GroupBoostState.GROUPBOOSTSTATE_AUTO_ON || _groupBoostEnabledState == MibeNo.GroupBoostState.GROUPBOOSTSTATE_MANUAL_ON) {
 
                 coloredWheel_Memory.ItemCount = 2;
-                // _iNumberConversionUnits is 2^30, so a freed count of 2147483648 gives 2 in the
+                // _iNumberConversionUnits is 2^30, so a freed count of 2147483648 gives 2048 MB in the
                 // wheel and "2.0" in the text.
-                coloredWheel_Memory.SetItemNumbers(new int[] { (int)(_lMemoryStatistics / _iNumberConversionUnits), (int)_lMemoryTotalInMB });
+                coloredWheel_Memory.SetItemNumbers(new int[] { (int)(_lMemoryStatistics / (_iNumberConversionUnits / 1024)), (int)_lMemoryTotalInMB });
                 coloredWheel_Memory.Text = (((float)_lMemoryStatistics) / ((float)_iNumberConversionUnits)).ToString("0.0");
                 coloredWheel_Memory.SetItemColor(1, Utils.GetColorForIndexFromListBox(listBoxMemoryColors, 2), Color.Transparent);
                 coloredWheel_Memory.SetItemColor(0, Utils.GetColorForIndexFromListBox(listBoxMemoryColors, 1), Color.Transparent);
