@@ -122,11 +122,17 @@ namespace ObriVik
                     // The connection event may arrive on a non-UI thread. BeginInvoke queues the
                     // handler on the UI thread, so _bPageShowing and the worker are touched only
                     // from that thread, as in ShowPage.
-                    panelControl_Optimizations.BeginInvoke(new InvokeDelegate(ServiceConnected));
+                    if (panelControl_Optimizations.IsHandleCreated)
+                        panelControl_Optimizations.BeginInvoke(new InvokeDelegate(ServiceConnected));
+                    else
+                        ServiceConnected();
                 }
                 else
                 {
-                    panelControl_Optimizations.BeginInvoke(new InvokeDelegate(ServiceDisconnected));
+                    if (panelControl_Optimizations.IsHandleCreated)
+                        panelControl_Optimizations.BeginInvoke(new InvokeDelegate(ServiceDisconnected));
+                    else
+                        ServiceDisconnected();
                 }
             }
         }
