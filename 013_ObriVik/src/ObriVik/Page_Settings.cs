@@ -1202,7 +1202,7 @@ namespace ObriVik
             // through the check box.
             MibeNo.DynamicBandwidthServiceMode newMode = toggleSwitch_DynamicBandwidthMode.IsOn ? MibeNo.DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_STANDARD : MibeNo.DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_OFF;
 
-            if (_dynamicBandwidthServiceMode != newMode)
+            if ((_dynamicBandwidthServiceMode != MibeNo.DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_OFF) != toggleSwitch_DynamicBandwidthMode.IsOn)
             {
                 _dynamicBandwidthServiceMode = newMode;
                 _IPrivoTia.ConfigurationManager.SetDynamicBandwidthServiceMode(_dynamicBandwidthServiceMode);

@@ -189,15 +189,17 @@ public class ObriVikPagesTests : IDisposable
         }
         _privoTia.ConfigurationManager.SetConfigurationAttribute("ShowToastNotifications", true);
         _privoTia.ConfigurationManager.SetBandwidthControlEnabled(true);
+        _privoTia.ConfigurationManager.SetDynamicBandwidthServiceMode(MibeNo.DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_EXTREME);
         Page_Settings page = new Page_Settings(_privoTia);
         using (Show(page))
         {
             page.ShowPage(true);
             ToggleSwitch toasts = Field<ToggleSwitch>(page, "toggleSwitch_ShowToastNotifications");
             ToggleSwitch streamDetect = Field<ToggleSwitch>(page, "toggleSwitch_AdvancedStreamDetect");
+            ToggleSwitch dynamicBandwidth = Field<ToggleSwitch>(page, "toggleSwitch_DynamicBandwidthMode");
             try
             {
-                Assert.True(PumpUntil(() => toasts.IsOn && streamDetect.IsOn));
+                Assert.True(PumpUntil(() => toasts.IsOn && streamDetect.IsOn && dynamicBandwidth.IsOn));
                 toasts.IsOn = false;
                 streamDetect.IsOn = false;
             }
@@ -210,6 +212,9 @@ public class ObriVikPagesTests : IDisposable
         _privoTia.ConfigurationManager.GetBandwidthControlEnabled(out bool bEnabled);
         Assert.False(bToasts);
         Assert.False(bEnabled);
+        // Showing the extreme mode's switch on keeps the mode.
+        _privoTia.ConfigurationManager.GetDynamicBandwidthServiceMode(out MibeNo.DynamicBandwidthServiceMode mode);
+        Assert.Equal(MibeNo.DynamicBandwidthServiceMode.DYNAMICBANDWIDTHSERVICEMODE_EXTREME, mode);
     }
 
     [Fact]
