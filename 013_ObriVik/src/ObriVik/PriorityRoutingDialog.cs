@@ -99,7 +99,7 @@ namespace ObriVik
                 {
                     return false;
                 }
-                return !_IPriorityRoutingDialog.Enabled;
+                return _IPriorityRoutingDialog.Enabled;
             }
             set
             {
@@ -289,11 +289,11 @@ namespace ObriVik
                 // build a list that is grouped by the order in the listTypesToSort
                 foreach (NetworkInterfaceType_Type type in listTypesToSort)
                 {
-                    // The loop variable and the remainder are the same list here, so an adapter
+                    // The loop variable is a fresh copy of the remainder for each type, so an adapter
                     // taken for one type is gone before the next type is checked and is never
                     // placed twice. Whatever matches no type in listTypesToSort is appended
                     // afterwards in its original order.
-                    listNetworkInterfaceInfo = listNetworkInterfaceInfoRemainder;
+                    listNetworkInterfaceInfo = listNetworkInterfaceInfoRemainder.ToList();
                     for (int iter = 0; iter < listNetworkInterfaceInfo.Count(); iter++)
                     {
                         if (listNetworkInterfaceInfo[iter].IsType(type))
@@ -700,9 +700,12 @@ namespace ObriVik
                     }
                     break;
             }
-            // Processing runs for any result, so the multi-interface switch and manual mapping are
-            // applied whatever button closed the dialog.
-            DialogResultProcessing(dialogResult);
+            // Processing runs only for OK, so the multi-interface switch and manual mapping are
+            // not applied when another button closed the dialog.
+            if (dialogResult == DialogResult.OK)
+            {
+                DialogResultProcessing(dialogResult);
+            }
 
             ETW_EventSourceUserExperienceData.Default.TrackUserExperienceData(
                 11,
