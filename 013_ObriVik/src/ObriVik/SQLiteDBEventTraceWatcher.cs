@@ -202,6 +202,11 @@ namespace ObriVik
                 }
                 catch (Exception)
                 {
+                    if (!closing)
+                    {
+                        // Wait before retrying so a failing round does not repeat at once.
+                        _whStopProcessingEvents.WaitOne(TimeSpan.FromSeconds(_iNumSecondsBetweenIntervals));
+                    }
                 }
 
             } while (!closing);
