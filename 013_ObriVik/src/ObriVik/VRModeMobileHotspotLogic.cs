@@ -182,8 +182,8 @@ namespace ObriVik
         List<string> currentConnectedNetowrkNameList = new List<string>();
         foreach (INetworkInterfaceInfoDetailed networkInterfaceInfoDetailed in interfaceInfoDetailedList) {
           if (null != networkInterfaceInfoDetailed) {
-            // Throws if networkInfoList is null while interfaces are present.
-            INetworkInfo netInfoInfo = networkInfoList.Find(x => x.ID == networkInterfaceInfoDetailed.NetworkInfoID);
+            // Yields no name when networkInfoList is null while interfaces are present.
+            INetworkInfo netInfoInfo = networkInfoList?.Find(x => x.ID == networkInterfaceInfoDetailed.NetworkInfoID);
             if (null != netInfoInfo) {
 
               currentConnectedNetowrkNameList.Add(netInfoInfo.Name);
@@ -215,8 +215,8 @@ namespace ObriVik
     private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e) {
       KillerBackgroundWorker backgroundWorker = sender as KillerBackgroundWorker;
       if (null != backgroundWorker) {
-        // Any exception skips the rest of the pass, including the sleep, so a repeating failure
-        // makes this loop spin without pausing.
+        // Any exception skips the rest of the pass, marks the network as not valid and still
+        // waits for the poll interval before the next pass.
         while (!backgroundWorker.CancellationPending) {
           try {
             Process[] processList = Process.GetProcesses();
@@ -230,7 +230,10 @@ namespace ObriVik
             System.Threading.Thread.Sleep(this.PollInterval);
 
           }
-          catch (Exception) { }
+          catch (Exception) {
+            _bNetworkValid = false;
+            System.Threading.Thread.Sleep(this.PollInterval);
+          }
         }
       }
     }
