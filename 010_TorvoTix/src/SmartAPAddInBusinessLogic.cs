@@ -384,9 +384,9 @@ namespace TorvoTix
                 // APS0 drivers existing scaling factors (0-100).
                 try
                 {
-                    // Each tier divides by its own upper bound, not by the tier's width. For
-                    // example, 100000 gives 100000/200000*30+40 = 55, and 500000 gives
-                    // 500000/1000000*25+70 = 82.
+                    // Each tier scales the offset from its start by the tier's width. For
+                    // example, 110000 gives 90000/180000*30+40 = 55, and 600000 gives
+                    // 400000/800000*25+70 = 82.
                     if (this.Highest_Candidate_Score != -1)
                     {
                         // This value needs to be <= the lowest value computed for non-managed APs (currently 40)
@@ -398,19 +398,17 @@ namespace TorvoTix
                         //      Step 2: If rawScore is from (20000 to 200000), scale it to (40 to 70
                         else if (rawScore < 200000)
                         {
-                            // Because of that, tier starts do not line up. A raw score of 20000
-                            // gives 43, not 40, and 1000000 gives 97.
-                            new_score = (int)((rawScore / 200000.0) * 30) + 40;
+                            new_score = (int)(((rawScore - 20000) / 180000.0) * 30) + 40;
                         }
                         //      Step 3: If rawScore is from (200000 to 1000000), scale it to (70 to 95)
                         else if (rawScore < 1000000)
                         {
-                            new_score = (int)((rawScore / 1000000.0) * 25) + 70;
+                            new_score = (int)(((rawScore - 200000) / 800000.0) * 25) + 70;
                         }
                         //      Step 4: If rawScore is from (1000000 to 2000000), scale it to (95 to 100)    //Highest valid value allowed.
                         else if (rawScore < 2000000)
                         {
-                            new_score = (int)((rawScore / 2000000.0) * 5) + 95;
+                            new_score = (int)(((rawScore - 1000000) / 1000000.0) * 5) + 95;
                         }
                         else
                         {
