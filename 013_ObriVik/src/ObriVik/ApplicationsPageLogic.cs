@@ -737,6 +737,7 @@ namespace ObriVik
                     {
                         // Know that this thread might go away at any time because BackgroundWorker_DoWork is run on a thread pool thread, 
                         // just try to keep it from creating infinite exceptions and crashing the app later
+                        System.Threading.Thread.Sleep(_iPollInterval);
                     }
                 }
             }

@@ -199,6 +199,7 @@ namespace ObriVik
                     }
                     catch(Exception)
                     {
+                        System.Threading.Thread.Sleep(_iPollInterval);
                     }
                 }
             }
