@@ -459,6 +459,7 @@ namespace ObriVik
                     catch (Exception)
                     {
                         // This is a background thread, so to play it safe we swallow any unexpected exceptions to prevent a crash
+                        System.Threading.Thread.Sleep(_iPollInterval);
                     }
                 }
             }

@@ -208,6 +208,7 @@ namespace ObriVik
                     }
                     catch (Exception)
                     {
+                        System.Threading.Thread.Sleep(_iPollInterval);
                     }
                 }
             }

@@ -167,6 +167,7 @@ namespace ObriVik
                     catch (Exception)
                     {
                         // continue, no need to handle these
+                        Thread.Sleep(_iPollInterval);
                     }
                 }
             }
