@@ -1,5 +1,5 @@
 // Stand-in for the interop declaration of the COM link-speed object (CLSID E4E636C0-1C1D-4C32-95B0-57C1D9972A69)
-// that 001 creates; written from its callers (an int indexer: 0 = any adapter, 1 = Wi-Fi only). Compiled into 001.
+// that SpeedtestCustom creates; written from its callers (an int indexer: 0 = any adapter, 1 = Wi-Fi only). Compiled into SpeedtestCustom.
 using System.Runtime.InteropServices;
 
 namespace LinkSpeedWrapperLib

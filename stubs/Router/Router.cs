@@ -1,4 +1,4 @@
-// Stand-in for the home router (a device) that the 007 add-in configures: an HTTP server on 127.0.0.1 answering the
+// Stand-in for the home router (a device) that the DorroVan add-in configures: an HTTP server on 127.0.0.1 answering the
 // ubus JSON-RPC calls at /ubus (session login/destroy, uci get/set/commit of the "krouter" config, krouter apply and
 // add_krouter_endpoint, file read of the DHCP leases), keeping its settings in memory. GET / shows them as a page.
 using System;

@@ -6,7 +6,7 @@ using Mono.Data.Sqlite;
 namespace ZenviRio.Tests.AnalyticsDataAccess
 {
     /// <summary>
-    /// A fresh activity database in a temp folder, made from the schema that 004 ships.
+    /// A fresh activity database in a temp folder, made from the schema that AnalyticsDataAccess ships.
     /// </summary>
     internal static class ActivityLogDb
     {

@@ -14,7 +14,7 @@ using ZaldeLio;
 using Res = DorroVan.Properties.Resources;
 
 /// <summary>
-/// The router page (007) as NavBarPages loads it, against the router stand-in on a free 127.0.0.1 port; the service
+/// The router page (DorroVan) as NavBarPages loads it, against the router stand-in on a free 127.0.0.1 port; the service
 /// side is a proxy that lists one connected network at that address.
 /// </summary>
 public class RouterPageTests : IDisposable

@@ -13,7 +13,7 @@ using ZenviRio.Tests.AnalyticsDataAccess;
 using ZenviRio.Tests.ZaldeLio;
 
 /// <summary>
-/// The 013 pages and their logic on the service stand-in, shown on a form under Xvfb.
+/// The ObriVik pages and their logic on the service stand-in, shown on a form under Xvfb.
 /// </summary>
 public class ObriVikPagesTests : IDisposable
 {

@@ -7,7 +7,7 @@ using PriraRio;
 using Xunit;
 
 /// <summary>
-/// 012's controls as 013's pages use them, built from their designer code and resources.
+/// PriraRio's controls as ObriVik's pages use them, built from their designer code and resources.
 /// </summary>
 public class PriraRioControlsTests : IDisposable
 {
