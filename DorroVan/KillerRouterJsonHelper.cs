@@ -254,7 +254,7 @@ namespace DorroVan
         public bool SetValues(bool bKillerEnabled, long lUploadSpeed, long lDownloadSpeed)
         {
             bool bRet = false;
-            string strEnabled = (bKillerEnabled == true) ? ((int)1).ToString() : ((int)0).ToString();
+            string strEnabled = (bKillerEnabled == true) ? 1.ToString() : 0.ToString();
 
             if (_jsonHelper != null)
             {

@@ -143,8 +143,8 @@ namespace ObriVik
 
             foreach (IActivityLogEvent eventLog in listActivities)
             {
-                long llAccESI = ((IActivityLogEvent)eventLog).EventType;
-                ActivityLogEvenCategory enumCategory = ((IActivityLogEvent)eventLog).EventCategory;
+                long llAccESI = eventLog.EventType;
+                ActivityLogEvenCategory enumCategory = eventLog.EventCategory;
                 List<IActivityLogEvent> listActivitiesForESIAndCategory;
                 if (!dictOfListOfActivities.TryGetValue(new Tuple<long, ActivityLogEvenCategory>(llAccESI, enumCategory), out listActivitiesForESIAndCategory))
                 {

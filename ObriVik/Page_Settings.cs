@@ -434,7 +434,7 @@ namespace ObriVik
                     if (bRetVal && networkInterfaceInfoDetailed != null)
                     {
                         string strModeText = "";
-                        switch ((MibeNo.WirelessLinkMode)networkInterfaceInfoDetailed.WirelessLinkMode)
+                        switch (networkInterfaceInfoDetailed.WirelessLinkMode)
                         {
                             case MibeNo.WirelessLinkMode.WIRELESSLINKMODE_STATION:
                                 strModeText = LanguageUtils.GetString(this, "strWirelessLinkMode_Station");
@@ -445,7 +445,7 @@ namespace ObriVik
                         }
 
                         string strBand = "";
-                        switch ((MibeNo.APBand)networkInterfaceInfoDetailed.WirelessAPBand)
+                        switch (networkInterfaceInfoDetailed.WirelessAPBand)
                         {
                             case MibeNo.APBand.BAND_UNKNOWN:
                                 // An unknown band is shown as 2.4GHz. Values not listed here leave

@@ -104,8 +104,7 @@ namespace ObriVik
             int iYPosition = _xtraScrollableControl.AutoScrollPosition.Y;
             foreach (IProcessDomainInfo processDomainInfo in listShown)
             {
-                IAppBandwidthSettings applicationBWC = GetApplicationBWC(processDomainInfo);
-                Control control = (Control)applicationBWC;
+                Control control = (Control)GetApplicationBWC(processDomainInfo);
                 control.Location = new Point(_xtraScrollableControl.AutoScrollPosition.X, iYPosition);
                 iYPosition += control.Height;
             }

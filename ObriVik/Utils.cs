@@ -365,8 +365,8 @@ namespace ObriVik
 
             // The centre of the parent form in screen coordinates, used to position the speed-test
             // window.
-            int x = formParent.Location.X + ((int)formParent.Width / 2);
-            int y = formParent.Location.Y + ( (int) formParent.Height / 2);
+            int x = formParent.Location.X + (formParent.Width / 2);
+            int y = formParent.Location.Y + ( formParent.Height / 2);
 
             Int64 iUpBitsPerSec;
             Int64 iDownBitsPerSec;

@@ -105,7 +105,7 @@ namespace PriraRio
 
         public long CurrentValueUp
         {
-            get { return (long)(this.control_valueAndCustomBandwidthSliderUp.CurrentBandwidthUsage); }
+            get { return this.control_valueAndCustomBandwidthSliderUp.CurrentBandwidthUsage; }
             set { this.control_valueAndCustomBandwidthSliderUp.CurrentBandwidthUsage = value; }
         }
 
@@ -129,7 +129,7 @@ namespace PriraRio
 
         public long CurrentValueDown
         {
-            get { return (long)(this.control_valueAndCustomBandwidthSliderDown.CurrentBandwidthUsage); }
+            get { return this.control_valueAndCustomBandwidthSliderDown.CurrentBandwidthUsage; }
             set { this.control_valueAndCustomBandwidthSliderDown.CurrentBandwidthUsage = value; }
         }
 

@@ -441,7 +441,7 @@ namespace TorvoTix
                     if ((this.Lowest_Candidate_Score != -1) && (this.Highest_Candidate_Score != -1) && (this.Lowest_Candidate_Score < this.Highest_Candidate_Score))
                     {
                         // Let's implement a number of steps to convert the Old Driver Algorithm's Score scaling to something that is more commensurate with the Driver's scaling.
-                        score = (int)(((double)rawScore / (double)(Math.Max(70.0, this.Highest_Candidate_Score)) * 100));
+                        score = (int)(((double)rawScore / Math.Max(70.0, this.Highest_Candidate_Score) * 100));
                         if (score > 100)
                         {
                             score = 100;

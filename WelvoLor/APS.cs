@@ -83,7 +83,7 @@ namespace WelvoLor
                         // this device sports wifi7
                         DEBUG.DEBUG_OUT(200, string.Format("WlanGetInterfaceCapability: FOUND WIFI7: [z={0}] PHY Type = {1}\n", zz, _resultIFCaps.dot11PhyTypes[zz]));
                         // do we meet the min OS requirement?
-                        if ((bool)MAIN._OSVersionMeetsMinMLDRequirement)
+                        if (MAIN._OSVersionMeetsMinMLDRequirement)
                         {
                             Version min1 = new Version("99.0.85.3"); // minimum requirement introduced Iwlwifi.sys 99.0.85.x
                             Version min2 = new Version("23.30.0.0"); // minimum requirement introduced Realtek drivers

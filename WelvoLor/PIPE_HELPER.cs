@@ -103,7 +103,7 @@ namespace WelvoLor
             string FileName = BuildDeviceFilenameString(device);
 
             // Create the file handle.
-            IntPtr IntPtrHPipe = (IntPtr)NativeMethods.CreateFile(FileName, WinntConst.GENERIC_READ, WinntConst.FILE_SHARE_READ,
+            IntPtr IntPtrHPipe = NativeMethods.CreateFile(FileName, WinntConst.GENERIC_READ, WinntConst.FILE_SHARE_READ,
                             IntPtr.Zero, WinntConst.OPEN_EXISTING, WinntConst.FILE_ATTRIBUTE_NORMAL, IntPtr.Zero);
 
             // Attributes are read after the open. INVALID_FILE_ATTRIBUTES means "unknown", and
@@ -135,7 +135,7 @@ namespace WelvoLor
         // Given the filename to a device, create the file handle.
         internal static SafeFileHandle CreatePipe(string filename)
         {
-            IntPtr IntPtrHPipe = (IntPtr)NativeMethods.CreateFile(filename,
+            IntPtr IntPtrHPipe = NativeMethods.CreateFile(filename,
                 WinntConst.GENERIC_READ | WinntConst.GENERIC_WRITE,
                 0,                    // Use when opening existing pipe handles
                 IntPtr.Zero,
@@ -391,7 +391,7 @@ namespace WelvoLor
             IntPtr ptrpipemode = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UInt32)));
             // Message mode, so that each read returns the reply as a whole message rather than an
             // arbitrary slice of a byte stream.
-            Marshal.WriteInt32(ptrpipemode, 0, (int)(2)); // 0 is byte stream mode, 2 is message mode
+            Marshal.WriteInt32(ptrpipemode, 0, 2); // 0 is byte stream mode, 2 is message mode
             bool fSuccess = NativeMethods.SetNamedPipeHandleState(_hpipe, ptrpipemode, IntPtr.Zero, IntPtr.Zero);
             if (!fSuccess)
             {
@@ -622,7 +622,7 @@ namespace WelvoLor
 
                 // set pipe to message mode because we want to receieve a "line" (jason array) at once.
                 IntPtr ptrpipemode = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UInt32)));
-                Marshal.WriteInt32(ptrpipemode, 0, (int)(2)); // 0 is byte stream mode, 2 is message mode
+                Marshal.WriteInt32(ptrpipemode, 0, 2); // 0 is byte stream mode, 2 is message mode
                 bool fSuccess = NativeMethods.SetNamedPipeHandleState(_hpipe, ptrpipemode, IntPtr.Zero, IntPtr.Zero);
                 if (!fSuccess)
                 {

@@ -480,7 +480,7 @@ namespace ZenviRio
                     // Subtracting PAGENUMBER_ADDIN_START turns the page number into a list index.
                     // A number below every known page gives a negative index, and
                     // GetNavPageFromAddInIndex checks only the upper bound.
-                    pPage = GetNavPageFromAddInIndex((int)iPageNumber - (int)PageNumbers.PAGENUMBER_ADDIN_START);
+                    pPage = GetNavPageFromAddInIndex(iPageNumber - (int)PageNumbers.PAGENUMBER_ADDIN_START);
                     break;
             }
             return pPage;

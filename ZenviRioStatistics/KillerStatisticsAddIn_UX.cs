@@ -588,19 +588,19 @@ namespace ZenviRio_Statistics
             }
             else if (RawScore < 20000.0)
             {
-                result = (double) RawScore / 20000.0 * 40.0;
+                result = RawScore / 20000.0 * 40.0;
             }
             else if (RawScore < 200000.0)
             {
-                result = ((double)RawScore - 20000.0) / 180000.0 * 30.0 + 40.0;
+                result = (RawScore - 20000.0) / 180000.0 * 30.0 + 40.0;
             }
             else if (RawScore < 1000000.0)
             {
-                result = ((double)RawScore - 200000.0) / 800000.0 * 25.0 + 70.0;
+                result = (RawScore - 200000.0) / 800000.0 * 25.0 + 70.0;
             }
             else if (RawScore < 2000000.0)
             {
-                result = ((double)RawScore - 1000000.0) / 1000000.0 * 5.0 + 95.0;
+                result = (RawScore - 1000000.0) / 1000000.0 * 5.0 + 95.0;
             }
             else if (HighestScore == 0.0)
             { // very unlikely
@@ -608,7 +608,7 @@ namespace ZenviRio_Statistics
             }
             else
             {
-                result = (double)RawScore / (double)HighestScore * 5.0 + 95.0;
+                result = RawScore / HighestScore * 5.0 + 95.0;
             }
             return result;
         }
@@ -627,7 +627,7 @@ namespace ZenviRio_Statistics
             }
             else
             {
-                result = (double)RawScore / Math.Max(70.0, (double)HighestScore) * 100.0;
+                result = RawScore / Math.Max(70.0, HighestScore) * 100.0;
             }
             return result;
         }
