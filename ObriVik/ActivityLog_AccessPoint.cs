@@ -55,46 +55,46 @@ namespace ObriVik
 				case 202 :
 					switch ( (int) _lEventType )
 					{
-						case 21 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_Reconnect :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Reconnect, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 31 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_Connected_TO_Gigabit_AP :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Gigabit, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 32 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_Retry_Rate_Low :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Retry_Rate_Low, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 420 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_Retry_Rate_High :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Retry_Rate_High, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 33 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_BSSChannel_Utilization_Low :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_BSSChannel_Utilization_Low, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 430 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_BSSChannel_Utilization_High :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_BSSChannel_Utilization_High, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 34 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_SignalStrength_And_ErrorRate_Low :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_SignalStrength_And_ErrorRate_Low, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 440 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_SignalStrength_And_ErrorRate_High :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_SignalStrength_And_ErrorRate_High, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 35 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_80211ac_OR_Fast_True :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_80211ac_OR_Fast_True, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 450 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_80211ac_OR_Fast_False :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_80211ac_OR_Fast_False, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 460 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_2_4GHZ_True :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_2_4GHZ_True, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 36 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_2_4GHZ_False :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_2_4GHZ_False, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 470 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_SignalStrength_SubOptimal_True :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_SignalStrength_SubOptimal_True, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
-						case 37 :
+						case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_SignalStrength_SubOptimal_False :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_SignalStrength_SubOptimal_False, base.ToString(), _strAPname, _strAPbssid ); 
 							break;
 					}                        
@@ -186,26 +186,26 @@ namespace ObriVik
 			
 			switch (_lEventID)
 			{
-				case 205:
+				case ActivityLog._eventID_KillerAPSelector:
 					switch(_lEventType)
 					{
 					// Each pair of type codes maps to one message.
-					case 41:
-					case 61:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_APBetterThanAdapter1_True:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_APBetterThanAdapter2_True:
 						// ToUpper throws if either class property was missing from the bag and
 						// stayed null.
 						strEvent = string.Format(Properties.Resources.strActivity_Wireless_APBetterThanAdapter_True, base.ToString(), APClass.ToUpper(), AdapterClass.ToUpper()); 
 						break;
-					case 51:
-					case 71:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_AdapterBetterThanAP1_True:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_AdapterBetterThanAP2_True:
 						strEvent = string.Format(Properties.Resources.strActivity_Wireless_AdapterBetterThanAP_True, base.ToString(), AdapterClass.ToUpper(), APClass.ToUpper()); 
 						break;
-					case 80:
-					case 100:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_APBetterThanAdapter1_False:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_APBetterThanAdapter2_False:
 						strEvent = string.Format(Properties.Resources.strActivity_Wireless_APBetterThanAdapter_False, base.ToString(), Name, BSSID); 
 						break;
-					case 90:
-					case 110:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_AdapterBetterThanAP1_False:
+					case ActivityLog._etw_ZaldeLioAPSelector_Activity_AdapterBetterThanAP2_False:
 						strEvent = string.Format(Properties.Resources.strActivity_Wireless_AdapterBetterThanAP_False, base.ToString(), Name, BSSID); 
 						break;
 					}
@@ -258,15 +258,15 @@ namespace ObriVik
 			string			strEvent = "";
 			switch (_lEventID)
 			{
-				case 205:
+				case ActivityLog._eventID_KillerAPSelector:
 					switch (_lEventType)
 					{
-						case 120:
-						case 130:
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_APConnected1:
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_APConnected2:
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_Connected, base.ToString(), Name, BSSID ); 
 							break;
-						case 140:
-						case 150:
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_APDisconnected1:
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_APDisconnected2:
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_AP_Disconnected, base.ToString(), Name, BSSID ); 
 							break;
 					}
@@ -306,25 +306,25 @@ namespace ObriVik
 			
 			switch (_lEventID)
 			{
-				case 205:
+				case ActivityLog._eventID_KillerAPSelector:
 					switch (_lEventType)
 					{
-						case 11 : 
-						case 31 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_BetterAP : 
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_BetterAP2 :
 							// PercentageBetter defaults to 0 when the "Percentage" property is
 							// absent.
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_BetterAP, base.ToString(), Name, PercentageBetter); 
 							break;
-						case 20 :
-						case 40 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_CurrentAPBest :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_CurrentAPBest2 :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_BestAP, base.ToString(), Name, BSSID ); 
 							break;
-						case 50 :
-						case 60 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_WifiQuality_Good1 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_WifiQuality_Good2 :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Quality_Good, base.ToString(), Name, BSSID ); 
 							break;
-						case 81 :
-						case 91 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_WifiQuality_Bad1 :
+						case ActivityLog._etw_ZaldeLioAPSelector_Activity_WifiQuality_Bad2 :
 							strEvent = string.Format(Properties.Resources.strActivity_Wireless_Quality_Bad, base.ToString(), Name, BSSID ); 
 							break;
 					}
@@ -346,11 +346,11 @@ namespace ObriVik
 
 				switch (_lEventID)
 				{
-					case 205:
+					case ActivityLog._eventID_KillerAPSelector:
 						switch (_lEventType)
 						{
-							case 11 :
-							case 31 : 
+							case ActivityLog._etw_ZaldeLioAPSelector_Activity_BetterAP :
+							case ActivityLog._etw_ZaldeLioAPSelector_Activity_BetterAP2 : 
 							{
 								strEvents = Name + "," + BSSID + "," + InterfaceGUID; 
 								break;

@@ -41,33 +41,33 @@ namespace ObriVik
             	// fallback message.
             	switch(_lEventType)
             	{
-	            	case 10:
+	            	case ActivityLog._etw_DynamicBandwidth_Activity_LatencyIncreaseDetected:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_LatencyInc, base.ToString(), _strNetworkname, _strGatewayMACAddress, _lBandwidthUp, _lBandwidthDown); 
 	                    break; 
 
-	                case 12:
+	                case ActivityLog._etw_DynamicBandwidth_Activity_LatencyDecreaseDetected:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_LatencyDec, base.ToString(), _strNetworkname, _strGatewayMACAddress, _lBandwidthUp, _lBandwidthDown); 
 	                    break; 
 						
-					case 13:
+					case ActivityLog._etw_DynamicBandwidth_Activity_CBWMMulticastMessageReceived:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_CBWMulticastMsg, base.ToString(), _strNetworkname, _strGatewayMACAddress, _lBandwidthUp, _lBandwidthDown); 
 	                    break; 
 
-	                case 14:
+	                case ActivityLog._etw_DynamicBandwidth_Activity_CBWMReservationCleared:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_CBWMReservationClr, base.ToString(), _strNetworkname, _strGatewayMACAddress, _lBandwidthUp, _lBandwidthDown); 
 	                    break; 
 
-	                case 15:
+	                case ActivityLog._etw_DynamicBandwidth_Activity_CBWMReservationSet:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_CBWMReservationSet, base.ToString(), _strNetworkname, _strGatewayMACAddress, _lBandwidthUp, _lBandwidthDown); 
 	                    break; 
 
-	                case 16:
+	                case ActivityLog._etw_DynamicBandwidth_Activity_AutoBandwidthActive:
 						// The auto-bandwidth resources only receive the base header text, passed
 						// twice; the network fields are not supplied.
 						strEvent = string.Format(Properties.Resources.strActivity_DB_AutoBandwidthActive, base.ToString(), base.ToString()); 
 	                    break; 
 
-                    case 17:
+                    case ActivityLog._etw_DynamicBandwidth_Activity_AutoBandwidthInactive:
 						strEvent = string.Format(Properties.Resources.strActivity_DB_AutoBandwidthInactive, base.ToString(), base.ToString()); 
 	                    break; 
             	}

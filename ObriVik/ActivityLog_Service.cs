@@ -23,15 +23,15 @@ namespace ObriVik
 			// Unlisted types render as an empty string.
 			switch ((int) _lEventType )
 			{
-				case 30:
+				case ActivityLog._etw_ZaldeLio_Activity_Bandwidth_Control_Enabled:
 					strEvent = string.Format(Properties.Resources.strActivity_Bandwidth_Control_Enabled, base.ToString()); 
 					break;
 
-				case 412:
+				case ActivityLog._etw_ZaldeLio_Activity_Bandwidth_Control_Disabled:
 					strEvent = string.Format(Properties.Resources.strActivity_Bandwidth_Control_Disabled, base.ToString()); 
 					break;
 
-				case 59:
+				case ActivityLog._etw_ZaldeLio_Activity_MultiInterface_Enabled:
 					strEvent = string.Format(Properties.Resources.strActivity_MultiInterface_Enabled, base.ToString()); 
 					break;
 			}
@@ -113,23 +113,23 @@ namespace ObriVik
             // networks.
             switch ((int) _lEventType)
             {        
-                case 20 :
+                case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_SignalStrength_MultiInterface_Low :
 		    		strMessage = String.Format( Properties.Resources.strActivity_Wireless_SignalStrength_MultiInterface_Low, base.ToString(), _strNetworkname, _strGatewayMACAddress );
                     break;
 
-                case 24 :
+                case ActivityLog._etw_ZaldeLio_Activity_Network_Wireless_SignalStrength_MultiInterface_Normal :
 		    		strMessage = String.Format( Properties.Resources.strActivity_Wireless_SignalStrength_MultiInterface_Normal, base.ToString(), _strNetworkname, _strGatewayMACAddress );
                     break;
 
-				case 10:
+				case ActivityLog._etw_ZaldeLio_Activity_NetworkConnect_AutoRunSpeedTest:
 		    		strMessage = String.Format( Properties.Resources.strActivity_NewNetwork, base.ToString(), _strNetworkname, _strGatewayMACAddress );
 					break;
 
-				case 11:
+				case ActivityLog._etw_ZaldeLio_Activity_NetworkConnect_Existing:
 		    		strMessage = String.Format( Properties.Resources.strActivity_ExistingNetwork, base.ToString(), _strNetworkname, _strGatewayMACAddress );
 					break;
 				
-				case 411:
+				case ActivityLog._etw_ZaldeLio_Activity_Network_New_Bandwidth_Not_Set:
 		    		strMessage = String.Format( Properties.Resources.strActivity_Network_New_Bandwidth_Not_Set, base.ToString(), _strNetworkname, _strGatewayMACAddress );
 					break;
             }
@@ -146,7 +146,7 @@ namespace ObriVik
         /// comma-joined parameters.
         /// </summary>
         public override string EventParameters => 
-            (_lEventType == 411)
+            (_lEventType == ActivityLog._etw_ZaldeLio_Activity_Network_New_Bandwidth_Not_Set)
                 ? _strNetworkname + "," + _strGatewayMACAddress
                 : "";
     }
@@ -182,7 +182,7 @@ namespace ObriVik
             string strMessage = "";
             switch ((int) _lEventType) 
             {
-                case 23:
+                case ActivityLog._etw_ZaldeLio_Activity_Network_Bandwidth_Set:
 		    		strMessage = String.Format( Properties.Resources.strActivity_Network_Bandwidth_Set, base.ToString(), _strNetworkname, _strGatewayMACAddress, Utils.BitsPerSecondToMegaBitsPerSecond(_lBandwidthUp), Utils.BitsPerSecondToMegaBitsPerSecond(_lBandwidthDown) );
                     break;
             }
@@ -225,11 +225,11 @@ namespace ObriVik
             string strMessage = "";
             switch ((int) _lEventType)
             {        
-                case 38:
+                case ActivityLog._etw_ZaldeLio_Activity_NetworkInterface_Ethernet_Link_Rate_Low_False:
                     strMessage = String.Format( Properties.Resources.strActivity_NetworkInterface_LowLinkRate_False, base.ToString(),
 														_strAdapterName, _strAdapterMACAddress );
                     break;
-                case 401:
+                case ActivityLog._etw_ZaldeLio_Activity_NetworkInterface_Ethernet_Link_Rate_Low_True:
                     // The resource receives the other value before the current value; the
                     // placeholder order in the resource must match.
                     strMessage = String.Format( Properties.Resources.strActivity_NetworkInterface_LowLinkRate_True, base.ToString(),
@@ -277,19 +277,19 @@ namespace ObriVik
             {
                 // Types 12, 14 and 13 map to the P1, P3 and P5 messages respectively; the numeric
                 // order differs from the message order.
-                case 12:
+                case ActivityLog._etw_ZaldeLio_Activity_P1_Starting:
 		    		strMessage = String.Format( Properties.Resources.strActivity_P1_Starting, base.ToString(),  _strProcessDomainName );
                     break;
 
-                case 14:
+                case ActivityLog._etw_ZaldeLio_Activity_P3_Starting:
 		    		strMessage = String.Format( Properties.Resources.strActivity_P3_Starting, base.ToString(),  _strProcessDomainName );
                     break;
 
-                case 13:
+                case ActivityLog._etw_ZaldeLio_Activity_P5_Starting:
 		    		strMessage = String.Format( Properties.Resources.strActivity_P5_Starting, base.ToString(),  _strProcessDomainName );
                     break;
 
-				case 22:
+				case ActivityLog._etw_ZaldeLio_Activity_Process_High_Connection_Rate:
 					strMessage = String.Format( Properties.Resources.strActivity_Process_HighConnectionRate, base.ToString(),  _strProcessDomainName );
 					break;
 			}
