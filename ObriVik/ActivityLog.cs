@@ -206,8 +206,8 @@ namespace ObriVik
         /// </summary>
         private ActivityLog()
         {
-            QueueNewActivityEvents = true;
-            NewActivityEventsQueueDelayMS = 100; //milliseconds
+            QueueNewActivityEvents = QUEUENEWACTIVITYEVENTS_DEFVALUE;
+            NewActivityEventsQueueDelayMS = MILLISECONDS_NEWACTIVITYEVENTSQUEUEDELAY; //milliseconds
 
             if (Enabled == true)
             {
