@@ -519,7 +519,7 @@ namespace ObriVik
 
                 switch (iActionButtonIDClicked)
                 {
-                    case 3:
+                    case KillerNotificationConstants.ActivityLogConstants.eClickReactionType_USERDEACTIONNEEDED_AP_SWITCH_NEEDED_FOR_MATCHED_SSID:
                         {
                             IKillerAPSelectorAccessPointEventActivityLogEvent apSelectorEventActivity = eventActivity as IKillerAPSelectorAccessPointEventActivityLogEvent;
                             if (apSelectorEventActivity != null)
@@ -574,7 +574,7 @@ namespace ObriVik
 
                     switch (iActionButtonIDClicked)
                     {
-                        case 1:
+                        case KillerNotificationConstants.ActivityLogConstants.eClickReactionType_USERDEACTIONNEEDED_ALLOW_BANDWIDTH_CONTROL:
                             {
                                 IprivoTia.ConfigurationManager.SetBandwidthControlEnabled(true);
                                 InotificationActionInfo.ImageIndicator = NotificationsControlLogic.GetImageIndicatorForSeverity(severity);
@@ -595,7 +595,7 @@ namespace ObriVik
                             // Shows the settings page, as the notifications page does.
                             NotificationsControlLogic.INotificationActionInfo_InvokeAction(IprivoTia, iActionButtonIDClicked, iSourceEventLocation, eventActivity, formParent);
                             break;
-                        case 3:
+                        case KillerNotificationConstants.ActivityLogConstants.eClickReactionType_USERDEACTIONNEEDED_AP_SWITCH_NEEDED_FOR_MATCHED_SSID:
                             {
                                 IKillerAPSelectorAccessPointEventActivityLogEvent apSelectorEventActivity = eventActivity as IKillerAPSelectorAccessPointEventActivityLogEvent;
                                 if (apSelectorEventActivity != null)
@@ -619,7 +619,7 @@ namespace ObriVik
                                 }
                             }
                             break;
-                        case 4:
+                        case KillerNotificationConstants.ActivityLogConstants.eClickReactionType_USERDEACTIONNEEDED_NDS_SET_WIRELESS_PRIORITY_BINDINGS_SSID1_SSID2_CHECKTO_ENABLE:
                             {
                                 // The first comma-separated field of EventParameters is used as
                                 // the interface GUID for the adapter settings.
