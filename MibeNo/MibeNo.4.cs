@@ -27,19 +27,19 @@ namespace MibeNo
         /// </summary>
         public int m_dwCookie;
         
-        public void NetworkInterfaceConnected(string interfaceName, int interfaceIndex, bool connected)
+        public void NetworkInterfaceConnected(string bstrMACAddress, int lNetworkInterfaceType, bool bConnected)
         {
             if ((m_NetworkInterfaceConnectedDelegate != null))
             {
-                m_NetworkInterfaceConnectedDelegate(interfaceName, interfaceIndex, connected);
+                m_NetworkInterfaceConnectedDelegate(bstrMACAddress, lNetworkInterfaceType, bConnected);
             }
         }
         
-        public void NetworkInfoChanged(string info)
+        public void NetworkInfoChanged(string bstrMACAddress)
         {
             if ((m_NetworkInfoChangedDelegate != null))
             {
-                m_NetworkInfoChangedDelegate(info);
+                m_NetworkInfoChangedDelegate(bstrMACAddress);
             }
         }
 

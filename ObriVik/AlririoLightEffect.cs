@@ -49,7 +49,7 @@ namespace ObriVik
 
         private AlririoLightEffectWebsocket _websocket = null;
 
-        public void Initialize(ZaldeLio.IPrivoTia IKNS, UI_BOOT_STATE UIBootState)
+        public void Initialize(ZaldeLio.IPrivoTia IprivoTia, UI_BOOT_STATE UIBootState)
         {
             // Later calls are ignored, and a NOT_SET boot state leaves _this null so the feature
             // stays inert and a later call can still initialize.
@@ -57,7 +57,7 @@ namespace ObriVik
             if (UIBootState == UI_BOOT_STATE.NOT_SET) return;
 
             _this = new AlririoLightEffect();
-            _IPrivoTia = IKNS;
+            _IPrivoTia = IprivoTia;
             _uiBootState = UIBootState;
 
             // A missing registry value defaults to 1, so the feature is on unless the value is

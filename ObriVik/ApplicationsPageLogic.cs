@@ -211,10 +211,10 @@ namespace ObriVik
 
             // The value logged is 1 when "Show all" is chosen and 0 when a specific network is
             // chosen.
-            int bNetworkName = _strNetworkNameSelected == Properties.Resources.strNetwork_ShowAll ? 1 : 0;
+            int iShowAllNetworks = _strNetworkNameSelected == Properties.Resources.strNetwork_ShowAll ? 1 : 0;
             if (!_bUpdating)
             {
-                ETW_EventSourceUserExperienceData.Default.TrackUserExperienceData(_iSourceLocation, (int)ETWUserExperienceDataElementActionType.eComboboxIndexChanged, (int)ETWUserExperienceDataValueIdentifier.eNetworkListSelectionChanged, 0, bNetworkName);
+                ETW_EventSourceUserExperienceData.Default.TrackUserExperienceData(_iSourceLocation, (int)ETWUserExperienceDataElementActionType.eComboboxIndexChanged, (int)ETWUserExperienceDataValueIdentifier.eNetworkListSelectionChanged, 0, iShowAllNetworks);
             }
         }
 

@@ -1253,23 +1253,23 @@ namespace ObriVik
                     
                     List<INumericItem> graphValues = new List<INumericItem>();
 
-                    var ss1 = scrollingWindowDataSource.Item1.GetDataSource();
-                    if (ss1.Count > 0)
+                    var uploadSamples = scrollingWindowDataSource.Item1.GetDataSource();
+                    if (uploadSamples.Count > 0)
                     {
          
                         // The last point is the newest sample, and it is shown as the current
                         // speed.
-                        dUpload = ss1[ss1.Count - 1].Value; //Latest Upload added
+                        dUpload = uploadSamples[uploadSamples.Count - 1].Value; //Latest Upload added
                     }
-                    graphValues.AddRange(ss1);
+                    graphValues.AddRange(uploadSamples);
                     dMaxYValue = Math.Max(dMaxYValue, scrollingWindowDataSource.Item1.MaxValue());
 
-                    var ss2 = scrollingWindowDataSource.Item2.GetDataSource();
-                    if (ss2.Count > 0)
+                    var downloadSamples = scrollingWindowDataSource.Item2.GetDataSource();
+                    if (downloadSamples.Count > 0)
                     {
-                        dDownload = ss2[ss2.Count - 1].Value;  //Get latest Download added
+                        dDownload = downloadSamples[downloadSamples.Count - 1].Value;  //Get latest Download added
                     }
-                    graphValues.AddRange(ss2);
+                    graphValues.AddRange(downloadSamples);
                     dMaxYValue = Math.Max(dMaxYValue, scrollingWindowDataSource.Item2.MaxValue());
 
                     CategoryItemControl categoryItemControl = null;

@@ -143,13 +143,13 @@ namespace ObriVik
 
             foreach (IActivityLogEvent eventLog in listActivities)
             {
-                long llAccESI = eventLog.EventType;
+                long lEventType = eventLog.EventType;
                 ActivityLogEvenCategory enumCategory = eventLog.EventCategory;
                 List<IActivityLogEvent> listActivitiesForESIAndCategory;
-                if (!dictOfListOfActivities.TryGetValue(new Tuple<long, ActivityLogEvenCategory>(llAccESI, enumCategory), out listActivitiesForESIAndCategory))
+                if (!dictOfListOfActivities.TryGetValue(new Tuple<long, ActivityLogEvenCategory>(lEventType, enumCategory), out listActivitiesForESIAndCategory))
                 {
                     listActivitiesForESIAndCategory = new List<IActivityLogEvent>();
-                    dictOfListOfActivities[new Tuple<long, ActivityLogEvenCategory>(llAccESI, enumCategory)] = listActivitiesForESIAndCategory;
+                    dictOfListOfActivities[new Tuple<long, ActivityLogEvenCategory>(lEventType, enumCategory)] = listActivitiesForESIAndCategory;
                 }
                 listActivitiesForESIAndCategory.Add(eventLog);
             }

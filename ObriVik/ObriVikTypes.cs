@@ -63,7 +63,7 @@ namespace ObriVik
 
     public interface IAlririoLightEffect
     {
-        void Initialize(ZaldeLio.IPrivoTia IKNS, UI_BOOT_STATE UIBootState);
+        void Initialize(ZaldeLio.IPrivoTia IprivoTia, UI_BOOT_STATE UIBootState);
         void Close();
     }
 

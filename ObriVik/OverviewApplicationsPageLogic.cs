@@ -289,12 +289,12 @@ namespace ObriVik
 
         private void EnsureAllActiveProcessDomainsHaveValidDeviceID(ref List<IProcessDomainInfo> listProcessDomainInfo)
         {
-            int iDeviceID = -1;
+            int iNetworkInterfaceInfoID = -1;
             //we are going to cache the first device id incase we need it later and can not figure out its interface from its priority
             List<INetworkInterfaceInfo> listNetworkInterfaceInfo = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInterfaceInfoList();
             if(listNetworkInterfaceInfo.Count > 0)
             {
-                iDeviceID = listNetworkInterfaceInfo[0].ID;
+                iNetworkInterfaceInfoID = listNetworkInterfaceInfo[0].ID;
             }
             foreach (IProcessDomainInfo processDomainInfo in listProcessDomainInfo)
             {
@@ -307,7 +307,7 @@ namespace ObriVik
                     }
                     else 
                     {
-                        processDomainInfo.NetworkInterfaceInfoID = iDeviceID;
+                        processDomainInfo.NetworkInterfaceInfoID = iNetworkInterfaceInfoID;
                     }
                 }
             }
@@ -737,14 +737,14 @@ namespace ObriVik
         /// <summary>
         /// GetColorForNetworkIDByNetworkInterfaceInfoID
         /// </summary>
-        /// <param name="iDeviceID"></param>
+        /// <param name="iNetworkInterfaceInfoID"></param>
         /// <returns></returns>
-        public Color GetColorForNetworkIDByNetworkInterfaceInfoID(int iDeviceID)
+        public Color GetColorForNetworkIDByNetworkInterfaceInfoID(int iNetworkInterfaceInfoID)
         {
             Color clrColor = new Color();
             int iNetworkID = -1;
 
-            bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(iDeviceID, out iNetworkID);
+            bool bSuccess = _IPrivoTia.NetworkManager.GetNetworkInfoIDFromNetworkInterfaceInfoID(iNetworkInterfaceInfoID, out iNetworkID);
             if (bSuccess)
             {
                 clrColor = GetColorForNetworkID(iNetworkID);

@@ -245,13 +245,13 @@ namespace ObriVik
             // These are placeholders; every loop pass replaces both arrays before a row is added.
             byte[] bt_conn_status_go = new byte[1];
             byte[] img_byte = new byte[1];
-            bool iLightModeChk = false;
+            bool bLightMode = false;
             // The theme is read once per rebuild, so all rows use the same icon set.
-            iLightModeChk = IsLightMode();
+            bLightMode = IsLightMode();
 
             foreach (BluetoothDeviceInfo BTInfo in this._IBluetoothControlLogic.BluetoothDevices)
             {
-                if (iLightModeChk == false)
+                if (bLightMode == false)
                 {
                     switch (BTInfo.Type)
                     {
@@ -297,7 +297,7 @@ namespace ObriVik
 
                 if (BTInfo.Connected == true)
                 {
-                    if (iLightModeChk == false)
+                    if (bLightMode == false)
                     {
                         bt_conn_status_go = this.ImageToByteArray(Properties.Resources.icon_bluetooth_connected);
                     }
@@ -308,7 +308,7 @@ namespace ObriVik
                 }
                 else
                 {
-                    if (iLightModeChk == false)
+                    if (bLightMode == false)
                     {
                         bt_conn_status_go = this.ImageToByteArray(Properties.Resources.icon_bluetooth_empty);
                     }
@@ -529,18 +529,18 @@ namespace ObriVik
         //check for utility UI theme
         private bool IsLightMode()
         {
-            bool iLightModeChk = false;
+            bool bLightMode = false;
             // Color.Name gives the hex ARGB string only for colors built from raw values, so
             // "ff000000" matches an opaque black made with FromArgb. Any other back color,
             // including the named Color.Black whose Name is "Black", is treated as light mode.
             if (this.gridControl_bluetooth.BackColor.Name != "ff000000")
             {
-                iLightModeChk = true;
-                return iLightModeChk;
+                bLightMode = true;
+                return bLightMode;
             }
             else
             {
-                return iLightModeChk;
+                return bLightMode;
             }
         }
 

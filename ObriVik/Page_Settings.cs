@@ -120,8 +120,8 @@ namespace ObriVik
             _bShowDataCollection_UXElements = (iDataCollection != 0);
             // The dynamic-bandwidth value defaults to 0, so the extreme-mode check box is hidden
             // unless the value is non-zero.
-            int iDynamicBandwidthModeNotExists = RegistryUtils.GetRegKeyValue<int>(Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Services\\PrivoTia\\AppCFG", REGKEY_VALUE_SHOWDYNAMICBANDWIDTHMODE, 0);
-            _bShowDynamicBandwidthMode_UXElements = (iDynamicBandwidthModeNotExists != 0);
+            int iShowDynamicBandwidthMode = RegistryUtils.GetRegKeyValue<int>(Registry.LocalMachine, "SYSTEM\\CurrentControlSet\\Services\\PrivoTia\\AppCFG", REGKEY_VALUE_SHOWDYNAMICBANDWIDTHMODE, 0);
+            _bShowDynamicBandwidthMode_UXElements = (iShowDynamicBandwidthMode != 0);
             ShowHideUXElements();
             _backgroundWorker.WorkerSupportsCancellation = true;
             _backgroundWorker.WorkerReportsProgress = true;

@@ -1382,16 +1382,16 @@ namespace ObriVik
 
                 Point p = Cursor.Position;
                 // offset our form a little bit
-                int iDIST = 10;
-                int xX = p.X + iDIST;
-                int xY = p.Y + iDIST;
+                int iCursorOffset = 10;
+                int iFormX = p.X + iCursorOffset;
+                int iFormY = p.Y + iCursorOffset;
                 // If the window would cross the screen's working area, it is placed on the other
                 // side of the cursor.
-                if (p.X + iDIST + _AccessPointInfoForm.Size.Width > Screen.FromPoint(p).WorkingArea.Right)
-                    xX = p.X - iDIST - _AccessPointInfoForm.Size.Width;
-                if (p.Y + iDIST + _AccessPointInfoForm.Size.Height > Screen.FromPoint(p).WorkingArea.Bottom)
-                    xY = p.Y - iDIST - _AccessPointInfoForm.Size.Height;
-                p = new Point(xX, xY);
+                if (p.X + iCursorOffset + _AccessPointInfoForm.Size.Width > Screen.FromPoint(p).WorkingArea.Right)
+                    iFormX = p.X - iCursorOffset - _AccessPointInfoForm.Size.Width;
+                if (p.Y + iCursorOffset + _AccessPointInfoForm.Size.Height > Screen.FromPoint(p).WorkingArea.Bottom)
+                    iFormY = p.Y - iCursorOffset - _AccessPointInfoForm.Size.Height;
+                p = new Point(iFormX, iFormY);
 
                 _AccessPointInfoForm.Location = p;
                 _AccessPointInfoForm.Show();

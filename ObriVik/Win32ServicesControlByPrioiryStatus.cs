@@ -109,12 +109,12 @@ namespace ObriVik
       for (int index = 0; index < this._iArrayPriorityNumbers.Length; ++index)
         this.listBoxControl_Priority.Items.Add((object) this._iArrayPriorityNumbers[index].ToString());
       this.checkedListBoxControl_Services.Items.Clear();
-      foreach (IWin32ServiceInfo listService in this._listServices)
+      foreach (IWin32ServiceInfo serviceInfo in this._listServices)
       {
-        this.checkedListBoxControl_Services.Items.Add((object) this.GetListBoxFormattedString(listService.Name, listService.Description));
-        this._dictionaryServiceNameToDisplayString[listService.Name.ToLower()] = this.GetListBoxFormattedString(listService.Name, listService.Description);
+        this.checkedListBoxControl_Services.Items.Add((object) this.GetListBoxFormattedString(serviceInfo.Name, serviceInfo.Description));
+        this._dictionaryServiceNameToDisplayString[serviceInfo.Name.ToLower()] = this.GetListBoxFormattedString(serviceInfo.Name, serviceInfo.Description);
         // If two services produce the same display string, the later one wins in this map.
-        this._dictionaryDisplayStringToServiceName[this.GetListBoxFormattedString(listService.Name, listService.Description)] = listService.Name;
+        this._dictionaryDisplayStringToServiceName[this.GetListBoxFormattedString(serviceInfo.Name, serviceInfo.Description)] = serviceInfo.Name;
       }
       // Requires at least one priority number; an empty array throws here.
       this._iProrityCurrent = this._iArrayPriorityNumbers[0];

@@ -23,7 +23,7 @@ namespace TorvoTix
         private ISmartAPUX                _ISmartAPUX;
 
         // since this becomes part of class we would declare as member and then update member variables from Run() and timer thread.
-        System.Windows.Forms.Timer _t = new System.Windows.Forms.Timer();
+        System.Windows.Forms.Timer _timerPoll = new System.Windows.Forms.Timer();
 
         // Application Positioning Services API
         IWelvoLor MITARIXConnect = WelvoLorFactory.CreateWelvoLor("", "", null);
@@ -84,7 +84,7 @@ namespace TorvoTix
             _ISmartAPUX.Forget += _ISmartAPUX_Forget;
 
             // Tick timer interval, 3 seconds.
-            _t.Interval = 3000;
+            _timerPoll.Interval = 3000;
 
             // SystemEvents is a static event, so this subscription keeps the instance alive until
             // it is removed, and nothing here removes it.
@@ -776,13 +776,13 @@ namespace TorvoTix
                     _ISmartAPUX.IsOn = false;
                 }
 
-                _t.Tick += new System.EventHandler(this.T_Tick);
+                _timerPoll.Tick += new System.EventHandler(this.T_Tick);
 
-                _t.Start();
+                _timerPoll.Start();
             }
             else
             {
-                _t.Stop();
+                _timerPoll.Stop();
             }
         }
 
@@ -792,7 +792,7 @@ namespace TorvoTix
         public void InvokeTick()
         {
             // Run tick again since we're told it would be a convenient time to refresh widget's info.
-            if (_t.Enabled == true)
+            if (_timerPoll.Enabled == true)
             {
                 // Calls the handler directly once, no matter how many times it was subscribed.
                 T_Tick(null, null);

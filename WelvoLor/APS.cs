@@ -552,9 +552,9 @@ namespace WelvoLor
                 // the registry status.
                 if ("" != ConnectNow_bssid)
                 {
-                    string a = REGISTRY.GetCurrentBssid(_guid);
-                    string b = REGISTRY.GetCurrentSsid(_guid);
-                    if (a == ConnectNow_bssid && b == ConnectNow_ssid)
+                    string strRegistryBssid = REGISTRY.GetCurrentBssid(_guid);
+                    string strRegistrySsid = REGISTRY.GetCurrentSsid(_guid);
+                    if (strRegistryBssid == ConnectNow_bssid && strRegistrySsid == ConnectNow_ssid)
                     {
                         DEBUG.DEBUG_OUT(200, string.Format("APS[{0}].CurrentConnectStatus returning ConnectNow_CurrentConnectStatus={1}, ConnectNow_bssid={2}, ConnectNow_ssid={3}\n",
                             new object[]{ _index, ConnectNow_CurrentConnectStatus, ConnectNow_bssid, ConnectNow_ssid }));

@@ -785,26 +785,26 @@ namespace WelvoLor
                                 // Instead of the acknowledgement itself, the client gets a
                                 // synthetic IPC_Connected event that carries the boot counter in
                                 // evtData1.
-                                WelvoLorEvent antuiev = null;
+                                WelvoLorEvent welvoLorEvent = null;
                                 try
                                 {
-                                    antuiev = new WelvoLorEvent();
-                                    antuiev.evtTimestamp = "NOW";
-                                    antuiev.evtNamespace = "WelvoLor";
-                                    antuiev.evtCategory = "IPC_Connected";
-                                    antuiev.evtType = "Pipe";
-                                    antuiev.evtState = true;
-                                    antuiev.evtData1 = MAIN.GetBootCounter().ToString();
+                                    welvoLorEvent = new WelvoLorEvent();
+                                    welvoLorEvent.evtTimestamp = "NOW";
+                                    welvoLorEvent.evtNamespace = "WelvoLor";
+                                    welvoLorEvent.evtCategory = "IPC_Connected";
+                                    welvoLorEvent.evtType = "Pipe";
+                                    welvoLorEvent.evtState = true;
+                                    welvoLorEvent.evtData1 = MAIN.GetBootCounter().ToString();
                                 }
                                 catch (Exception ex)
                                 {
                                     DEBUG.DEBUG_OUT(DEBUG.DL_LOW, MAIN.DbgHdr + "EXCEPTION [" + pipename + "][" + ResponseText + "] " + ex.Message + "\n");
                                 }
-                                if (antuiev != null)
+                                if (welvoLorEvent != null)
                                 {
                                     if (MAIN.m_NotificationClient != null)
                                     {
-                                        MAIN.m_NotificationClient.OnWelvoLorNotification(antuiev);
+                                        MAIN.m_NotificationClient.OnWelvoLorNotification(welvoLorEvent);
                                     }
                                 }
                             }
@@ -814,18 +814,18 @@ namespace WelvoLor
                                 // turns any non-ASCII character into '?' before parsing.
                                 if (prevTextFromWelvoLor != ResponseText && MAIN.m_NotificationClient != null)
                                 {
-                                    WelvoLorEvent antuiev = null;
+                                    WelvoLorEvent welvoLorEvent = null;
                                     try
                                     {
                                         DataContractJsonSerializer dcs = new DataContractJsonSerializer(typeof(WelvoLorEvent));
                                         MemoryStream m_json = new MemoryStream(Encoding.ASCII.GetBytes(ResponseText));
-                                        antuiev = (WelvoLorEvent)dcs.ReadObject(m_json);
+                                        welvoLorEvent = (WelvoLorEvent)dcs.ReadObject(m_json);
                                     }
                                     catch (Exception ex)
                                     {
                                         DEBUG.DEBUG_OUT(DEBUG.DL_LOW, MAIN.DbgHdr + "JSON PARSER FAILED [" + pipename + "][" + ResponseText + "] " + ex.Message + "\n");
                                     }
-                                    if (antuiev != null)
+                                    if (welvoLorEvent != null)
                                     {
                                         // Only the first 19 characters, the date and time to the
                                         // second, are compared. A newer timestamp replaces the
@@ -833,18 +833,18 @@ namespace WelvoLor
                                         // characters, because it is only saved after this length
                                         // test. The event is delivered whether or not the
                                         // timestamp was newer.
-                                        if (antuiev.evtTimestamp.Length >= 19 &&
+                                        if (welvoLorEvent.evtTimestamp.Length >= 19 &&
                                             (_LastReceivedNotificationEventTimestamp.Length == 0 ||
-                                            String.Compare(antuiev.evtTimestamp.Substring(0, 19), _LastReceivedNotificationEventTimestamp.Substring(0, 19)) > 0)) /* e.g string.Compare("2023-10-26 14:28:07 UTC","2023-10-26 14:28:05 UTC") > 0 */
+                                            String.Compare(welvoLorEvent.evtTimestamp.Substring(0, 19), _LastReceivedNotificationEventTimestamp.Substring(0, 19)) > 0)) /* e.g string.Compare("2023-10-26 14:28:07 UTC","2023-10-26 14:28:05 UTC") > 0 */
                                         {
-                                            _LastReceivedNotificationEventTimestamp = antuiev.evtTimestamp;
+                                            _LastReceivedNotificationEventTimestamp = welvoLorEvent.evtTimestamp;
                                             DEBUG.DEBUG_OUT(DEBUG.DL_LOW, MAIN.DbgHdr + "HangOnNotificationPipeInternal:After Read:[" + pipename + "] _SAVING_ evtTimestamp = " + _LastReceivedNotificationEventTimestamp + "\n");
                                         }
                                         else
                                         {
                                             DEBUG.DEBUG_OUT(DEBUG.DL_LOW, MAIN.DbgHdr + "HangOnNotificationPipeInternal:After Read:[" + pipename + "] not saving evtTimestamp " + _LastReceivedNotificationEventTimestamp + "\n");
                                         }
-                                        MAIN.m_NotificationClient.OnWelvoLorNotification(antuiev);
+                                        MAIN.m_NotificationClient.OnWelvoLorNotification(welvoLorEvent);
                                     }
                                 }
                             }
@@ -1527,12 +1527,12 @@ namespace WelvoLor
             if (list == null)
                 return true;
 
-            string[][] arrOfArr_1 = new string[list.Count][];
+            string[][] ssidBssidPairs = new string[list.Count][];
             for (int i = 0; i < list.Count; i++)
             {
-                arrOfArr_1[i] = new string[] { list[i].ssid, list[i].bssid };
+                ssidBssidPairs[i] = new string[] { list[i].ssid, list[i].bssid };
             }
-            if (SaveDenylistToRegistryInternal(index, guid, arrOfArr_1))
+            if (SaveDenylistToRegistryInternal(index, guid, ssidBssidPairs))
                 return true;
 
             return false;
@@ -1542,18 +1542,18 @@ namespace WelvoLor
         {
             try
             {
-                string[][] newArray_1 = new string[value.Length][];
+                string[][] escapedPairs = new string[value.Length][];
                 for (int i = 0; i < value.Length; i++)
                 {
                     // The ssid is converted by MAIN.ToUnicodeString before serializing; the bssid
                     // is kept as given.
                     string ssid = MAIN.ToUnicodeString(value[i][0]);
-                    newArray_1[i] =  new string[] { ssid, value[i][1] };
+                    escapedPairs[i] =  new string[] { ssid, value[i][1] };
                 }
                 DataContractJsonSerializer dcs = new DataContractJsonSerializer(typeof(string[][]));
                 MemoryStream m_json = new MemoryStream();
 
-                dcs.WriteObject(m_json, newArray_1);
+                dcs.WriteObject(m_json, escapedPairs);
                 m_json.Position = 0;
                 StreamReader sr = new StreamReader(m_json);
 
@@ -1586,15 +1586,15 @@ namespace WelvoLor
         /// Takes JSON text directly. It is escaped only if it contains no already-escaped quote, so
         /// input that has already been escaped is not escaped a second time.
         /// </summary>
-        internal static Boolean SaveDenylistToRegistryInternal(int index, string guid, string s2)
+        internal static Boolean SaveDenylistToRegistryInternal(int index, string guid, string strJson)
         {
-            if (!s2.Contains("\\\""))
+            if (!strJson.Contains("\\\""))
             {
-                s2 = s2.Replace("\"", "\\\"");
+                strJson = strJson.Replace("\"", "\\\"");
             }
 
             string arg = "{ \"cmd\":\"WriteRegString\", \"idx\":" + index + ", \"guid\":\"" + guid + "\", \"art\":\"" + MAIN.Art() + "\", \"name\":\"DenylistJson\", \"value\":\"";
-            arg += s2;
+            arg += strJson;
             arg += "\" }";
 
             string responsetxt = "";
@@ -1635,12 +1635,12 @@ namespace WelvoLor
             if (list == null)
                 return true;
 
-            string[][] arrOfArr_1 = new string[list.Count][];
+            string[][] ssidBssidPairs = new string[list.Count][];
             for (int i = 0; i < list.Count; i++)
             {
-                arrOfArr_1[i] = new string[] { list[i].ssid, list[i].bssid };
+                ssidBssidPairs[i] = new string[] { list[i].ssid, list[i].bssid };
             }
-            if (SaveAllowlistToRegistryInternal(index, guid, arrOfArr_1))
+            if (SaveAllowlistToRegistryInternal(index, guid, ssidBssidPairs))
                 return true;
 
             return false;
@@ -1650,16 +1650,16 @@ namespace WelvoLor
         {
             try
             {
-                string[][] newArray_1 = new string[value.Length][];
+                string[][] escapedPairs = new string[value.Length][];
                 for (int i = 0; i < value.Length; i++)
                 {
                     string ssid = MAIN.ToUnicodeString(value[i][0]);
-                    newArray_1[i] = new string[] { ssid, value[i][1] };
+                    escapedPairs[i] = new string[] { ssid, value[i][1] };
                 }
                 DataContractJsonSerializer dcs = new DataContractJsonSerializer(typeof(string[][]));
                 MemoryStream m_json = new MemoryStream();
 
-                dcs.WriteObject(m_json, newArray_1);
+                dcs.WriteObject(m_json, escapedPairs);
                 m_json.Position = 0;
                 StreamReader sr = new StreamReader(m_json);
 
@@ -1687,15 +1687,15 @@ namespace WelvoLor
             return false;
         }
 
-        internal static Boolean SaveAllowlistToRegistryInternal(int index, string guid, string s2)
+        internal static Boolean SaveAllowlistToRegistryInternal(int index, string guid, string strJson)
         {
-            if (!s2.Contains("\\\""))
+            if (!strJson.Contains("\\\""))
             {
-                s2 = s2.Replace("\"", "\\\"");
+                strJson = strJson.Replace("\"", "\\\"");
             }
 
             string arg = "{ \"cmd\":\"WriteRegString\", \"idx\":" + index + ", \"guid\":\"" + guid + "\", \"art\":\"" + MAIN.Art() + "\", \"name\":\"AllowlistJson\", \"value\":\"";
-            arg += s2;
+            arg += strJson;
             arg += "\" }";
 
             string responsetxt = "";
@@ -1716,13 +1716,13 @@ namespace WelvoLor
             if (list == null)
                 return "[]";
 
-            string[][] arrOfArr_1 = new string[list.Count][];
+            string[][] ssidBssidPairs = new string[list.Count][];
             for (int i = 0; i < list.Count; i++)
             {
-                arrOfArr_1[i] = new string[] { list[i].ssid, list[i].bssid };
+                ssidBssidPairs[i] = new string[] { list[i].ssid, list[i].bssid };
             }
 
-            return ConvertArrayOfArrayToJson(arrOfArr_1);
+            return ConvertArrayOfArrayToJson(ssidBssidPairs);
         }
 
         internal static string ConvertDenylistToJson(List<DenylistEntry> list)
@@ -1730,12 +1730,12 @@ namespace WelvoLor
             if (list == null)
                 return "[]";
 
-            string[][] arrOfArr_1 = new string[list.Count][];
+            string[][] ssidBssidPairs = new string[list.Count][];
             for (int i = 0; i < list.Count; i++)
             {
-                arrOfArr_1[i] = new string[] { list[i].ssid, list[i].bssid };
+                ssidBssidPairs[i] = new string[] { list[i].ssid, list[i].bssid };
             }
-            return ConvertArrayOfArrayToJson(arrOfArr_1);
+            return ConvertArrayOfArrayToJson(ssidBssidPairs);
         }
         /// <summary>
         /// On an exception this returns "[]", so callers cannot tell an empty list from a failure.
@@ -1744,16 +1744,16 @@ namespace WelvoLor
         {
             try
             {
-                string[][] newArray_1 = new string[value.Length][];
+                string[][] escapedPairs = new string[value.Length][];
                 for (int i = 0; i < value.Length; i++)
                 {
                     string ssid = MAIN.ToUnicodeString(value[i][0]);
-                    newArray_1[i] = new string[] { ssid, value[i][1] };
+                    escapedPairs[i] = new string[] { ssid, value[i][1] };
                 }
                 DataContractJsonSerializer dcs = new DataContractJsonSerializer(typeof(string[][]));
                 MemoryStream m_json = new MemoryStream();
 
-                dcs.WriteObject(m_json, newArray_1);
+                dcs.WriteObject(m_json, escapedPairs);
                 m_json.Position = 0;
                 StreamReader sr = new StreamReader(m_json);
 

@@ -104,7 +104,7 @@ namespace WelvoLor
         internal static ulong GetRTAudioModeMbps() { return GetDW(null, "RTAudioModeMbps"); }
         internal static ulong GetRTAudioMode() { return GetDW(null, "RTAudioMode"); }
         internal static ulong GetDBWMProbeMonthBudgetMB() { return GetDW(null, "DBWMProbeMonthBudgetMB"); }
-        internal static ulong GetCacheDW() { return GetDW(null, "TelemetryConnectionsCSVFileSizeMB"); }
+        internal static ulong GetTelemetryConnectionsCSVFileSizeMB() { return GetDW(null, "TelemetryConnectionsCSVFileSizeMB"); }
         internal static ulong GetPOSTMode() { return GetDW(null, "POSTMode"); }
         internal static ulong GetEnablePilot() { return GetDW(null, "EnablePilot"); }
         internal static ulong GetSurvey1() { return GetDW(null, "Survey1"); }

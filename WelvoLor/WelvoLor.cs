@@ -868,7 +868,7 @@ namespace WelvoLor
                 if (MAIN.UnauthorizedPipeAccess)
                     throw new Exception("Unauthorized");
 
-                return REGISTRY.GetCacheDW();
+                return REGISTRY.GetTelemetryConnectionsCSVFileSizeMB();
             }
             set
             {

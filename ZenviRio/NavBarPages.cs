@@ -325,7 +325,7 @@ namespace ZenviRio
             {
                 // For each add-in that is a page, create an extra page to support them. Make a note which page
                 // each one is on so we can do passthrough functions to the add-in pages later.
-                Int32 iIndexToTwoTO = 0;
+                Int32 iAddInPageIndex = 0;
                 // Null entries are skipped without using an index, so page numbers stay in step
                 // with the list positions.
                 foreach (INavPage pAddInPage in _listINavPageAddInsWindowed)
@@ -338,9 +338,9 @@ namespace ZenviRio
                         // Page number example: the first windowed add-in goes to
                         // PAGENUMBER_ADDIN_START + 0 and the second to PAGENUMBER_ADDIN_START + 1.
                         // This must match what GetNavPageFromPageNumber subtracts.
-                        pAddInPage.Parent = (InavPageHost.GetPage(KillerAddIn.PageNumbers.PAGENUMBER_ADDIN_START + iIndexToTwoTO));
+                        pAddInPage.Parent = (InavPageHost.GetPage(KillerAddIn.PageNumbers.PAGENUMBER_ADDIN_START + iAddInPageIndex));
                         pAddInPage.Dock = System.Windows.Forms.DockStyle.Fill;
-                        iIndexToTwoTO += 1;
+                        iAddInPageIndex += 1;
                     }
                 }
             }

@@ -56,18 +56,18 @@ namespace ZenviRio_Statistics
         {
           date = TimeEnd.Date;
           // Number of calendar days covered, counting both ends, e.g. Monday to Wednesday gives 3.
-          int num2 = date.Subtract(TimeStart.Date).Days + 1;
-          for (int index1 = 0; index1 < num2; ++index1)
+          int iDaysSpanned = date.Subtract(TimeStart.Date).Days + 1;
+          for (int iDayOffset = 0; iDayOffset < iDaysSpanned; ++iDayOffset)
           {
             // Only days that land inside the seven-day window receive a share; earlier days are
             // dropped.
-            if (index - index1 < 7 && index - index1 > -1)
+            if (index - iDayOffset < 7 && index - iDayOffset > -1)
             {
               // Integer division drops the remainder, e.g. 10 split over 3 days adds 3 per day,
               // losing 1.
-              long bandwidthDown = BandwidthDown / (long) num2;
-              long bandwidthUp = BandwidthUp / (long) num2;
-              this.AddBandwidthToConnType(ConnType, index - index1, bandwidthUp, bandwidthDown);
+              long bandwidthDown = BandwidthDown / (long) iDaysSpanned;
+              long bandwidthUp = BandwidthUp / (long) iDaysSpanned;
+              this.AddBandwidthToConnType(ConnType, index - iDayOffset, bandwidthUp, bandwidthDown);
             }
           }
           return;

@@ -51,14 +51,14 @@ namespace ZenviRio_Statistics
       DCAConsentRegistry consentRegistry = DCAConsentRegistry.CONSENT_NO;
       // Checks the fixed key first, then searches up to three levels below it for any subkey that
       // holds a Consent value.
-      int regKeyValue1 = this.GetRegKeyValue<int>("SOFTWARE\\Intel\\SUR", "Consent", 0);
-      if (regKeyValue1 != 1)
+      int iConsent = this.GetRegKeyValue<int>("SOFTWARE\\Intel\\SUR", "Consent", 0);
+      if (iConsent != 1)
       {
         string regKeyPath = this.GetRegKeyPath("SOFTWARE\\Intel\\SUR", "Consent", 3);
         if (regKeyPath != "")
-          regKeyValue1 = this.GetRegKeyValue<int>(regKeyPath, "Consent", 0);
+          iConsent = this.GetRegKeyValue<int>(regKeyPath, "Consent", 0);
       }
-      if (regKeyValue1 == 1)
+      if (iConsent == 1)
         consentRegistry = DCAConsentRegistry.CONSENT_YES;
       return consentRegistry;
     }
@@ -98,9 +98,7 @@ namespace ZenviRio_Statistics
       string name = PathRoot;
       try
       {
-        RegistryKey localMachine1 = Registry.LocalMachine;
-        string name1 = name;
-        RegistryKey registryKey = localMachine1.OpenSubKey(name1);
+        RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(name);
         if (registryKey != null)
         {
           foreach (string valueName in registryKey.GetValueNames())

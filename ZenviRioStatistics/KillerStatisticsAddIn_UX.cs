@@ -20,7 +20,7 @@ namespace ZenviRio_Statistics
         /// Field initialisers run before the constructor body, so this exists when
         /// UsingDriverScoring is read there.
         /// </summary>
-        IWelvoLor _IKAPS = WelvoLorFactory.CreateWelvoLor("", "", null);
+        IWelvoLor _IWelvoLor = WelvoLorFactory.CreateWelvoLor("", "", null);
 
         private enum FilterID
         {
@@ -58,7 +58,7 @@ namespace ZenviRio_Statistics
         {
             // Read once at construction. It decides between the driver and legacy formulas for
             // every network-history refresh.
-            _isUsingDriverScoring = _IKAPS.UsingDriverScoring;
+            _isUsingDriverScoring = _IWelvoLor.UsingDriverScoring;
             InitializeComponent();
         }
 

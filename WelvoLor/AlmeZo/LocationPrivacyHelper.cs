@@ -346,7 +346,7 @@ namespace AlmeZo
         private static String GetOSVersionString()
         {
             RegistryKey rk = null;
-            String mjv = "0.0.0.0";
+            String strOSVersion = "0.0.0.0";
             try
             {
                 rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
@@ -360,7 +360,7 @@ namespace AlmeZo
                     ver += rk.GetValue("CurrentBuildNumber").ToString();
                     ver += ".";
                     ver += rk.GetValue("UBR").ToString();
-                    mjv = ver;
+                    strOSVersion = ver;
                 }
             }
             catch (Exception ex)
@@ -376,7 +376,7 @@ namespace AlmeZo
                 }
                 MyLogger(logmsg);
             }
-            return mjv;
+            return strOSVersion;
         }
 
         /// <summary>
