@@ -358,7 +358,8 @@ public class ObriVikPagesTests : IDisposable
         IProcessDomainInfo teams = list.Single(x => x.Name == "Teams.exe");
         teams.Priority = 1;
         _privoTia.RulesManager.UpdateRule(teams);
-        Func<int> teamsPriority = () => { _privoTia.RulesManager.GetProcessDomainlist(false, out List<IProcessDomainInfo> l); return l.Single(x => x.Name == "Teams.exe").Priority; };
+        // While the reset reloads the list, Teams may be missing for a moment; that counts as not yet reset.
+        Func<int> teamsPriority = () => { _privoTia.RulesManager.GetProcessDomainlist(false, out List<IProcessDomainInfo> l); return l.Where(x => x.Name == "Teams.exe").Select(x => x.Priority).DefaultIfEmpty(1).Single(); };
         OnSettings(page =>
         {
             Assert.Equal(1, teamsPriority());
