@@ -151,15 +151,28 @@ namespace ObriVik
 				if ((dialogResult == DialogResult.Cancel) && ThreadIsAlive())
 				{
 					// Reset operation modes as they have been modified temporarily
-					_IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(_bBandwidthControlEnabled);
-					_IPrivoTia.MultiInterfaceManager.SetMultiInterfaceEnabled(_bMultiInterfaceEnabled);
-					_IPrivoTia.ConfigurationManager.SetRunDynamicBandwidthService(_bDynamicBandwidthControlEnabled);
+					RestoreOperationModes();
 
 					_IPrivoTia.SpeedTestManager.CancelSpeedTest();
 				}
 			}
 
 			return dialogResult;
+		}
+
+		/// <summary>
+		/// Sets bandwidth control, multi-interface mode and dynamic bandwidth control back to the
+		/// values read before the speed test turned them off.
+		/// </summary>
+		private void RestoreOperationModes()
+		{
+			_IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(_bBandwidthControlEnabled);
+
+			// Reset to previous MultiInterface mode
+			_IPrivoTia.MultiInterfaceManager.SetMultiInterfaceEnabled(_bMultiInterfaceEnabled);
+
+			// Reset to previous Dynamic Bandwidth Control mode
+			_IPrivoTia.ConfigurationManager.SetRunDynamicBandwidthService(_bDynamicBandwidthControlEnabled);
 		}
 
 		/// <summary>
@@ -547,13 +560,7 @@ namespace ObriVik
 					// Re-enable Bandwidth Control if the dialog is still active after speedtest has finished
 					if (_btDialog.Visible == true)
 					{
-						_IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(_bBandwidthControlEnabled);
-
-						// Reset to previous MultiInterface mode
-						_IPrivoTia.MultiInterfaceManager.SetMultiInterfaceEnabled(_bMultiInterfaceEnabled);
-
-						// Reset to previous Dynamic Bandwidth Control mode
-						_IPrivoTia.ConfigurationManager.SetRunDynamicBandwidthService(_bDynamicBandwidthControlEnabled);
+						RestoreOperationModes();
 					}
 				}
 			}
@@ -570,9 +577,7 @@ namespace ObriVik
 				{
 					if ((_IPrivoTia != null) && (_btDialog.Visible == true))
 					{
-						_IPrivoTia.ConfigurationManager.SetBandwidthControlEnabled(_bBandwidthControlEnabled);
-						_IPrivoTia.MultiInterfaceManager.SetMultiInterfaceEnabled(_bMultiInterfaceEnabled);
-						_IPrivoTia.ConfigurationManager.SetRunDynamicBandwidthService(_bDynamicBandwidthControlEnabled);
+						RestoreOperationModes();
 					}
 				}
 				catch (Exception)
