@@ -227,7 +227,7 @@ namespace ObriVik
             _comboBoxEdit_Networks.Properties.Items.Clear();
             _comboBoxEdit_ConnectedNetworks.Properties.Items.Clear();
             _dictionaryNetworkDisplayNameToNetworkInfo.Clear();
-            List<INetworkInfo> listNetworkInfoConnected = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInfoList();
+            List<INetworkInfo> listNetworkInfoConnected = _IPrivoTia.NetworkManager.GetCurrentlyConnectedNetworkInfoList() ?? new List<INetworkInfo>();
 
             _comboBoxEdit_Networks.Properties.Items.Add(Properties.Resources.strNetwork_ShowAll);
             // "Show all" maps to null, which here means no network filter.
@@ -604,11 +604,9 @@ namespace ObriVik
         {
             // Inactive entries are fetched only every (_iPollInactiveAppsInterval /
             // _iPollInterval) ticks. For example, 5000 / 1000 = 5, so the fetch runs on ticks 0,
-            // 5, 10 and so on. If _iPollInterval is larger than 5000, the integer division gives 0
-            // and the modulo throws DivideByZeroException, which the DoWork catch swallows. This
-            // also runs before any poll interval has been retrieved, when _iPollInterval is still
-            // 0.
-            if (0 == (_iNumberIntervalsSinceReceivedInactiveApps % (_iPollInactiveAppsInterval / _iPollInterval)))
+            // 5, 10 and so on. A poll interval larger than 5000 fetches on every tick, and one
+            // not yet retrieved (0) is taken as 1.
+            if (0 == (_iNumberIntervalsSinceReceivedInactiveApps % Math.Max(1, _iPollInactiveAppsInterval / Math.Max(1, _iPollInterval))))
             {
                 List<IProcessDomainInfo> listProcessDomainInfoInactiveApps = new List<IProcessDomainInfo>();
                 bool bSuccessRetreivingList = _IPrivoTia.RulesManager.GetProcessDomainlist(false, out listProcessDomainInfoInactiveApps);

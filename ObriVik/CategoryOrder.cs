@@ -23,7 +23,7 @@ namespace ObriVik
 			InitializeComponent();
 			// UpdateUI builds the rows before the move handlers are attached. Building them does
 			// not raise move events.
-			_ICategoryOrderLogic = new CategoryOrderLogic(IprivoTia, this.xtraScrollableControl1, listCategory, false, false);
+			_ICategoryOrderLogic = new CategoryOrderLogic(IprivoTia, this.xtraScrollableControl1, listCategory, false, bReadOnly);
 			_ICategoryOrderLogic.UpdateUI();
 			_ICategoryOrderLogic.DownButtonClicked += _ICategoryOrderLogic_DownButtonClicked;
 			_ICategoryOrderLogic.UpButtonClicked += _ICategoryOrderLogic_UpButtonClicked;

@@ -14,39 +14,39 @@ public class NetworkUtils
         // and yields an empty string rather than the Unknown text.
         switch (ePhysicalType) 
         {
-        case Dot11PhysicalType.dot11PHY_TYPE_UNKNOWN:
+        case Dot11PhysicalType.PHYSICAL_TYPE_UNKNOWN:
             strReturn = ObriVik.Properties.Resources.strPHY_Unknown;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_FHSS:
+        case Dot11PhysicalType.PHYSICAL_TYPE_FHSS:
             strReturn = ObriVik.Properties.Resources.strPHY_FHSS;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_DSSS:
+        case Dot11PhysicalType.PHYSICAL_TYPE_DSSS:
             strReturn = ObriVik.Properties.Resources.strPHY_DSSS;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_IRBaseBand:
+        case Dot11PhysicalType.PHYSICAL_TYPE_IRBASEBAND:
             strReturn = ObriVik.Properties.Resources.strPHY_IRBaseBand;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_OFDM:
+        case Dot11PhysicalType.PHYSICAL_TYPE_OFDM:
             strReturn = ObriVik.Properties.Resources.strPHY_OFDM;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_HRDSSS:
+        case Dot11PhysicalType.PHYSICAL_TYPE_HRDSSS:
             strReturn = ObriVik.Properties.Resources.strPHY_HRDSSS;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_ERP:
+        case Dot11PhysicalType.PHYSICAL_TYPE_ERP:
             strReturn = ObriVik.Properties.Resources.strPHY_ERP;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_HT:
+        case Dot11PhysicalType.PHYSICAL_TYPE_HT:
             strReturn = ObriVik.Properties.Resources.strPHY_HT;
             break;
 
-        case Dot11PhysicalType.dot11PHY_TYPE_VHT:
+        case Dot11PhysicalType.PHYSICAL_TYPE_VHT:
             strReturn = ObriVik.Properties.Resources.strPHY_VHT;
             break;
         }

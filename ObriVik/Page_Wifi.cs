@@ -847,7 +847,7 @@ namespace ObriVik
                     for (int i = 0; i < listAccessPointsAvaiable.Count; i++)
                     {
                         int iScoreOut;
-                        if (listAccessPointsAvaiable[i] != null && listAccessPointsAvaiable[i].AccessPointInfo != null &&
+                        if (listAccessPointsAvaiable[i] != null && listAccessPointsAvaiable[i].AccessPointInfo != null && dictAccessPointInfoToScore != null &&
                             dictAccessPointInfoToScore.TryGetValue(listAccessPointsAvaiable[i].AccessPointInfo, out iScoreOut))
                         {
                             // Score is set on the shared access point objects, since copying the
@@ -869,7 +869,8 @@ namespace ObriVik
                     // false means cleanup this chart series
                     int iCount = 0;
                     // -1 means no rendered access point has set the range yet; the first rendered
-                    // one replaces it.
+                    // one replaces it. A start channel can itself be -1 (channel 1 at 20 MHz), so
+                    // the maximum, which never is, tells whether one has been rendered.
                     _iMinChartRange = -1;
                     _iMaxChartRange = -1;
                     for (int i = 0; i < listAccessPointsAvaiable.Count; i++)
@@ -953,7 +954,7 @@ namespace ObriVik
                                 int iEndChannel = listAccessPointsAvaiable[i].AccessPointInfo.Channel + iChannelWidth / 2;
 
                                 // the main reason for doing this is to update the range indicators for the chart control
-                                _iMinChartRange = _iMinChartRange == -1 ? iStartChannel : Math.Min(iStartChannel, _iMinChartRange);
+                                _iMinChartRange = _iMaxChartRange == -1 ? iStartChannel : Math.Min(iStartChannel, _iMinChartRange);
                                 _iMaxChartRange = _iMaxChartRange == -1 ? iEndChannel : Math.Max(iEndChannel, _iMaxChartRange);
 
                                 WifiChartSeriesData wifiChartSeriesData = AddSeries(listAccessPointsAvaiable[i].BSSID, // using BSSID as key

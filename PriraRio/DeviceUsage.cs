@@ -149,8 +149,8 @@ namespace PriraRio
         {
             if (deviceUsageInfo != null)
             {
-                // The column is added before the items are placed, so ColumnDefinitions.Count is
-                // one past the new column's index when it is read below.
+                // The column is added before the items are placed, so the new column's index is
+                // ColumnDefinitions.Count - 1 when it is read below.
                 layoutControlGroup1.OptionsTableLayoutGroup.AddColumn();
 
 
@@ -217,7 +217,7 @@ namespace PriraRio
                 aLayoutControlItemIPAddress.TextVisible = false;
                 // Placed in the last column, the same index used by the gauge and button items
                 // below.
-                aLayoutControlItemIPAddress.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count;
+                aLayoutControlItemIPAddress.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count - 1;
                 aLayoutControlItemIPAddress.OptionsTableLayoutItem.RowIndex = iTextRow;
                 aLayoutControlItemIPAddress.Control = mylabelcontrol;
 
@@ -227,7 +227,7 @@ namespace PriraRio
 
                 // Gauge Item
                 _dictionaryCircularGaugeToLayoutControlItem[aCircularGauge] = aLayoutControlItemGauge;
-                aLayoutControlItemGauge.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count;
+                aLayoutControlItemGauge.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count - 1;
                 aLayoutControlItemGauge.OptionsTableLayoutItem.RowIndex = iGaugeRow;
                 aLayoutControlItemGauge.Control = aGauge;
                 aLayoutControlItemGauge.TextVisible = false;
@@ -247,7 +247,7 @@ namespace PriraRio
                     // The device's own handler is attached directly, so clicking runs
                     // SetBandwidthLimits with the button as sender.
                     myButton.Click += deviceUsageInfo.SetBandwidthLimits;
-                    aLayoutControlItemButton.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count;
+                    aLayoutControlItemButton.OptionsTableLayoutItem.ColumnIndex = layoutControlGroup1.OptionsTableLayoutGroup.ColumnDefinitions.Count - 1;
                     aLayoutControlItemButton.OptionsTableLayoutItem.RowIndex = iButtonRow;
                     aLayoutControlItemButton.Control = myButton;
                     aLayoutControlItemButton.TextVisible = false;
@@ -322,8 +322,12 @@ namespace PriraRio
             // count.
             UpdateColumnAndRowSizes();
 
-            // Only the gauge's layout item is removed here; the caption, button and column stay,
-            // and both maps keep the removed device's entries.
+            // Only the gauge's layout item is removed here; the caption, button and column stay.
+            // The device's map entries go, so a device that comes back gets a new column.
+            foreach(int iRemovedDeviceID in dictionaryOldDevices.Keys)
+            {
+                _dictionaryDeviceIDtoDisplayObject.Remove(iRemovedDeviceID);
+            }
             foreach(CircularGauge aRemovedDevice in dictionaryOldDevices.Values)
             {
                 if(_dictionaryCircularGaugeToLayoutControlItem.ContainsKey(aRemovedDevice))
@@ -341,6 +345,7 @@ namespace PriraRio
                         }
                         
                     }
+                    _dictionaryCircularGaugeToLayoutControlItem.Remove(aRemovedDevice);
 
 
                 }

@@ -39,7 +39,7 @@ public class PagesApplicationsCategoriesTests
         Assert.All(expected.Zip(actual, Tuple.Create), t => Assert.InRange(t.Item2, t.Item1 * 0.95, t.Item1 * 1.05));
     }
 
-    void WithPage(Control page, Action<Control> check)
+    void WithPage(Control page, Action<Control> check, Action<Control> beforeShow = null)
     {
         // The data file's rules, categories and configuration (a rule's category is a configuration attribute),
         // whatever earlier tests changed.
@@ -55,6 +55,7 @@ public class PagesApplicationsCategoriesTests
             Thread.Sleep(i == 39 ? TrafficStatistics.Default.PollInterval : 50);
             TrafficStatistics.Default.Poll();
         }
+        beforeShow?.Invoke(page);
         using (Form form = new Form { Width = 1100, Height = 760 })
         {
             INavPage navPage = (INavPage)page;
@@ -92,6 +93,21 @@ public class PagesApplicationsCategoriesTests
             Assert.All(series, g => Assert.Equal(30, g.Count()));
             Near(new[] { 7.2, 4.8, 2.8 }, series.Select(g => g.Average(x => x.Value)));
         });
+    }
+
+    [Fact]
+    public void ApplicationsPageShowsAllApplicationsAtAPollIntervalAboveTheInactiveListInterval()
+    {
+        WithPage(new Page_Applications(_privoTia), page =>
+        {
+            XtraScrollableControl rows = Field<XtraScrollableControl>(page, "xtraScrollableControl1");
+            Assert.True(PumpUntil(() => rows.Controls.Cast<Control>().Any(c => c.Text == "example.org")));
+        }, page =>
+        {
+            _privoTia.ConfigurationManager.SetConfigurationAttribute("PollInterval", 6000);
+            Field<ToggleSwitch>(page, "toggleSwitch_ShowAllApplications").IsOn = true;
+        });
+        _privoTia.ConfigurationManager.ClearConfigurationData();
     }
 
     [Fact]
