@@ -25,6 +25,8 @@ namespace ZenviRio.Tests.ZenviRio
                 try
                 {
                     key.SetValue("App_AlririoLightEffect_ValidateManufacturerEnabled", 0);
+                    // Written to disk now: the program's domain reads the registry files, not this domain's cache.
+                    key.Flush();
                     Thread program = new Thread(() => domain.DoCallBack(RunUntilAskedToClose)) { IsBackground = true };
                     program.SetApartmentState(ApartmentState.STA);
                     program.Start();
